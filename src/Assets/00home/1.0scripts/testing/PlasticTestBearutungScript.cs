@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class PlasticTestBearutungScript : MonoBehaviour
+{
+    void Start()
+    {
+
+    }
+    void Update()
+    {
+
+    }
+}

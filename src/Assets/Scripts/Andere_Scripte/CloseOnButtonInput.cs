@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CloseOnButtonInput : MonoBehaviour
+{
+    public GameObject ActivateObject;
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class ColorblindMode : MonoBehaviour
+{
+    private void Update()
+    {
+        if (Input.GetKeyDown(KeyCode.Space))
+        {
+            
+           
+
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using Photon.Pun;
+using UnityEngine;
+
+public class WeitereSkinSachen : MonoBehaviour
+{
+    public GameObject AlleLichter;
+
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+using Photon.Pun;
+using ProceduralWorlds.SceneOptimizer.Core;
+using UnityEngine.Rendering.HighDefinition;
+
+public class AutoSammlungReferenzen : MonoBehaviour
+{
+    public GameObject Nummernschild;
+
+    void Start()
+    {
+
+    }
+
+    void Update()
+    {
+
+    }
+
+}

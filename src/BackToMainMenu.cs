@@ -1,0 +1,14 @@
+using Photon.Pun;
+using UnityEngine;
+
+public class BackToMainMenu : MonoBehaviour
+{
+    public bool ZZHH;
+
+   
+
+    void Update()
+    {
+       
+    }
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+using Photon.Pun;
+
+public class BillyAuftragMausZiel : MonoBehaviour
+{
+    public GameObject BillyObj;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class DoorEigenschaften : MonoBehaviour
+{
+    public bool WirklicherEingang; //einstellen, dass dies die gewünschte Tür ist, durch die man segeht
+}

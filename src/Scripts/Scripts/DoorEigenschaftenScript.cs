@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class DoorEigenschaftenScript : MonoBehaviour
+{
+    public bool WirklicherEingang; //einstellen, dass dies die gewünschte Tür ist, durch die man segeht
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+using Steamworks;
+
+public class SprachenRes
+{
+
+}

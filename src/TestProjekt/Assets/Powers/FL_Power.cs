@@ -1,0 +1,7 @@
+using UnityEngine;
+using Photon.Pun;
+
+public class PowerUpPos : MonoBehaviour
+{
+    public GameObject powerUP;
+}

@@ -1,0 +1,9 @@
+using DoorOpening;
+using Photon.Pun;
+using Photon.Realtime;
+using UnityEngine;
+
+public class RAM_Steuerung : MonoBehaviour
+{
+    
+}
