@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Photon.Pun;
-using ProceduralWorlds.SceneOptimizer.Core;
 using UnityEngine.Rendering.HighDefinition;
 using UnityEngine.SceneManagement; 
 

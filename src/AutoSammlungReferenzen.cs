@@ -1,6 +1,5 @@
 using UnityEngine;
 using Photon.Pun;
-using ProceduralWorlds.SceneOptimizer.Core;
 using UnityEngine.Rendering.HighDefinition;
 
 public class AutoSammlungReferenzen : MonoBehaviour

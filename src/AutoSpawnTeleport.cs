@@ -4,13 +4,11 @@ using Photon.Pun;
 
 using UnityEngine;
 
-using ProceduralWorlds.SceneOptimizer.Core;
 
 using UnityEngine.Rendering.HighDefinition;
 
 using TMPro;
 
-using RootMotion.FinalIK;
 
 
 

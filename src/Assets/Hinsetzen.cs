@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Photon.Pun;
-using ProceduralWorlds.SceneOptimizer.Core;
 using UnityEngine.UI;
 
 public class Hinsetzen : MonoBehaviour

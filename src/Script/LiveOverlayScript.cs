@@ -5,7 +5,6 @@ using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using UnityEngine.Networking;
 
-using UnityEngine.Networking.PlayerConnection;
 using Photon.Pun;
 using Photon.Realtime;
 using Photon.Voice.Unity;

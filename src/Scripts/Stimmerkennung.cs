@@ -15,7 +15,6 @@ using Photon;
 using UnityEngine.UI;
 using TMPro;
 
-using Photon.Chat;
 
 
 

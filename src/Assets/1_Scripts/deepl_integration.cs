@@ -7,9 +7,7 @@ using System.Xml;
 using TMPro;
 using UnityEngine.Networking;
 using System.Text;
-using Michsky.DreamOS;
 using Photon.Pun;
-using Photon.Chat;
 using ExitGames.Client.Photon;
 
 public class deepl_integration : MonoBehaviour

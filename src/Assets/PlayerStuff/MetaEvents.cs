@@ -6,8 +6,6 @@ using UnityEngine.UI;
 using TMPro;
 using UnityEngine.Networking;
 using UnityEngine.Rendering.HighDefinition;
-using PUNProjekt;
-using HighlightPlus;
 
 public class MetaEvents : MonoBehaviour
 {

@@ -3,7 +3,6 @@ using Steamworks;
 using TMPro;
 using UnityEngine.UI;
 using Photon.Pun;
-using HeathenEngineering.SteamworksIntegration;
 
 
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Photon.Pun;
-using Photon.Pun.Demo.Cockpit;
 using UnityEngine.Networking;
 using Steamworks;
 

@@ -3,7 +3,6 @@ using TMPro;
 using Steamworks;
 using UnityEngine.UI;
 using Photon.Pun;
-using Photon.Pun.Demo.Procedural;
 
 public class SteamJoinButton : MonoBehaviour
 {

@@ -4,7 +4,6 @@ using UnityEngine;
 
 #region Photon 
 using Photon.Pun;
-using Photon.Pun.UtilityScripts;
 using Photon.Realtime;
 #endregion
 public class DoorClosed : MonoBehaviour

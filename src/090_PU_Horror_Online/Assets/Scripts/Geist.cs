@@ -1,19 +1,14 @@
 using System.Collections;
 using System.Collections.Generic;
-using Unity.Mathematics;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Photon.Pun;
 using Photon.Realtime;
 using JetBrains.Annotations;
-using MyUtil;
 using UnityEngine.AI;
 using static Geist;
 using TMPro;
 using System.Net.Sockets;
-using static Unity.Collections.Unicode;
-using static MinigameProgress;
-using UnityEngine.Playables;
 
 public partial class Geist : MonoBehaviour
 {

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using UnityEngine;
 using UnityEngine.InputSystem;
 using UnityEngine.UI;
-using static PlayerMovement;
 
 public class ControllerMouseCursor : MonoBehaviour
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using static RotateObject;
 using static UnityEngine.GraphicsBuffer;
 
 public class CursorEinblendenWennAusgeblendet : MonoBehaviour

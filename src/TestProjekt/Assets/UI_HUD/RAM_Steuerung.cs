@@ -1,4 +1,3 @@
-using DoorOpening;
 using Photon.Pun;
 using Photon.Realtime;
 using UnityEngine;

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using TMPro;
-using Photon.Chat.UtilityScripts;
 using Photon.Pun;
 public class PinnwandStats : MonoBehaviour
 {

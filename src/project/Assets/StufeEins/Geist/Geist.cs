@@ -1,10 +1,7 @@
 using UnityEngine;
-using ParadoxNotion;
-using NodeCanvas.Framework;
 using UnityEngine.AI;
 using Photon.Pun;
 using TMPro;
-using PixelCrushers.DialogueSystem;
 
 public partial class Geist : MonoBehaviour
 {

@@ -6,7 +6,6 @@ using UnityEngine.SceneManagement;
 using System;
 using UnityEngine.Rendering.HighDefinition;
 using UnityEngine.AI;
-using static Unity.Collections.AllocatorManager;
 using Random = UnityEngine.Random;
 
 public class PauseHUD : MonoBehaviour
