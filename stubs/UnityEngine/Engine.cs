@@ -29,6 +29,11 @@ namespace UnityEngine
         internal static string pendingScene;
         internal static Action<string> sceneLoadedHook;
 
+        /// <summary>Raised at the start of each frame, before Start and Update (stand-ins deliver their callbacks here).</summary>
+        public static event Action FrameStarted;
+        /// <summary>Raised by Reset, so that stand-ins clear their state too.</summary>
+        public static event Action Resetting;
+
         /// <summary>Frames run so far.</summary>
         public static int FrameCount { get; private set; }
         /// <summary>The fixed step each frame advances simulated time by.</summary>
@@ -50,7 +55,8 @@ namespace UnityEngine
             objects.Clear(); behaviours.Clear(); toDestroy.Clear(); routines.Clear(); invokes.Clear();
             builtPrefabs.Clear(); pendingScene = null; FrameCount = 0;
             Time.Reset(); Input.Clear();
-            SceneManager.Reset();
+            SceneManager.Reset(); Application.Reset(); PlayerPrefs.Reload();
+            Resetting?.Invoke();
         }
 
         /// <summary>The prefab registered under a resource path (built once, not part of any scene).</summary>
@@ -137,6 +143,7 @@ namespace UnityEngine
         public static void Frame()
         {
             Time.BeginFrame();
+            FrameStarted?.Invoke();
             foreach (var b in behaviours.ToArray())
                 if (Runs(b) && !b.started) { b.started = true; Call(b, "Start"); }
             foreach (var b in behaviours.ToArray()) if (Runs(b) && b.started) Call(b, "FixedUpdate");

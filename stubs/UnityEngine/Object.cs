@@ -137,7 +137,7 @@ namespace UnityEngine
         public static void print(object message) => Debug.Log(message);
     }
 
-    public class GameObject : Object
+    public partial class GameObject : Object
     {
         internal Transform tr;
         internal readonly List<Component> components = new List<Component>();
