@@ -7,6 +7,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 
@@ -30,7 +31,12 @@ namespace GameServer
         // port 0 picks a free loopback port. Data files come from Data/ beside this assembly.
         public static StandInServer Start(int port)
         {
-            return Start(port, Path.Combine(Path.GetDirectoryName(typeof(StandInServer).Assembly.Location), "Data"));
+            return Start(port, DefaultDataFolder());
+        }
+
+        static string DefaultDataFolder()
+        {
+            return Path.Combine(Path.GetDirectoryName(typeof(StandInServer).Assembly.Location), "Data");
         }
 
         // The same with the data files from another folder (e.g. an event that has ended).
@@ -92,6 +98,12 @@ namespace GameServer
         {
             try
             {
+                // A POST without Content-Length was already answered 411 by HttpListener on Linux: not served.
+                if (context.Request.HttpMethod == "POST" && context.Request.Headers["Content-Length"] == null && !context.Request.HasEntityBody)
+                {
+                    context.Response.Abort();
+                    return;
+                }
                 string raw = context.Request.RawUrl ?? "/";
                 int q = raw.IndexOf('?');
                 string path = WebUtility.UrlDecode(q < 0 ? raw : raw.Substring(0, q));
@@ -137,7 +149,7 @@ namespace GameServer
             }
         }
 
-        // Simple multipart/form-data: text parts only, as Unity's WWWForm sends them.
+        // Simple multipart/form-data: text parts only (Unity's WWWForm and IMultipartFormSection, HttpClient).
         static void ParseMultipart(string body, string contentType, List<KeyValuePair<string, string>> fields)
         {
             int b = contentType.IndexOf("boundary=", StringComparison.OrdinalIgnoreCase);
@@ -150,11 +162,9 @@ namespace GameServer
                 string headers = part.Substring(0, split);
                 string value = part.Substring(split + 4);
                 if (value.EndsWith("\r\n", StringComparison.Ordinal)) value = value.Substring(0, value.Length - 2);
-                int n = headers.IndexOf("name=\"", StringComparison.OrdinalIgnoreCase);
-                if (n < 0) continue;
-                int start = n + 6;
-                string name = headers.Substring(start, headers.IndexOf('"', start) - start);
-                fields.Add(new KeyValuePair<string, string>(name, value));
+                Match name = Regex.Match(headers, @"(?:^|[;\s])name=(?:""([^""]*)""|([^;\r\n]*))", RegexOptions.IgnoreCase);
+                if (!name.Success) continue;
+                fields.Add(new KeyValuePair<string, string>(name.Groups[1].Success ? name.Groups[1].Value : name.Groups[2].Value.Trim(), value));
             }
         }
 
@@ -198,10 +208,11 @@ namespace GameServer
 
         static Answer Text(string body) { return new Answer { Status = 200, ContentType = "text/plain", Body = body }; }
 
+        // GameServer [port, default 8080] [data folder, default Data/ beside the program]
         public static void Main(string[] args)
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : 8080;
-            using (var server = Start(port))
+            using (var server = Start(port, args.Length > 1 ? args[1] : DefaultDataFolder()))
             {
                 Console.WriteLine(server.BaseAddress);
                 var stop = new ManualResetEvent(false);

@@ -1821,7 +1821,7 @@ public class deepl_integration : MonoBehaviour
     #endregion
 
     #region TestStringTMPro
-    public IEnumerator TranslateStringTMPro(string ToBeTranslated, TextMeshPro textobj, bool Intro)
+    public IEnumerator TranslateStringTMPro(string ToBeTranslated, TextMeshPro textobj, bool Intro = false)
     {
         if (ToBeTranslated == "")
         {

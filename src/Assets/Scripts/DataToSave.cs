@@ -176,7 +176,7 @@ public class DataToSave : MonoBehaviour
 
             Save("Spiel_Sprache", "English");
             Save("AllgemeinLaut", 1.ToString());
-            Save("MusikLaut", " 0.8f");
+            Save("MusikLaut", "0.8");
             Save("MausEmpfindlichkeit", 100.ToString());
 
             Save("forwardKey", "W");
@@ -195,7 +195,7 @@ public class DataToSave : MonoBehaviour
             Save("Grafik_allgemein", 3.ToString());
             Save("Grafik_Schatten", 3.ToString());
             Save("Grafik_GodRays", 0.ToString());
-            Save("Fadenkreuz_Size", "0.5f");
+            Save("Fadenkreuz_Size", "0.5");
             Save("Fadenkreuz_Symbol", 0.ToString());
             Save("Fadenkreuz_Farbe", 1.ToString());
             Save("Hover_Text", 1.ToString());

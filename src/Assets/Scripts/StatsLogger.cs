@@ -154,9 +154,9 @@ public class StatsLogger : MonoBehaviour
                 Debug.Log("Kreatur Test: Eintrag ist nicht null oder - : " + ersteStringVordemTrenner[0]);
                 if (AlleEintraege.ContainsKey(ersteStringVordemTrenner[0]))
                 {
-                    Debug.Log("Kreatur Test: AlleEintraege entählt bereits: " + einzelerTrenner + ". Anzahl vor Änderung: " + AlleEintraege[einzelerTrenner].ToString());
-                    AlleEintraege[einzelerTrenner] += 1;
-                    Debug.Log("Kreatur Test: AlleEintraege entählt bereits: " + einzelerTrenner + ". Anzahl wird geändert zu: " + AlleEintraege[einzelerTrenner].ToString());
+                    Debug.Log("Kreatur Test: AlleEintraege entählt bereits: " + einzelerTrenner + ". Anzahl vor Änderung: " + AlleEintraege[ersteStringVordemTrenner[0]].ToString());
+                    AlleEintraege[ersteStringVordemTrenner[0]] += 1;
+                    Debug.Log("Kreatur Test: AlleEintraege entählt bereits: " + einzelerTrenner + ". Anzahl wird geändert zu: " + AlleEintraege[ersteStringVordemTrenner[0]].ToString());
                 }
                 else
                 {

@@ -19,9 +19,9 @@ public class OptionenBuffer : MonoBehaviour
     void Start()
     {
         MusikGO = GameObject.Find("MusikPlayer");
-        WertWertMusik = float.Parse(DataToSave.Load("MusikLaut", "0.8f"));
+        WertWertMusik = float.Parse(DataToSave.Load("MusikLaut", "0.8"));
         WertAllgemein = float.Parse(DataToSave.Load("AllgemeinLaut", "1"));
-        LichtTyp = PlayerPrefs.GetInt("BetterLight", 0);
+        LichtTyp = int.Parse(DataToSave.Load("BetterLight", "0"));
         if (int.Parse(DataToSave.Load("Grafik_ASO", "1")) == 1)
         {
             aso.autoLevel = true;
@@ -103,7 +103,7 @@ public class OptionenBuffer : MonoBehaviour
             }
 
             
-            WertWertMusik = float.Parse(DataToSave.Load("MusikLaut", "0.8f"));
+            WertWertMusik = float.Parse(DataToSave.Load("MusikLaut", "0.8"));
             WertAllgemein = float.Parse(DataToSave.Load("AllgemeinLaut", "1"));
             AudioListener.volume = WertAllgemein;
             MusikGO.transform.GetComponent<AudioSource>().volume = WertWertMusik;

@@ -94,7 +94,7 @@ public class OptionenGrafikControll : MonoBehaviour
                 GodRayToggle.isOn = true;
             }
         }
-        if (PlayerPrefs.GetInt("BetterLight", 0) == 0)
+        if (int.Parse(DataToSave.Load("BetterLight", "0")) == 0)
         {
             BetterLightsToggle.isOn = false;
         }

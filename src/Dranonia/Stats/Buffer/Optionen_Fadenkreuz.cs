@@ -54,7 +54,7 @@ public class Optionen_Fadenkreuz : MonoBehaviour
         Farben_Count = int.Parse(DataToSave.Load("Fadenkreuz_Farbe", "1"));
         AusgewähltesSymbol = Symbole[Symbole_Count];
         AusgewählteFarbe = Farben[Farben_Count];
-        WertFKSizeSoll = float.Parse(DataToSave.Load("Fadenkreuz_Size", "0.5f"));
+        WertFKSizeSoll = float.Parse(DataToSave.Load("Fadenkreuz_Size", "0.5"));
         Slider.transform.GetComponent<Slider>().value = WertFKSizeSoll;
         PfeileAnpassen();
 

@@ -384,11 +384,11 @@ public class Optionen_Grafik : MonoBehaviour
                     OptionenGO = GameObject.Find("Spracheinstellungen");
 
                     //Voreinstellung laden
-                    OptionenGO.transform.GetComponent<OptionenBuffer>().LichtTyp = PlayerPrefs.GetInt("BetterLight", 0);
+                    OptionenGO.transform.GetComponent<OptionenBuffer>().LichtTyp = int.Parse(DataToSave.Load("BetterLight", "0"));
                 }
                 else
                 {
-                    OptionenGO.transform.GetComponent<OptionenBuffer>().LichtTyp = PlayerPrefs.GetInt("BetterLight", 0);
+                    OptionenGO.transform.GetComponent<OptionenBuffer>().LichtTyp = int.Parse(DataToSave.Load("BetterLight", "0"));
                 }
             }
         }

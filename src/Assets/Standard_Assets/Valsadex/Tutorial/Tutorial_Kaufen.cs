@@ -21,7 +21,7 @@ public class Tutorial_Kaufen : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (Tut)
+        if (!Tut)
         {
             TutorialImGange = false;
             Destroy(this.gameObject);

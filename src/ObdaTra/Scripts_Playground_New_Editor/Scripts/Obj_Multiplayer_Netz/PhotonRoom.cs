@@ -200,7 +200,7 @@ public class PhotonRoom : MonoBehaviourPunCallbacks, IInRoomCallbacks
 
     if (SteamAPI.Init())
     {
-        Lade_SpielerName = DataToSave.Load("Spielername", SteamFriends.GetPersonaName());
+        Lade_SpielerName = DataToSave.Load("SpielerName", SteamFriends.GetPersonaName());
     }
 
     //Überprüfung des Namens am Beginn des Raumes und ob der Raum verlassen wurde innerhalb der Gesamtsession
@@ -215,7 +215,7 @@ public class PhotonRoom : MonoBehaviourPunCallbacks, IInRoomCallbacks
         tempPlayer.transform.GetComponent<Spieler>().Spielername = NameDesNeuenSpielers;
         if (tempPlayer.transform.GetComponent<PhotonView>().IsMine)
         {
-            DataToSave.Save("Spielername", NameDesNeuenSpielers);
+            DataToSave.Save("SpielerName", NameDesNeuenSpielers);
         }
 
     }
@@ -224,7 +224,7 @@ public class PhotonRoom : MonoBehaviourPunCallbacks, IInRoomCallbacks
         tempPlayer.transform.GetComponent<Spieler>().Spielername = "NoName";
         if (tempPlayer.transform.GetComponent<PhotonView>().IsMine)
         {
-            DataToSave.Save("Spielername", "NoName");
+            DataToSave.Save("SpielerName", "NoName");
         }
 
     }

@@ -1042,14 +1042,14 @@ public class BuchNotizen : MonoBehaviour
     public void OnDisable()
     {
         PV.RPC("RPC_Notizen", RpcTarget.AllBufferedViaServer, Notes.text);
-        PV.RPC("RPC_EMF", RpcTarget.AllBufferedViaServer, EMF);
-        PV.RPC("RPC_EMF5", RpcTarget.AllBufferedViaServer, EMF5);
-        PV.RPC("RPC_Temp", RpcTarget.AllBufferedViaServer, Temp);
-        PV.RPC("RPC_Minus", RpcTarget.AllBufferedViaServer, Minus);
-        PV.RPC("RPC_BMelder", RpcTarget.AllBufferedViaServer, BMelder);
-        PV.RPC("RPC_Ghostbox", RpcTarget.AllBufferedViaServer, Ghostbox);
-        PV.RPC("RPC_Fingerprint", RpcTarget.AllBufferedViaServer, Fingerprint);
-        PV.RPC("RPC_Orb", RpcTarget.AllBufferedViaServer, Orb);
+        PV.RPC("RPC_EMF", RpcTarget.AllBufferedViaServer, INT_EMF);
+        PV.RPC("RPC_EMF5", RpcTarget.AllBufferedViaServer, INT_EMF5);
+        PV.RPC("RPC_Temp", RpcTarget.AllBufferedViaServer, INT_Temp);
+        PV.RPC("RPC_Minus", RpcTarget.AllBufferedViaServer, INT_Minus);
+        PV.RPC("RPC_BMelder", RpcTarget.AllBufferedViaServer, INT_BMelder);
+        PV.RPC("RPC_Ghostbox", RpcTarget.AllBufferedViaServer, INT_Ghostbox);
+        PV.RPC("RPC_Fingerprint", RpcTarget.AllBufferedViaServer, INT_Fingerprint);
+        PV.RPC("RPC_Orb", RpcTarget.AllBufferedViaServer, INT_Orb);
 
         SetzeGewähltenGeist();
 
@@ -1061,14 +1061,14 @@ public class BuchNotizen : MonoBehaviour
 
     public void BeweiseSenden()
     {
-        PV.RPC("RPC_EMF", RpcTarget.AllBufferedViaServer, EMF);
-        PV.RPC("RPC_EMF5", RpcTarget.AllBufferedViaServer, EMF5);
-        PV.RPC("RPC_Temp", RpcTarget.AllBufferedViaServer, Temp);
-        PV.RPC("RPC_Minus", RpcTarget.AllBufferedViaServer, Minus);
-        PV.RPC("RPC_BMelder", RpcTarget.AllBufferedViaServer, BMelder);
-        PV.RPC("RPC_Ghostbox", RpcTarget.AllBufferedViaServer, Ghostbox);
-        PV.RPC("RPC_Fingerprint", RpcTarget.AllBufferedViaServer, Fingerprint);
-        PV.RPC("RPC_Orb", RpcTarget.AllBufferedViaServer, Orb);
+        PV.RPC("RPC_EMF", RpcTarget.AllBufferedViaServer, INT_EMF);
+        PV.RPC("RPC_EMF5", RpcTarget.AllBufferedViaServer, INT_EMF5);
+        PV.RPC("RPC_Temp", RpcTarget.AllBufferedViaServer, INT_Temp);
+        PV.RPC("RPC_Minus", RpcTarget.AllBufferedViaServer, INT_Minus);
+        PV.RPC("RPC_BMelder", RpcTarget.AllBufferedViaServer, INT_BMelder);
+        PV.RPC("RPC_Ghostbox", RpcTarget.AllBufferedViaServer, INT_Ghostbox);
+        PV.RPC("RPC_Fingerprint", RpcTarget.AllBufferedViaServer, INT_Fingerprint);
+        PV.RPC("RPC_Orb", RpcTarget.AllBufferedViaServer, INT_Orb);
 
         SetzeGewähltenGeist();
 
