@@ -227,7 +227,7 @@ public partial class KleidungKaufen : MonoBehaviour
             OL_Kaufen_5.SetActive(true);
             OL_Kaufen_6.SetActive(true);
             OL_Kaufen_7.SetActive(true);
-            OL_Kaufen_8.SetActive(false);
+            OL_Kaufen_9.SetActive(false);
             Benutzer.transform.GetComponent<Spieler>().Kontostand = Benutzer.transform.GetComponent<Spieler>().Kontostand - Preis_9;
             DataToSave.Save("Outfit_Gekauft_9", "1");
             DataToSave.Save("Outfit", Kleidung);
@@ -253,7 +253,7 @@ public partial class KleidungKaufen : MonoBehaviour
             OL_Kaufen_5.SetActive(true);
             OL_Kaufen_6.SetActive(true);
             OL_Kaufen_7.SetActive(true);
-            OL_Kaufen_8.SetActive(false);
+            OL_Kaufen_10.SetActive(false);
             Benutzer.transform.GetComponent<Spieler>().Kontostand = Benutzer.transform.GetComponent<Spieler>().Kontostand - Preis_10;
             DataToSave.Save("Outfit_Gekauft_10", "1");
             DataToSave.Save("Outfit", Kleidung);
@@ -279,7 +279,7 @@ public partial class KleidungKaufen : MonoBehaviour
             OL_Kaufen_5.SetActive(true);
             OL_Kaufen_6.SetActive(true);
             OL_Kaufen_7.SetActive(true);
-            OL_Kaufen_8.SetActive(false);
+            OL_Kaufen_11.SetActive(false);
             Benutzer.transform.GetComponent<Spieler>().Kontostand = Benutzer.transform.GetComponent<Spieler>().Kontostand - Preis_11;
             DataToSave.Save("Outfit_Gekauft_11", "1");
             DataToSave.Save("Outfit", Kleidung);
@@ -305,7 +305,7 @@ public partial class KleidungKaufen : MonoBehaviour
             OL_Kaufen_5.SetActive(true);
             OL_Kaufen_6.SetActive(true);
             OL_Kaufen_7.SetActive(true);
-            OL_Kaufen_8.SetActive(false);
+            OL_Kaufen_12.SetActive(false);
             Benutzer.transform.GetComponent<Spieler>().Kontostand = Benutzer.transform.GetComponent<Spieler>().Kontostand - Preis_12;
             DataToSave.Save("Outfit_Gekauft_12", "1");
             DataToSave.Save("Outfit", Kleidung);
@@ -331,7 +331,7 @@ public partial class KleidungKaufen : MonoBehaviour
             OL_Kaufen_5.SetActive(true);
             OL_Kaufen_6.SetActive(true);
             OL_Kaufen_7.SetActive(true);
-            OL_Kaufen_8.SetActive(false);
+            OL_Kaufen_13.SetActive(false);
             Benutzer.transform.GetComponent<Spieler>().Kontostand = Benutzer.transform.GetComponent<Spieler>().Kontostand - Preis_13;
             DataToSave.Save("Outfit_Gekauft_13", "1");
             DataToSave.Save("Outfit", Kleidung);
@@ -357,7 +357,7 @@ public partial class KleidungKaufen : MonoBehaviour
             OL_Kaufen_5.SetActive(true);
             OL_Kaufen_6.SetActive(true);
             OL_Kaufen_7.SetActive(true);
-            OL_Kaufen_8.SetActive(false);
+            OL_Kaufen_14.SetActive(false);
             Benutzer.transform.GetComponent<Spieler>().Kontostand = Benutzer.transform.GetComponent<Spieler>().Kontostand - Preis_14;
             DataToSave.Save("Outfit_Gekauft_14", "1");
             DataToSave.Save("Outfit", Kleidung);
@@ -383,7 +383,7 @@ public partial class KleidungKaufen : MonoBehaviour
             OL_Kaufen_5.SetActive(true);
             OL_Kaufen_6.SetActive(true);
             OL_Kaufen_7.SetActive(true);
-            OL_Kaufen_8.SetActive(false);
+            OL_Kaufen_15.SetActive(false);
             Benutzer.transform.GetComponent<Spieler>().Kontostand = Benutzer.transform.GetComponent<Spieler>().Kontostand - Preis_15;
             DataToSave.Save("Outfit_Gekauft_15", "1");
             DataToSave.Save("Outfit", Kleidung);
@@ -409,7 +409,7 @@ public partial class KleidungKaufen : MonoBehaviour
             OL_Kaufen_5.SetActive(true);
             OL_Kaufen_6.SetActive(true);
             OL_Kaufen_7.SetActive(true);
-            OL_Kaufen_8.SetActive(false);
+            OL_Kaufen_16.SetActive(false);
             Benutzer.transform.GetComponent<Spieler>().Kontostand = Benutzer.transform.GetComponent<Spieler>().Kontostand - Preis_16;
             DataToSave.Save("Outfit_Gekauft_16", "1");
             DataToSave.Save("Outfit", Kleidung);
@@ -435,7 +435,7 @@ public partial class KleidungKaufen : MonoBehaviour
             OL_Kaufen_5.SetActive(true);
             OL_Kaufen_6.SetActive(true);
             OL_Kaufen_7.SetActive(true);
-            OL_Kaufen_8.SetActive(false);
+            OL_Kaufen_17.SetActive(false);
             Benutzer.transform.GetComponent<Spieler>().Kontostand = Benutzer.transform.GetComponent<Spieler>().Kontostand - Preis_17;
             DataToSave.Save("Outfit_Gekauft_17", "1");
             DataToSave.Save("Outfit", Kleidung);
@@ -461,7 +461,7 @@ public partial class KleidungKaufen : MonoBehaviour
             OL_Kaufen_5.SetActive(true);
             OL_Kaufen_6.SetActive(true);
             OL_Kaufen_7.SetActive(true);
-            OL_Kaufen_8.SetActive(false);
+            OL_Kaufen_18.SetActive(false);
             Benutzer.transform.GetComponent<Spieler>().Kontostand = Benutzer.transform.GetComponent<Spieler>().Kontostand - Preis_18;
             DataToSave.Save("Outfit_Gekauft_18", "1");
             DataToSave.Save("Outfit", Kleidung);
@@ -487,7 +487,7 @@ public partial class KleidungKaufen : MonoBehaviour
             OL_Kaufen_5.SetActive(true);
             OL_Kaufen_6.SetActive(true);
             OL_Kaufen_7.SetActive(true);
-            OL_Kaufen_8.SetActive(false);
+            OL_Kaufen_19.SetActive(false);
             Benutzer.transform.GetComponent<Spieler>().Kontostand = Benutzer.transform.GetComponent<Spieler>().Kontostand - Preis_19;
             DataToSave.Save("Outfit_Gekauft_19", "1");
             DataToSave.Save("Outfit", Kleidung);
@@ -513,7 +513,7 @@ public partial class KleidungKaufen : MonoBehaviour
             OL_Kaufen_5.SetActive(true);
             OL_Kaufen_6.SetActive(true);
             OL_Kaufen_7.SetActive(true);
-            OL_Kaufen_8.SetActive(false);
+            OL_Kaufen_20.SetActive(false);
             Benutzer.transform.GetComponent<Spieler>().Kontostand = Benutzer.transform.GetComponent<Spieler>().Kontostand - Preis_20;
             DataToSave.Save("Outfit_Gekauft_20", "1");
             DataToSave.Save("Outfit", Kleidung);

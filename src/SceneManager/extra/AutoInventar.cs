@@ -528,11 +528,11 @@ public class AutoInventar : MonoBehaviour
 
         if (Liste_Inventar_Auto_Weihwasser.Count < AnzahlWeihwasser)
         {
-            Liste_Inventar_Auto_Weihwasser.Add("WW");
+            Liste_Inventar_Auto_Weihwasser.Add("Weihwasser");
         }
         if (Liste_Inventar_Auto_Weihwasser.Count > AnzahlWeihwasser)
         {
-            Liste_Inventar_Auto_Weihwasser.Remove("WW");
+            Liste_Inventar_Auto_Weihwasser.Remove("Weihwasser");
         }
 
         if (Liste_Inventar_Auto_Messer.Count < AnzahlMesser)
