@@ -52,6 +52,7 @@ namespace UnityEngine
         /// <summary>Clears the whole world and time: a fresh process, for tests.</summary>
         public static void Reset()
         {
+            foreach (var g in objects) { g.destroyed = true; foreach (var c in g.components) c.destroyed = true; }
             objects.Clear(); behaviours.Clear(); toDestroy.Clear(); routines.Clear(); invokes.Clear();
             builtPrefabs.Clear(); pendingScene = null; FrameCount = 0;
             Time.Reset(); Input.Clear();
@@ -100,15 +101,33 @@ namespace UnityEngine
             return true;
         }
 
+        static List<MonoBehaviour> deferred;
+
+        /// <summary>Builds a scene: Awake and OnEnable wait until every object of it stands, with its fields set, as in Unity.</summary>
+        public static void BuildScene(Action build)
+        {
+            var outer = deferred;
+            deferred = new List<MonoBehaviour>();
+            try { build(); }
+            finally
+            {
+                var woken = deferred;
+                deferred = outer;
+                foreach (var b in woken) if (!b.destroyed && b.gameObject.activeInHierarchy) Wake(b);
+            }
+        }
+
         internal static void ComponentAdded(Component c)
         {
             if (c is not MonoBehaviour b) return;
             behaviours.Add(b);
-            if (c.gameObject.activeInHierarchy) Wake(b);
+            if (deferred != null) deferred.Add(b);
+            else if (c.gameObject.activeInHierarchy) Wake(b);
         }
 
         static void Wake(MonoBehaviour b)
         {
+            if (deferred != null && deferred.Contains(b)) return;
             if (!b.awoken) { b.awoken = true; Call(b, "Awake"); }
             if (b.enabledFlag && !b.destroyed && b.gameObject.activeInHierarchy) Call(b, "OnEnable");
         }

@@ -70,7 +70,7 @@ namespace UnityEngine.SceneManagement
             active = new Scene { name = name, buildIndex = Array.IndexOf(BuildOrder, name) };
             Time.levelLoadTime = Time.time;
             Debug.Log($"[scene] {name}");
-            Engine.Scenes[name]();
+            Engine.BuildScene(Engine.Scenes[name]);
             loads++;
             sceneLoaded?.Invoke(active, LoadSceneMode.Single);
             activeSceneChanged?.Invoke(old, active);

@@ -3,13 +3,15 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.InputSystem;
 
-public class OptionenSteuerung : MonoBehaviour
+public class Optionen_Steuerung : MonoBehaviour
 {
+    public float mouseSensitivity;
     public List<GameObject> ControllerOption;
     public GameObject ControllerOption_Ersatz;
     public Text ErkannterController;
 
     private void OnEnable()
     {
+        mouseSensitivity = float.Parse(DataToSave.Load("MausEmpfindlichkeit", "100"));
     }
 }
