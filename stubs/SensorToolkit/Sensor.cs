@@ -1,0 +1,43 @@
+// Stand-in for SensorToolkit (asset-store package): Sensor and RangeSensor. A RangeSensor detects, each time
+// it is asked, the active GameObjects (not itself or its children) with an enabled Collider within
+// SensorRange of its position, nearest first; the distance is to the collider's bounds when they have a size.
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+
+namespace SensorToolkit
+{
+    public abstract class Sensor : MonoBehaviour
+    {
+        /// <summary>The objects detected now, nearest first.</summary>
+        public abstract List<GameObject> DetectedObjects { get; }
+
+        public GameObject GetNearest() => DetectedObjects.FirstOrDefault();
+        public GameObject GetNearestByTag(string tag) => DetectedObjects.FirstOrDefault(g => g.CompareTag(tag));
+        public List<GameObject> GetDetectedByName(string name) => DetectedObjects.Where(g => g.name == name).ToList();
+    }
+
+    public class RangeSensor : Sensor
+    {
+        public float SensorRange = 10f;
+
+        public override List<GameObject> DetectedObjects
+        {
+            get
+            {
+                var here = transform.position;
+                var nearest = new Dictionary<GameObject, float>();
+                foreach (var c in FindObjectsOfType<Collider>())
+                {
+                    if (!c.enabled || c.transform.IsChildOf(transform)) continue;
+                    var b = c.bounds;
+                    var at = b.extents != Vector3.zero ? b.ClosestPoint(here) : c.transform.position;
+                    float d = Vector3.Distance(here, at);
+                    if (d > SensorRange) continue;
+                    if (!nearest.TryGetValue(c.gameObject, out var old) || d < old) nearest[c.gameObject] = d;
+                }
+                return nearest.OrderBy(kv => kv.Value).Select(kv => kv.Key).ToList();
+            }
+        }
+    }
+}
