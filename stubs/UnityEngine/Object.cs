@@ -177,7 +177,12 @@ namespace UnityEngine
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
         public Component AddComponent(Type t)
         {
-            if (t == typeof(Transform) || t.IsSubclassOf(typeof(Transform))) return tr;
+            if (typeof(Transform).IsAssignableFrom(t))
+            {
+                // A UI object's Transform becomes a RectTransform, as Unity does.
+                if (!t.IsInstanceOfType(tr)) { var nt = (Transform)Activator.CreateInstance(t); nt.TakeOver(tr); components[components.IndexOf(tr)] = nt; tr = nt; }
+                return tr;
+            }
             foreach (RequireComponent rc in t.GetCustomAttributes(typeof(RequireComponent), true))
                 foreach (var need in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
                     if (need != null && GetComponent(need) == null) AddComponent(need);

@@ -15,6 +15,15 @@ namespace UnityEngine
         Vector3 ls = Vector3.one;
 
         public bool hasChanged { get; set; }
+
+        internal void TakeOver(Transform old)
+        {
+            go = old.go; parentT = old.parentT; lp = old.lp; lr = old.lr; ls = old.ls;
+            children.AddRange(old.children);
+            foreach (var c in children) c.parentT = this;
+            if (parentT != null) parentT.children[parentT.children.IndexOf(old)] = this;
+            old.destroyed = true;
+        }
         public Transform parent { get => parentT; set => SetParent(value, true); }
         public Transform root { get { var t = this; while (t.parentT != null) t = t.parentT; return t; } }
         public int childCount => children.Count;
