@@ -398,6 +398,7 @@ namespace UnityEngine
         {
             bool was = BuildingAsset;
             var g = new GameObject(src.name) { layer = src.layer, tag = src.tag };
+            if (src.tr is RectTransform srt) ((RectTransform)g.AddComponent(typeof(RectTransform))).CopyRect(srt);
             g.activeFlag = src.activeFlag;
             g.isAsset = was;
             map[src] = g; map[src.transform] = g.transform;

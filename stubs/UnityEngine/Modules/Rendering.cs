@@ -200,25 +200,6 @@ namespace UnityEngine
             }
             return g;
         }
-
-        /// <summary>
-        /// Swaps this object's plain Transform for a RectTransform in place (same position, parent, children
-        /// and place among its components). For the core's AddComponent(typeof(RectTransform)) and Instantiate.
-        /// </summary>
-        internal RectTransform UseRectTransform()
-        {
-            if (tr is RectTransform done) return done;
-            var old = tr;
-            var rt = new RectTransform { go = this };
-            rt.parentT = old.parentT;
-            if (old.parentT != null) old.parentT.children[old.parentT.children.IndexOf(old)] = rt;
-            foreach (var c in old.children) { c.parentT = rt; rt.children.Add(c); }
-            rt.localPosition = old.localPosition; rt.localRotation = old.localRotation; rt.localScale = old.localScale;
-            components[components.IndexOf(old)] = rt;
-            tr = rt;
-            old.destroyed = true;
-            return rt;
-        }
     }
 }
 

@@ -5,9 +5,6 @@ using UnityEngine.EventSystems;
 
 namespace UnityEngine
 {
-    public enum FontStyle { Normal = 0, Bold = 1 }
-    public enum HorizontalWrapMode { Wrap = 0 }
-    public enum VerticalWrapMode { Truncate = 0 }
 }
 
 namespace UnityEngine.UI
