@@ -95,6 +95,9 @@ namespace GameStart
         {
             SaveSystemObjects();
             Add<VersionsNummer>(Label("Version").gameObject);
+            var loeschen = Obj("SpielstandLoeschen");
+            var delete = Add<deleteSaveGame>(loeschen);
+            Add<Button>(loeschen).onClick.AddListener(delete.Delete);
         }
     }
 }

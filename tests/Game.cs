@@ -14,11 +14,11 @@ namespace Tests
     {
         static StandInServer server;
 
-        /// <summary>Starts a fresh world in its own data folder and loads the scene; with web, the game's servers answer.</summary>
-        public static void Boot(string scene, bool web = false)
+        /// <summary>Starts a fresh world in a new data folder (or, with sameFolder, the last one: a restart) and loads
+        /// the scene; with web, the game's servers answer.</summary>
+        public static void Boot(string scene, bool web = false, bool sameFolder = false)
         {
-            var folder = Path.Combine(Path.GetTempPath(), "geister-tests", Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("GAME_DATA_DIR", folder);
+            if (!sameFolder) Environment.SetEnvironmentVariable("GAME_DATA_DIR", Path.Combine(Path.GetTempPath(), "geister-tests", Guid.NewGuid().ToString("N")));
             server ??= StandInServer.Start(0);
             Environment.SetEnvironmentVariable("GAME_WEB_BASE", web ? server.BaseAddress : null);
             Engine.Reset();

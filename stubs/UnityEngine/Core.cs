@@ -73,7 +73,12 @@ namespace UnityEngine
         public static void LogError(object m) => Write("Error: ", m);
         public static void LogError(object m, Object context) => Write("Error: ", m);
         public static void LogErrorFormat(string f, params object[] a) => Write("Error: ", string.Format(f, a));
-        public static void LogException(Exception e) => Write("Exception: ", e);
+        static readonly HashSet<string> seen = new HashSet<string>();
+        // An exception thrown again at the same place is printed once (as Unity's console collapses it).
+        public static void LogException(Exception e)
+        {
+            if (seen.Add(e.GetType() + e.Message + e.StackTrace)) Write("Exception: ", e);
+        }
         public static void Assert(bool c, object m = null) { if (!c) Write("Assertion failed: ", m); }
         public static void DrawLine(Vector3 a, Vector3 b, Color c = default, float d = 0) { }
         public static void DrawRay(Vector3 a, Vector3 b, Color c = default, float d = 0) { }

@@ -1,0 +1,35 @@
+using System.IO;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Tests
+{
+    public class J03_SaveAndLoad
+    {
+        static string SaveFile => Path.Combine(Application.persistentDataPath, "SaveData.ppp");
+
+        [Fact]
+        public void J3_progress_is_saved_backed_up_loaded_after_a_restart_and_deleted()
+        {
+            Game.Boot("MainMenu");
+            Engine.Frames(3);
+            DataToSave.Save("Geld", "1234");
+            Assert.True(File.Exists(SaveFile));
+            DataToSave.BackupSaveFile();
+            Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "SaveData_Backup.ppp")));
+
+            Game.Boot("MainMenu", sameFolder: true);
+            Assert.Null(DataToSave.Load("Geld", null));
+            Game.Until(() => DataToSave.Load("Geld", null) == "1234", 10, "a new DataToSave loads the saved money");
+
+            GameObject.Find("SpielstandLoeschen").GetComponent<Button>().onClick.Invoke();
+            Assert.Equal("700", DataToSave.Load("Geld", null));
+            Assert.Equal("English", DataToSave.Load("Spiel_Sprache", null));
+            Assert.Equal("700", SaveDate().DataDictionary["Geld"]);
+            Game.Until(() => Application.isQuitting, 100, "the game quits after deleting");
+        }
+
+        static SaveDate SaveDate() => SaveSystem.LoadData();
+    }
+}
