@@ -476,6 +476,37 @@ public partial class KleidungKaufen : MonoBehaviour
         KleidungHeftGeklickt();
     }
 
+    //Aktualisiert das Modeheft beim Öffnen und nach jeder Änderung: das getragene Outfit steht auf "benutzt" und hat kein Overlay, die anderen zeigen "im Besitz" oder "kaufen"
+    public void KleidungHeftGeklickt()
+    {
+        Kleidung = DataToSave.Load("Outfit", "");
+
+        string[] Outfits = { "Hemd(blau)", "Hemd(gestreift)", "Jacke", "Anzug", "Top(schwarz)", "Party-Outfit", "Bikerjacke", "Top(pink)", "Top(grün)", "Abendkleid", "Top(weiß)", "Top(leo)", "Hemd(blau) 2", "Anzug 2", "Shirt", "Hemd(gestreift) 2", "Top(asymmetrisch)", "Kleid(lila)", "Top(Schmetterling)", "Kleid(schwarzrot)", "Jeansjacke", "Anzug 3", "Hemd(blau) 3", "Hemd(gestreift) 3" };
+        GameObject[] Kaufen_GO = { Kaufen_1, Kaufen_2, Kaufen_3, Kaufen_4, Kaufen_5, Kaufen_6, Kaufen_7, Kaufen_8, Kaufen_9, Kaufen_10, Kaufen_11, Kaufen_12, Kaufen_13, Kaufen_14, Kaufen_15, Kaufen_16, Kaufen_17, Kaufen_18, Kaufen_19, Kaufen_20, Kaufen_21, Kaufen_22, Kaufen_23, Kaufen_24 };
+        GameObject[] OL_Kaufen = { OL_Kaufen_1, OL_Kaufen_2, OL_Kaufen_3, OL_Kaufen_4, OL_Kaufen_5, OL_Kaufen_6, OL_Kaufen_7, OL_Kaufen_8, OL_Kaufen_9, OL_Kaufen_10, OL_Kaufen_11, OL_Kaufen_12, OL_Kaufen_13, OL_Kaufen_14, OL_Kaufen_15, OL_Kaufen_16, OL_Kaufen_17, OL_Kaufen_18, OL_Kaufen_19, OL_Kaufen_20, OL_Kaufen_21, OL_Kaufen_22, OL_Kaufen_23, OL_Kaufen_24 };
+
+        for (int i = 0; i < Outfits.Length; i++)
+        {
+            if (Outfits[i] == Kleidung)
+            {
+                Kaufen_GO[i].transform.GetComponent<Text>().text = Benutzt;
+                OL_Kaufen[i].SetActive(false);
+            }
+            else
+            {
+                if (DataToSave.Load("Outfit_Gekauft_" + (i + 1), "0") == "1")
+                {
+                    Kaufen_GO[i].transform.GetComponent<Text>().text = imBesitz;
+                }
+                else
+                {
+                    Kaufen_GO[i].transform.GetComponent<Text>().text = Kaufen;
+                }
+                OL_Kaufen[i].SetActive(true);
+            }
+        }
+    }
+
     public void SpracheAnpassen()
     {
         StartCoroutine(transform.GetComponent<deepl_integration>().TranslateStringModeKaufen("buy", "buy"));
