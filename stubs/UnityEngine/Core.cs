@@ -77,7 +77,7 @@ namespace UnityEngine
         // An exception thrown again at the same place is printed once (as Unity's console collapses it).
         public static void LogException(Exception e)
         {
-            if (seen.Add(e.GetType() + e.Message + e.StackTrace)) Write("Exception: ", e);
+            if (seen.Add(e.GetType() + e.Message + e.StackTrace?.Split('\n')[0])) Write("Exception: ", e);
         }
         public static void Assert(bool c, object m = null) { if (!c) Write("Assertion failed: ", m); }
         public static void DrawLine(Vector3 a, Vector3 b, Color c = default, float d = 0) { }

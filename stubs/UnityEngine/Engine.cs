@@ -366,6 +366,28 @@ namespace UnityEngine
             }
         }
 
+        // ---- serialization ----
+
+        /// <summary>As Unity's serializer does for a new component: serialized strings become "", lists and arrays
+        /// empty, and [Serializable] class fields new instances, where the script left them null.</summary>
+        internal static void InitSerialized(object o, int depth = 0)
+        {
+            if (depth > 5) return;
+            for (var t = o.GetType(); t != null && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)
+                foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (f.IsInitOnly || !(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || f.IsNotSerialized || f.GetValue(o) != null) continue;
+                    var ft = f.FieldType;
+                    if (ft == typeof(string)) f.SetValue(o, "");
+                    else if (ft.IsArray && ft.GetArrayRank() == 1 && Serializable(ft.GetElementType())) f.SetValue(o, Array.CreateInstance(ft.GetElementType(), 0));
+                    else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && Serializable(ft.GetGenericArguments()[0])) f.SetValue(o, Activator.CreateInstance(ft));
+                    else if (ft.IsClass && !typeof(Object).IsAssignableFrom(ft) && ft.IsDefined(typeof(SerializableAttribute), false) && ft.GetConstructor(Type.EmptyTypes) != null && !ft.Assembly.GlobalAssemblyCache && ft.Namespace?.StartsWith("System") != true)
+                    { var v = Activator.CreateInstance(ft); InitSerialized(v, depth + 1); f.SetValue(o, v); }
+                }
+        }
+
+        static bool Serializable(Type t) => t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(Object).IsAssignableFrom(t) || t.IsValueType && t.Namespace == "UnityEngine" || t.IsDefined(typeof(SerializableAttribute), false) && t.Namespace?.StartsWith("System") != true;
+
         // ---- Instantiate ----
 
         internal static Object Clone(Object original, Transform parent, Vector3? pos, Quaternion? rot, bool worldStays)

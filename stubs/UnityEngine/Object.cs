@@ -187,6 +187,7 @@ namespace UnityEngine
                 foreach (var need in new[] { rc.m_Type0, rc.m_Type1, rc.m_Type2 })
                     if (need != null && GetComponent(need) == null) AddComponent(need);
             var c = (Component)Activator.CreateInstance(t);
+            Engine.InitSerialized(c);
             c.go = this;
             components.Add(c);
             if (!isAsset) Engine.ComponentAdded(c);
