@@ -2,6 +2,8 @@
 // the objects that the game's scripts look up (by name, tag, component or inspector field), carrying the
 // game's own components with their fields set as the scenes would. Art is blank.
 using System;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
@@ -16,6 +18,19 @@ namespace GameStart
             Engine.Scenes["Start"] = () => Intro("Start");
             Engine.Scenes["Start2"] = () => Intro("Start2");
             Engine.Scenes["MainMenu"] = MainMenu;
+            Engine.Scenes["MainMenuAfterStart"] = MainMenuAfterStart;
+            RegisterPlayer();
+            Parts("Register_");
+        }
+
+        /// <summary>Runs every part of the table whose method name starts with the prefix, in name order: each job's
+        /// file adds its scenes (Register_*), hub objects (HubPart_*), house objects (HousePart_*) and player prefab
+        /// pieces (PlayerPart_*) this way.</summary>
+        internal static void Parts(string prefix, params object[] args)
+        {
+            foreach (var m in typeof(SceneTable).GetMethods(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public)
+                         .Where(m => m.Name.StartsWith(prefix)).OrderBy(m => m.Name))
+                m.Invoke(null, args);
         }
 
         // ---- building helpers ----
@@ -88,16 +103,6 @@ namespace GameStart
                 Add<deepl_integration>(g);
                 Add<Sprache_Text_intro>(g, s => s.TMProBool = true);
             }
-        }
-
-        /// <summary>The main menu.</summary>
-        static void MainMenu()
-        {
-            SaveSystemObjects();
-            Add<VersionsNummer>(Label("Version").gameObject);
-            var loeschen = Obj("SpielstandLoeschen");
-            var delete = Add<deleteSaveGame>(loeschen);
-            Add<Button>(loeschen).onClick.AddListener(delete.Delete);
         }
     }
 }
