@@ -30,6 +30,19 @@ namespace Tests
             Game.Until(() => Application.isQuitting, 100, "the game quits after deleting");
         }
 
+        [Fact]
+        public void J3_a_scene_change_saves_the_progress()
+        {
+            Game.Boot("MainMenu");
+            Engine.Frames(3);
+            Assert.Null(DataToSave.Load("AnzahlTL", null));
+
+            GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
+            Game.Until(() => Game.Scene == "MainMenuAfterStart", 600);
+            Game.Until(() => DataToSave.Load("AnzahlTL", null) != null, 10, "the hub scene saves through SpielSpeichern");
+            Assert.Equal("700", SaveDate().DataDictionary["Geld"]);
+        }
+
         static SaveDate SaveDate() => SaveSystem.LoadData();
     }
 }

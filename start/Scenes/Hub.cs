@@ -37,6 +37,7 @@ namespace GameStart
             if (GameObject.Find("PhotonNetzwerk") == null) NetworkObjects();
             Obj("Name", active: false);
             Add<LevelRechnerSteam>(Obj("LevelRechnerSteamObj"));
+            Add<SpielSpeichern>(Obj("SpielSpeichern"));
             Add<Camera>(Obj("ZweiteCam", active: false));
             Add<Camera>(Obj("StatischKamera", active: false));
             HubMenus();
