@@ -96,6 +96,14 @@ namespace Photon.Pun
             public static void RemoteRpc(Player sender, int viewId, string methodName, RpcTarget target, params object[] args) =>
                 PunServer.RemoteRpc(sender, viewId, methodName, target, args);
 
+            /// <summary>Another client's PhotonNetwork.Instantiate reaching this client: the copy carries that client's view ids
+            /// (its actor number * 1000 + n) and ownership; it is destroyed when that client leaves.</summary>
+            public static GameObject Instantiate(Player owner, string prefabName, Vector3 position, Quaternion rotation) =>
+                PunServer.RemoteInstantiate(owner, prefabName, position, rotation);
+
+            /// <summary>The RPCs this client sent that went to other clients (view id, method, target, arguments), oldest first.</summary>
+            public static IReadOnlyList<(int viewId, string method, RpcTarget target, object[] args)> SentRpcs => PunServer.sent.AsReadOnly();
+
             /// <summary>The server drops the connection: the client leaves its room and gets OnDisconnected(cause).</summary>
             public static void DropConnection(DisconnectCause cause) => PunServer.Drop(cause);
 

@@ -34,6 +34,7 @@ namespace Photon.Pun
         static readonly List<object> targets = new List<object>();
         static readonly Dictionary<int, PhotonView> views = new Dictionary<int, PhotonView>();
         static readonly List<GameObject> instantiated = new List<GameObject>();
+        internal static readonly List<(int viewId, string method, RpcTarget target, object[] args)> sent = new List<(int, string, RpcTarget, object[])>(); // RPCs that went to other clients
         static readonly Dictionary<Type, MethodInfo[]> rpcMethods = new Dictionary<Type, MethodInfo[]>();
         static int seq, lastSubId, userIds;
 
@@ -46,7 +47,7 @@ namespace Photon.Pun
 
         static void Reset()
         {
-            rooms.Clear(); listed.Clear(); inbox.Clear(); targets.Clear(); views.Clear(); instantiated.Clear();
+            rooms.Clear(); listed.Clear(); inbox.Clear(); targets.Clear(); views.Clear(); instantiated.Clear(); sent.Clear();
             local = new Player(-1, "", true, null);
             offline = connected = inLobby = loadingLevel = false;
             room = null; region = null; ping = 0; seq = lastSubId = userIds = 0;
@@ -299,6 +300,10 @@ namespace Photon.Pun
             r.Players.Remove(p.ActorNumber);
             p.room = null;
             r.buffer.RemoveAll(b => b.sender == p.ActorNumber);
+            if (r == room) // as PUN: the objects the leaving client instantiated are destroyed
+                foreach (var go in instantiated.ToArray())
+                    if (go != null && go.GetComponentsInChildren<PhotonView>(true).FirstOrDefault() is { } v && v.instantiationId / 1000 == p.ActorNumber)
+                    { Unregister(go); instantiated.Remove(go); UnityEngine.Object.Destroy(go); }
             if (r.Players.Count == 0) rooms.Remove(r);
             else if (r.MasterClientId == p.ActorNumber) SwitchMaster(r, r.SortedPlayers[0]);
             RoomEvent(r, t => (t as IInRoomCallbacks)?.OnPlayerLeftRoom(p));
@@ -374,7 +379,16 @@ namespace Photon.Pun
             return room.MasterClientId == local.ActorNumber && (v.ownerActorNr == 0 || !room.Players.ContainsKey(v.ownerActorNr));
         }
 
-        internal static GameObject Instantiate(string path, Vector3 pos, Quaternion rot)
+        internal static GameObject Instantiate(string path, Vector3 pos, Quaternion rot) => Instantiate(path, pos, rot, local);
+
+        // Another client's PhotonNetwork.Instantiate reaching this client: its ids and ownership are that client's.
+        internal static GameObject RemoteInstantiate(Player owner, string path, Vector3 pos, Quaternion rot)
+        {
+            if (owner == null || owner.IsLocal || owner.room == null || owner.room != room) { Debug.LogError("StandIn.Instantiate: the owner must be another client's player in the local client's room."); return null; }
+            return Instantiate(path, pos, rot, owner);
+        }
+
+        static GameObject Instantiate(string path, Vector3 pos, Quaternion rot, Player owner)
         {
             if (room == null) { Debug.LogError($"Failed to Instantiate prefab: {path}. Client should be in a room. Current connectionStateDetailed: {State}"); return null; }
             var prefab = Engine.Prefab(path);
@@ -389,15 +403,21 @@ namespace Photon.Pun
             int first = 0;
             foreach (var v in go.GetComponentsInChildren<PhotonView>(true))
             {
-                int id = AllocateViewId();
+                int id = owner.IsLocal ? AllocateViewId() : FreeViewId(owner.ActorNumber);
                 if (first == 0) first = id;
-                v.ownerActorNr = local.ActorNumber;
+                v.ownerActorNr = owner.ActorNumber;
                 v.instantiationId = first;
                 v.ViewID = id;
             }
             instantiated.Add(go);
             if (wasActive) go.SetActive(true);
             return go;
+        }
+
+        static int FreeViewId(int actor)
+        {
+            for (int n = 1; n < 1000; n++) if (Find(actor * 1000 + n) == null) return actor * 1000 + n;
+            throw new Exception($"AllocateViewID() failed. The player #{actor} has no view ids left.");
         }
 
         static int AllocateViewId()
@@ -449,6 +469,8 @@ namespace Photon.Pun
             BufferedRpc b = null;
             if (Buffered(target) && !room.isOffline) // offline mode has no server, so no buffer
                 room.buffer.Add(b = new BufferedRpc { seq = ++seq, viewId = view.ViewID, sender = local.ActorNumber, method = method, args = (object[])args?.Clone() });
+            if (!room.isOffline && room.Players.Count > 1 && (target != RpcTarget.MasterClient || !PhotonNetwork.IsMasterClient))
+                sent.Add((view.ViewID, method, target, (object[])args?.Clone()));
             bool toLocal = target != RpcTarget.Others && target != RpcTarget.OthersBuffered && (target != RpcTarget.MasterClient || PhotonNetwork.IsMasterClient);
             if (!toLocal) return;
             var v = Find(view.ViewID);

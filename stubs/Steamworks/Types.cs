@@ -5,6 +5,7 @@ using System;
 
 namespace Steamworks
 {
+    [Serializable]
     public struct CSteamID : IEquatable<CSteamID>
     {
         public ulong m_SteamID;

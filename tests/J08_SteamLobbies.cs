@@ -1,0 +1,69 @@
+using System.Collections.Generic;
+using System.Linq;
+using Photon.Pun;
+using Steamworks;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Tests
+{
+    public class J08_SteamLobbies
+    {
+        static Dictionary<string, string> Daten(ulong host, string raum, string sichtbar, string version) => new Dictionary<string, string>
+        {
+            ["name"] = "Host" + host % 1000, ["RName"] = raum, ["SichtBar"] = sichtbar, ["Steam_ID_Host"] = host.ToString(),
+            ["Steam_Offen"] = "auf", ["Game_VersionsNummer"] = version, ["region"] = "eu",
+        };
+
+        [Fact]
+        public void J8_the_steam_lobby_is_created_listed_with_version_and_friends_filter_made_visible_and_joined()
+        {
+            J07_GoOnline.GoOnline();
+            var lobby = J07_GoOnline.Lobby;
+            Engine.Frames(2);
+            var eigene = new CSteamID(lobby.current_lobbyID);
+            string Daten_(string key) => SteamMatchmaking.GetLobbyData(eigene, key);
+            Assert.Equal(new[] { "Player", PhotonNetwork.CurrentRoom.Name, "nein", SteamStandIn.DefaultId.ToString(), "zu", Application.version, "eu" },
+                new[] { "name", "RName", "SichtBar", "Steam_ID_Host", "Steam_Offen", "Game_VersionsNummer", "region" }.Select(Daten_));
+            Assert.Null(GameObject.Find("SteamVerbindungstest"));
+            var entwickler = Object.FindObjectsOfType<GameObject>(true).Single(g => g.name == "EntwicklerMenu");
+            Assert.False(entwickler.activeSelf, "the local Steam id is not on the allow-list");
+            Object.FindObjectOfType<SteamIDChecker>().CheckIDs("76561198000000042");
+            Assert.True(entwickler.activeSelf);
+
+            ulong freund = 76561198000000101, fremd = 76561198000000102;
+            SteamStandIn.AddFriend(freund);
+            SteamStandIn.AddLobby(freund, data: Daten(freund, "111111", "mitte", Application.version));
+            SteamStandIn.AddLobby(fremd, data: Daten(fremd, "222222", "ja", "0.9"));
+            SteamStandIn.AddLobby(fremd, data: Daten(fremd, "333333", "mitte", Application.version));
+            PhotonNetwork.StandIn.AddRoom("111111", "Host101", 6);
+            lobby.JoinHUD.SetActive(true);
+            lobby.Steam_Lobby_Check();
+            Engine.Frames(2);
+            string Liste() => string.Join(" ", lobby.UI_RoomList.GetComponentsInChildren<SteamGUI_Aussehen_Anpassen>()
+                .Select(e => e.transform.GetChild(5).GetComponent<Text>().text + (e.transform.GetChild(6).gameObject.activeSelf ? "+" : "-")));
+            Assert.Equal("111111+ 222222-", Liste()); // friends-only lobby of a stranger hidden; other version not joinable
+
+            var sichtbar = lobby.SichtbarObj.GetComponent<SteamStichtbarButton>();
+            foreach (var (stufe, offen) in new[] { ("mitte", true), ("ja", true), ("nein", false) })
+            {
+                lobby.SichtbarObj.GetComponent<Button>().onClick.Invoke();
+                Assert.Equal((stufe, offen ? "auf" : "zu", offen), (Daten_("SichtBar"), Daten_("Steam_Offen"), PhotonNetwork.CurrentRoom.IsOpen));
+            }
+            Assert.True(sichtbar.Aus.activeSelf);
+
+            lobby.FreundeFilterChange();
+            Engine.Frames(2);
+            Assert.Equal("111111+", Liste());
+            lobby.AlleFilterChange();
+            Engine.Frames(2);
+            var eintrag = lobby.UI_RoomList.GetComponentsInChildren<SteamJoinButton>().Single(b => b.RaumNameButton == "111111");
+            eintrag.GetComponent<Button>().onClick.Invoke();
+            Game.Until(() => PhotonNetwork.CurrentRoom?.Name == "111111" && J07_GoOnline.Own != null, 600, "the friend's room is joined via Steam");
+            Assert.Equal(eintrag.lobbyID.m_SteamID, lobby.current_lobbyID);
+            Assert.Equal(2, SteamMatchmaking.GetNumLobbyMembers(eintrag.lobbyID));
+            Assert.Equal(0, SteamMatchmaking.GetNumLobbyMembers(eigene));
+        }
+    }
+}
