@@ -44,6 +44,9 @@ namespace Tests
             string Liste() => string.Join(" ", lobby.UI_RoomList.GetComponentsInChildren<SteamGUI_Aussehen_Anpassen>()
                 .Select(e => e.transform.GetChild(5).GetComponent<Text>().text + (e.transform.GetChild(6).gameObject.activeSelf ? "+" : "-")));
             Assert.Equal("111111+ 222222-", Liste()); // friends-only lobby of a stranger hidden; other version not joinable
+            var eigen = lobby.EigeneLobbyObj.transform;
+            Assert.Equal((PhotonNetwork.CurrentRoom.Name, Application.version, "1/6"),
+                (eigen.GetChild(5).GetComponent<Text>().text, eigen.GetChild(10).GetComponent<Text>().text, eigen.GetChild(8).GetComponent<Text>().text));
 
             var sichtbar = lobby.SichtbarObj.GetComponent<SteamStichtbarButton>();
             foreach (var (stufe, offen) in new[] { ("mitte", true), ("ja", true), ("nein", false) })
@@ -52,6 +55,10 @@ namespace Tests
                 Assert.Equal((stufe, offen ? "auf" : "zu", offen), (Daten_("SichtBar"), Daten_("Steam_Offen"), PhotonNetwork.CurrentRoom.IsOpen));
             }
             Assert.True(sichtbar.Aus.activeSelf);
+            lobby.MissionStarten();
+            Assert.False(PhotonNetwork.CurrentRoom.IsVisible);
+            GameObject.Find("Fazit").transform.GetChild(0).gameObject.SetActive(true); // the summary back from the mission
+            Assert.True(PhotonNetwork.CurrentRoom.IsOpen && PhotonNetwork.CurrentRoom.IsVisible, "the lobby is open again");
 
             lobby.FreundeFilterChange();
             Engine.Frames(2);

@@ -1,7 +1,8 @@
 // Going online, the Photon room and the Steam lobby (J7, J8), the pause menu (J33): the lobby's Steam buttons and
 // lobby entries, the join menu's join button, the "room does not exist" message, the Steam test overlay and id
 // check, the pause menu's buttons with the players' list (kick buttons, voice volumes), the join overlay, the
-// house's waiting screen, and the parts of the player prefab that Spieler, Steuerrung and Mausblick reach.
+// house's waiting screen, the lobby opened again with the mission's summary, and the parts of the player prefab
+// that Spieler, Steuerrung and Mausblick reach.
 using Photon.Pun;
 using TMPro;
 using UnityEngine;
@@ -24,6 +25,7 @@ namespace GameStart
                 var einblendung = Obj("Einblendung", j.gameObject, active: false);
                 j.EinzublendenderStreamerTXT = Label("Name", einblendung);
             });
+            Add<OpenLobbyAgain>(GameObject.Find("Fazit").transform.GetChild(0).gameObject); // the summary back from a mission
             var meldung = Obj("Meldung", Obj("RaumExistiertNicht"), active: false);
             Label("Text", Obj("Fenster", meldung));
             Add<SteamConnectionTestOverlay>(Label("SteamVerbindungstest", null, "Steam is not running.").gameObject);
