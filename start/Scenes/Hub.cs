@@ -59,9 +59,13 @@ namespace GameStart
         /// <summary>The hub's windows: journal, shops, Billy, summary, options, and the scripts that run them.</summary>
         static void HubMenus()
         {
-            var buch = Fenster("Buch");
-            View(buch, 10);
-            Add<BuchNotizen>(buch, b => { b.TextImBuchObj = Label("Notizen", buch).gameObject; b.Notes = Add<InputField>(Obj("NotizenEingabe", buch)); });
+            // The journal, GeistCreator and the car keep themselves across scenes (DontDestroyOnLoad).
+            if (GameObject.Find("Buch") == null)
+            {
+                var buch = Fenster("Buch");
+                View(buch, 10);
+                Add<BuchNotizen>(buch, b => { b.TextImBuchObj = Label("Notizen", buch).gameObject; b.Notes = Add<InputField>(Obj("NotizenEingabe", buch)); });
+            }
             Fenster("Kaufen");
             Fenster("KaufenBunkerRaum");
             Fenster("BillyLevelauswahl");
@@ -82,14 +86,18 @@ namespace GameStart
             View(levelauswahl, 11);
             Add<ZeitungLevelAuswahl>(levelauswahl);
             Add<GlobalInventarSystem>(Obj("GlobalInventarSystem"));
-            var geistCreator = Obj("GeistCreator");
-            View(geistCreator, 12);
-            Add<GeistCreator>(geistCreator);
+            if (GameObject.Find("GeistCreator") == null)
+            {
+                var geistCreator = Obj("GeistCreator");
+                View(geistCreator, 12);
+                Add<GeistCreator>(geistCreator);
+            }
         }
 
         /// <summary>The players' car with its trunk (AutoInventar, child 0 of "Auto").</summary>
         static void Car()
         {
+            if (GameObject.Find("Auto") != null) return;
             var auto = Obj("Auto");
             var inventar = Obj("AutoInventar", auto);
             View(inventar, 13);
