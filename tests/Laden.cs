@@ -7,9 +7,14 @@ namespace Tests
     public static class Laden
     {
         /// <summary>Starts at the main menu with these saved keys, goes online and returns the own player in the hub.</summary>
-        public static GameObject Online(params (string key, string wert)[] gespeichert)
+        public static GameObject Online(params (string key, string wert)[] gespeichert) => Starten(false, gespeichert);
+
+        /// <summary>The same after a restart: the saves of the last run stay.</summary>
+        public static GameObject NachNeustartOnline() => Starten(true, new (string, string)[0]);
+
+        static GameObject Starten(bool neustart, (string key, string wert)[] gespeichert)
         {
-            Game.Boot("MainMenu");
+            Game.Boot("MainMenu", sameFolder: neustart);
             Engine.Frames(3);
             foreach (var (key, wert) in gespeichert) DataToSave.Save(key, wert);
             GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();

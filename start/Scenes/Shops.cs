@@ -63,7 +63,7 @@ namespace GameStart
             var kaufen = ShopAusrüstung(auto);
             ShopKleidung();
             ShopAutofarbe(auto);
-            ShopExpertenSkins();
+            if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "MainMenuAfterStart") ShopExpertenSkins();
             auto.GetComponentInChildren<AutoInventar>().Anzahl_Obj = kaufen.Anzahl_Obj;
         }
 
@@ -145,7 +145,7 @@ namespace GameStart
         }
 
         /// <summary>The clothing shop "Kleidung": 24 outfits, each with its picture, price, state text (buy / owned / worn),
-        /// buy button and overlay; the buy text comes through deepl_integration.</summary>
+        /// buy button and overlay; the buy text comes through deepl_integration; the coats (21 to 24) are sold from level 5 on.</summary>
         static void ShopKleidung()
         {
             var go = GameObject.Find("Kleidung");
@@ -162,8 +162,12 @@ namespace GameStart
                 Add<RawImage>(Obj("Bild", outfit));
                 Setze(laden, "Preis_" + i + "_GO", Label("Preis", outfit, (100 + 10 * i).ToString()).gameObject);
                 Setze(laden, "Kaufen_" + i, Label("Zustand", outfit).gameObject);
-                Knopf("Knopf", outfit, laden, "Kleidung_" + Kleider[i - 1]);
+                var knopf = Knopf("Knopf", outfit, laden, "Kleidung_" + Kleider[i - 1]).gameObject;
                 Setze(laden, "OL_Kaufen_" + i, Obj("Overlay", outfit));
+                if (i <= 20) continue;
+                var stufe = Label("Stufe", outfit);
+                Add<deepl_integration>(stufe.gameObject);
+                Add<Kauf_ab_Spielerlevel>(stufe.gameObject, k => { k.Frei_ab_Spielerlevel = 5; k.Kaufen_Overlay = knopf; });
             }
             Add<KontostandShop>(Label("Kontostand", fenster).gameObject, k => k.Kaufen = go);
             Add<KontostandAnzeigeNeu>(Label("Ersparnisse", fenster).gameObject);
@@ -198,8 +202,9 @@ namespace GameStart
             go.SetActive(true);
         }
 
-        /// <summary>The expert skins: ExpertenStatus keeps the chosen tier of each item; the journal shows a picture per skin
-        /// and, for the EMF, the button that switches its expert skin on and off.</summary>
+        /// <summary>The expert skins, in the hub after going online: ExpertenStatus keeps the chosen tier of each item (and saves
+        /// every tier when it starts, so it stays out of the main menu, whose first frame comes before the save file is read when
+        /// the table starts there); the journal shows a picture per skin and, for the EMF, the button that switches its expert skin.</summary>
         static void ShopExpertenSkins()
         {
             var seite = GameObject.Find("Buch").transform.GetChild(0).GetChild(1).GetComponent<Demo>().pages[0];
