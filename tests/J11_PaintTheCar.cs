@@ -26,6 +26,8 @@ namespace Tests
             Laden.Anklicken(spieler, dosen);
             var laden = GameObject.Find("Autofarbe").GetComponent<AutoFarbe>();
             Assert.True(laden.AutoFarbeUI.activeSelf, "the cans open the paint shop");
+            Engine.Frame();
+            Assert.True(laden.transform.GetChild(1).GetComponent<Camera>().enabled, "its camera shows the car");
 
             Farbe(laden, 2);   // 250
             Farbe(laden, 3);   // 300: too dear

@@ -67,13 +67,26 @@ namespace GameStart
             auto.GetComponentInChildren<AutoInventar>().Anzahl_Obj = kaufen.Anzahl_Obj;
         }
 
-        /// <summary>Completes the car this scene built (lights, engine, the trunk's places, the body that takes the paint) and
-        /// drops a car that an earlier hub scene left (the car keeps itself across scenes), so that one car stays.</summary>
+        /// <summary>The car keeps itself across scenes (AutoInventar.PosFinden), and each hub scene of the table builds one:
+        /// the car carried over is dropped before a hub scene is built, so one car (one view 13) stays; what lies in its
+        /// trunk comes back through the room's buffered calls and the players' saved belongings.</summary>
+        static void Register_Shops()
+        {
+            foreach (var szene in new[] { "MainMenu", "MainMenuAfterStart" })
+            {
+                var bauen = Engine.Scenes[szene];
+                Engine.Scenes[szene] = () =>
+                {
+                    foreach (var alt in UnityEngine.Object.FindObjectsOfType<AutoInventar>()) UnityEngine.Object.DestroyImmediate(alt.transform.parent.gameObject);
+                    bauen();
+                };
+            }
+        }
+
+        /// <summary>Completes the car: lights, engine, the trunk's places, the body that takes the paint.</summary>
         static GameObject ShopAuto()
         {
-            var inventar = UnityEngine.Object.FindObjectsOfType<AutoInventar>().First(a => a.Obj_Inventar == null || a.Obj_Inventar.Length == 0);
-            foreach (var alt in UnityEngine.Object.FindObjectsOfType<AutoInventar>().Where(a => a != inventar))
-                UnityEngine.Object.DestroyImmediate(alt.transform.parent.gameObject);
+            var inventar = GameObject.Find("Auto").transform.GetChild(0).GetComponent<AutoInventar>();
             var auto = inventar.transform.parent.gameObject;
             auto.transform.position = new Vector3(30, 0, 30);
             inventar.Auto = auto;
