@@ -83,35 +83,41 @@ namespace GameStart
             }
         }
 
-        /// <summary>Completes the car: lights, engine, the trunk's places, the body that takes the paint.</summary>
+        /// <summary>Completes the car (what no other part of the table gave it yet): lights, engine, the trunk's places, the
+        /// body that takes the paint.</summary>
         static GameObject ShopAuto()
         {
             var inventar = GameObject.Find("Auto").transform.GetChild(0).GetComponent<AutoInventar>();
             var auto = inventar.transform.parent.gameObject;
             auto.transform.position = new Vector3(30, 0, 30);
-            inventar.Auto = auto;
-            inventar.Motor = Obj("Motor", auto); Add<AudioSource>(inventar.Motor);
-            inventar.Licht = Obj("Licht", auto, active: false);
-            inventar.Abblendlicht = Obj("Abblendlicht", auto, active: false);
-            inventar.Standlicht = Obj("Standlicht", auto);
-            var lampen = Enumerable.Range(1, 4).Select(i =>
+            inventar.Auto ??= auto;
+            if (inventar.Motor == null) { inventar.Motor = Obj("Motor", auto); Add<AudioSource>(inventar.Motor); }
+            inventar.Licht ??= Obj("Licht", auto, active: false);
+            inventar.Abblendlicht ??= Obj("Abblendlicht", auto, active: false);
+            inventar.Standlicht ??= Obj("Standlicht", auto);
+            if (inventar.LampeImKofferraum_1 == null)
             {
-                var l = Obj("LampeImKofferraum_" + i, auto);
-                Add<Light>(l); Add<HDAdditionalLightData>(l); Add<LichtSchattenUpdater>(l);
-                return l;
-            }).ToArray();
-            (inventar.LampeImKofferraum_1, inventar.LampeImKofferraum_2, inventar.LampeImKofferraum_3, inventar.LampeImKofferraum_4) = (lampen[0], lampen[1], lampen[2], lampen[3]);
-
-            var plätze = new List<Transform>();
-            foreach (var (name, anzahl, kiste) in Kofferraum)
-            {
-                var parent = kiste ? Obj(name + "Kiste", inventar.gameObject) : inventar.gameObject;
-                for (int i = 0; i < anzahl; i++)
-                    plätze.Add(Anklickbar(name, parent, new Vector3(plätze.Count * 0.5f - 18, 1.7f, 0)).transform);
+                var lampen = Enumerable.Range(1, 4).Select(i =>
+                {
+                    var l = Obj("LampeImKofferraum_" + i, auto);
+                    Add<Light>(l); Add<HDAdditionalLightData>(l); Add<LichtSchattenUpdater>(l);
+                    return l;
+                }).ToArray();
+                (inventar.LampeImKofferraum_1, inventar.LampeImKofferraum_2, inventar.LampeImKofferraum_3, inventar.LampeImKofferraum_4) = (lampen[0], lampen[1], lampen[2], lampen[3]);
             }
-            foreach (var p in plätze) p.gameObject.SetActive(false);
-            inventar.Obj_Inventar = plätze.ToArray();
-
+            if (inventar.Obj_Inventar == null || inventar.Obj_Inventar.Length == 0)
+            {
+                var plätze = new List<Transform>();
+                foreach (var (name, anzahl, kiste) in Kofferraum)
+                {
+                    var parent = kiste ? Obj(name + "Kiste", inventar.gameObject) : inventar.gameObject;
+                    for (int i = 0; i < anzahl; i++)
+                        plätze.Add(Anklickbar(name, parent, new Vector3(plätze.Count * 0.5f - 18, 1.7f, 0)).transform);
+                }
+                foreach (var p in plätze) p.gameObject.SetActive(false);
+                inventar.Obj_Inventar = plätze.ToArray();
+            }
+            if (auto.GetComponentInChildren<MatChangeTest>() != null) return auto;
             var lack = Enumerable.Range(1, 20).Select(i => new Material(Shader.Find("Standard")) { name = "Autolack_" + i }).ToList();
             var karosserie = Obj("Karosserie", auto);
             Add<MeshRenderer>(karosserie).sharedMaterial = lack[0];
@@ -187,8 +193,8 @@ namespace GameStart
             go.SetActive(true);
         }
 
-        /// <summary>The paint shop "Autofarbe" (a network view of its own): 20 colours with swatch, price and button; its
-        /// camera (child 1) lights the spray cans while the window is open.</summary>
+        /// <summary>The paint shop "Autofarbe" (a network view of its own): 20 colours with swatch, price and button, painted on
+        /// the car's body and trunk lid; while the window is open, its camera (child 1) and the cans' light are on.</summary>
         static void ShopAutofarbe(GameObject auto)
         {
             var go = GameObject.Find("Autofarbe");
@@ -197,7 +203,7 @@ namespace GameStart
             View(go, 200);
             go.SetActive(false);
             var laden = go.AddComponent<AutoFarbe>();
-            laden.AutoOBJ = auto.transform.Find("Karosserie").gameObject;
+            laden.AutoOBJ = auto.GetComponentInChildren<MatChangeTest>().gameObject;
             laden.AutoFarbeUI = fenster;
             laden.PausenMenu = GameObject.Find("PauseHUD");
             for (int i = 1; i <= 20; i++)
