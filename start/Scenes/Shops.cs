@@ -67,22 +67,6 @@ namespace GameStart
             auto.GetComponentInChildren<AutoInventar>().Anzahl_Obj = kaufen.Anzahl_Obj;
         }
 
-        /// <summary>The car keeps itself across scenes (AutoInventar.PosFinden), and each hub scene of the table builds one:
-        /// the car carried over is dropped before a hub scene is built, so one car (one view 13) stays; what lies in its
-        /// trunk comes back through the room's buffered calls and the players' saved belongings.</summary>
-        static void Register_Shops()
-        {
-            foreach (var szene in new[] { "MainMenu", "MainMenuAfterStart" })
-            {
-                var bauen = Engine.Scenes[szene];
-                Engine.Scenes[szene] = () =>
-                {
-                    foreach (var alt in UnityEngine.Object.FindObjectsOfType<AutoInventar>()) UnityEngine.Object.DestroyImmediate(alt.transform.parent.gameObject);
-                    bauen();
-                };
-            }
-        }
-
         /// <summary>Completes the car (what no other part of the table gave it yet): lights, engine, the trunk's places, the
         /// body that takes the paint.</summary>
         static GameObject ShopAuto()
