@@ -1,0 +1,65 @@
+using System;
+using Photon.Voice.Unity;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Tests
+{
+    public class J06_VoiceChatOptions
+    {
+        [Fact]
+        public void J6_voice_chat_toggles_microphone_and_boost_set_the_recorder_and_are_saved()
+        {
+            Environment.SetEnvironmentVariable("GAME_MICROPHONES", "Headset,Webcam");
+            try
+            {
+                Game.Boot("MainMenu");
+                var seite = GameObject.Find("PauseHUD").GetComponent<Pause>().Optionen.transform.Find("Sprachchat");
+                seite.parent.gameObject.SetActive(true);
+                Engine.Frame();
+                seite.parent.GetComponent<OptionenSeiten>().AktuelleSeite_2();
+                var recorder = GameObject.Find("PhotonVoice").GetComponent<Recorder>();
+                Engine.Frames(5);
+                Assert.True(recorder.IsRecording);
+                Assert.Equal("Headset", recorder.UnityMicrophoneDevice);
+                Assert.True(recorder.TransmitEnabled);
+
+                // each change saves the whole save file, which is read back two frames later: the player's clicks are frames apart
+                seite.Find("SprachChat").GetComponent<Toggle>().isOn = false;
+                Engine.Frames(2);
+                Assert.False(recorder.TransmitEnabled);
+                Assert.Equal("0", DataToSave.Load("SprachchatAnAusInt", null));
+                seite.Find("SprachChat").GetComponent<Toggle>().isOn = true;
+                Engine.Frames(2);
+                seite.Find("PushToTalk").GetComponent<Toggle>().isOn = true;
+                Engine.Frames(2);
+                Assert.False(recorder.TransmitEnabled);
+                Assert.Equal("1", DataToSave.Load("PTTInt", null));
+                Input.Press(KeyCode.LeftControl);
+                Engine.Frame();
+                Assert.True(recorder.TransmitEnabled);
+                Input.Release(KeyCode.LeftControl);
+                Engine.Frame();
+                Assert.False(recorder.TransmitEnabled);
+
+                var mikro = seite.Find("Mikrofon").GetComponent<Dropdown>();
+                Assert.Equal(new[] { "Headset", "Webcam" }, mikro.options.ConvertAll(o => o.text));
+                Game.Until(() => mikro.GetComponent<SprachChatChangeMic>().geladen, 60, "the dropdown takes choices after a second");
+                mikro.value = 1;
+                Assert.Equal("Webcam", recorder.UnityMicrophoneDevice);
+                Engine.Frames(2);
+                Assert.Equal("1", DataToSave.Load("VoiceChatMic", null));
+
+                var boost = seite.Find("Boost");
+                boost.GetComponent<Slider>().value = 6;
+                boost.GetComponent<SprachChatSliderBoost>().PhotonVoiceAudioMixer.audioMixer.GetFloat("MakeUpGain", out float gain);
+                Assert.Equal(6f, gain);
+                Engine.Frames(2);
+                Assert.Equal("6", DataToSave.Load("PhotonVoiceBoost", null));
+                Assert.Equal("1", DataToSave.Load("PTTInt", null));
+            }
+            finally { Environment.SetEnvironmentVariable("GAME_MICROPHONES", null); }
+        }
+    }
+}
