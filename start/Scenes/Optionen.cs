@@ -5,7 +5,6 @@
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Photon.Voice.Unity;
 using TMPro;
 using UnityEngine;
 using UnityEngine.Events;
