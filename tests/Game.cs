@@ -23,6 +23,15 @@ namespace Tests
             Environment.SetEnvironmentVariable("GAME_WEB_BASE", web ? server.BaseAddress : null);
             Engine.Reset();
             GameStart.SceneTable.Register();
+            if (sameFolder && scene != "Start")
+            {
+                // a restart comes through the intro, whose save system has loaded the save before the next scene's scripts save
+                SceneManager.LoadNow("Start");
+                Engine.Frames(3);
+                SceneManager.LoadScene(scene);
+                Engine.Frame();
+                return;
+            }
             SceneManager.LoadNow(scene);
         }
 

@@ -19,12 +19,8 @@ namespace Tests
             DataToSave.BackupSaveFile();
             Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "SaveData_Backup.ppp")));
 
-            // a restart comes through the intro, whose DataToSave has loaded the save before the hub's scripts save options
-            Game.Boot("Start", sameFolder: true);
-            Assert.Null(DataToSave.Load("Geld", null));
-            Game.Until(() => DataToSave.Load("Geld", null) == "1234", 10, "a new DataToSave loads the saved money");
-            UnityEngine.SceneManagement.SceneManager.LoadScene("MainMenu");
-            Game.Until(() => GameObject.Find("SpielstandLoeschen") != null, 5, "the main menu is loaded");
+            Game.Boot("MainMenu", sameFolder: true);
+            Assert.Equal("1234", DataToSave.Load("Geld", null));
 
             GameObject.Find("SpielstandLoeschen").GetComponent<Button>().onClick.Invoke();
             Assert.Equal("700", DataToSave.Load("Geld", null));

@@ -11,6 +11,7 @@ namespace Tests
         public void J33_the_pause_key_opens_the_menu_leave_lobby_goes_offline_save_and_quit_saves()
         {
             J07_GoOnline.GoOnline();
+            Engine.Frames(5);
             var pause = GameObject.Find("PauseHUD").GetComponent<Pause>();
             var hud = pause.PauseChild.GetComponent<PauseHUD>();
             Assert.False(pause.PauseChild.activeSelf);

@@ -65,11 +65,13 @@ namespace GameStart
             if (pause.Optionen.GetComponent<OptionenSeiten>() == null) OptionenFenster(pause.Optionen, pauseHud);
             var fenster = pause.Optionen.transform;
             fenster.Find("Grafik/Skalierung").GetComponent<AuflösungAnpassen>().DynamicResObj = dynamisch;
-            Add<OptionenGrafikControll>(GameObject.Find("OptionenGrafik"), c =>
-            {
-                c.GodRayToggle = fenster.Find("Grafik/GR").GetComponent<Toggle>();
-                c.BetterLightsToggle = fenster.Find("Grafik/BetterLight").GetComponent<Toggle>();
-            });
+            // it loads the saved key bindings and leaves the input on the menu's map: the main menu's, before the player
+            if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "MainMenu")
+                Add<OptionenGrafikControll>(GameObject.Find("OptionenGrafik"), c =>
+                {
+                    c.GodRayToggle = fenster.Find("Grafik/GR").GetComponent<Toggle>();
+                    c.BetterLightsToggle = fenster.Find("Grafik/BetterLight").GetComponent<Toggle>();
+                });
         }
 
         /// <summary>The options window (kept with the pause menu across scenes): pages Grafik, Steuerung, Sprachchat, Sprache.</summary>
