@@ -5,6 +5,7 @@ using System;
 
 namespace Steamworks
 {
+    [Serializable] // as in Steamworks.NET: inspector lists of ids are serialized
     public struct CSteamID : IEquatable<CSteamID>
     {
         public ulong m_SteamID;

@@ -1,0 +1,60 @@
+using System.Linq;
+using Photon.Pun;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace Tests
+{
+    public class J14_ChooseMission
+    {
+        static ZeitungLevelAuswahl ImHubMitZeitung()
+        {
+            Game.Boot("MainMenu", web: true);
+            Engine.Frames(3);
+            GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
+            Game.Until(() => Game.Scene == "MainMenuAfterStart", 600, "the hub is loaded");
+            var auswahl = GameObject.Find("Levelauswahl").GetComponent<ZeitungLevelAuswahl>();
+            Game.Until(() => auswahl.ArtikelAussehenDurchgeführt, 600, "the newspaper's articles are written");
+            Klicken.Auf(GameObject.Find("SP"));
+            Assert.True(auswahl.LevelAuswahlBuchChild.activeSelf, "clicking the newspaper opens it");
+            return auswahl;
+        }
+
+        static Photon.Pun.ZeitungArtikel[] Artikel(ZeitungLevelAuswahl auswahl) => auswahl.AlleArtikel.Select(a => a.GetComponent<Photon.Pun.ZeitungArtikel>()).ToArray();
+        static void Waehlen(Photon.Pun.ZeitungArtikel artikel) => GameObject.Find(artikel.name + "_OL").GetComponent<Button>().onClick.Invoke();
+
+        [Fact]
+        public void J14_the_chosen_article_and_difficulty_start_that_house_with_that_creature_after_the_loading_screen()
+        {
+            var auswahl = ImHubMitZeitung();
+            var artikel = Artikel(auswahl).First(a => a.Typ != 0);
+            Assert.StartsWith("Haus", artikel.LevelName);
+            Assert.NotEqual("", artikel.Überschrift.text);
+
+            Waehlen(artikel);
+            var schwierigkeit = auswahl.DiffAuswahl.GetComponentInChildren<Dropdown>();
+            Game.Until(() => schwierigkeit.options.Count == 3, 300, "the difficulties are offered");
+            schwierigkeit.value = 2;
+            auswahl.GogogoOV.GetComponent<Button>().onClick.Invoke();
+
+            Game.Until(() => Game.Scene == "Loading", 60, "the loading screen comes first");
+            Game.Until(() => Game.Scene == artikel.LevelName, 300, "the chosen house is loaded");
+            var creator = GameObject.Find("GeistCreator").GetComponent<GeistCreator>();
+            Assert.Equal(artikel.Typ, creator.Typ);
+            Assert.Equal(3, creator.SchwierigkeitsGrad);
+            Assert.Equal(artikel.LevelName, creator.Level);
+        }
+
+        [Fact]
+        public void An_article_without_a_creature_cannot_be_chosen_and_nothing_starts_without_a_choice()
+        {
+            var auswahl = ImHubMitZeitung();
+            Waehlen(Artikel(auswahl).First(a => a.Typ == 0));
+            Assert.Null(auswahl.AusgewählesOverlay);
+            auswahl.GogogoOV.GetComponent<Button>().onClick.Invoke();
+            Engine.Frames(30);
+            Assert.Equal("MainMenuAfterStart", Game.Scene);
+        }
+    }
+}
