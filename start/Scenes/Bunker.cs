@@ -128,11 +128,19 @@ namespace GameStart
                 for (int i = 1; i <= 4; i++)
                     typeof(BunkerRaum).GetField(e + "_" + i).SetValue(br, Obj(e + "_" + i, raum, active: false));
 
-            // The workroom door: the sign sits three levels below the door wing (door), four below the door (DoorClosed).
+            // The workroom door (view 306-309): the sign sits three levels below the wing (door), four below the door (DoorClosed).
             var tuer = Obj("Arbeitsraumtuer", raum);
-            Add<DoorClosed>(tuer, d => { d.anim = Add<Animator>(tuer); d.AudioS = Add<AudioSource>(tuer); });
+            View(tuer, 305 + nummer);
+            Add<DoorClosed>(tuer, d => d.AudioS = Add<AudioSource>(tuer));
             var fluegel = Obj("Tuerfluegel", tuer);
-            Add<door>(fluegel, d => { d.Tür = Add<AudioSource>(fluegel); d.TürBewegen = Add<AudioSource>(Obj("Scharnier", fluegel)); });
+            Add<BoxCollider>(fluegel);
+            Add<door>(fluegel, d =>
+            {
+                d.FingerAbdruckObj = Obj("Fingerabdruck", fluegel);
+                d.Tür = Add<AudioSource>(fluegel); d.TürBewegen = Add<AudioSource>(Obj("Scharnier", fluegel));
+                d.VorTrigger = Obj("VorTrigger", tuer); Add<TürGriff>(d.VorTrigger);
+                d.HinterTrigger = Obj("HinterTrigger", tuer); Add<TürGriff>(d.HinterTrigger);
+            });
             var schild = Obj("Tuerschild", Obj("Halter", Obj("Rahmen", fluegel)));
             var pinnwand = Obj("Pinnwand", raum);
             var arbeitsraum = Obj("Arbeitsraum", raum);
