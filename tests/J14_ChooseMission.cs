@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Photon.Pun;
 using UnityEngine;
@@ -31,6 +32,7 @@ namespace Tests
             var artikel = Artikel(auswahl).First(a => a.Typ != 0);
             Assert.StartsWith("Haus", artikel.LevelName);
             Assert.NotEqual("", artikel.Überschrift.text);
+            Assert.False(GameObject.Find("KreaturSpielen") != null, "playing the creature is offered only with other players");
 
             Waehlen(artikel);
             var schwierigkeit = auswahl.DiffAuswahl.GetComponentInChildren<Dropdown>();
@@ -55,6 +57,30 @@ namespace Tests
             auswahl.GogogoOV.GetComponent<Button>().onClick.Invoke();
             Engine.Frames(30);
             Assert.Equal("MainMenuAfterStart", Game.Scene);
+        }
+
+        [Fact]
+        public void The_admin_panel_opens_only_for_a_listed_Steam_id_and_the_admins_house_and_creature_win_when_chosen()
+        {
+            var auswahl = ImHubMitZeitung();
+            var fenster = GameObject.Find("CreatureAdminPanel").transform.GetChild(0).gameObject;
+            Engine.Frames(60);
+            Assert.False(fenster.activeSelf, "not for an unlisted Steam id");
+            Environment.SetEnvironmentVariable("GAME_STEAM_ID", "76561198000004711");
+            try
+            {
+                Engine.Frames(60);
+                Assert.True(fenster.activeSelf, "the admin panel opens for a listed Steam id");
+                Waehlen(Artikel(auswahl).First(a => a.Typ != 0 && a.Typ != 26));
+                fenster.transform.Find("AdminWahl").GetComponent<Toggle>().isOn = true;
+                fenster.transform.Find("KreaturDrop").GetComponent<Dropdown>().value = 15; // Phantom
+                fenster.transform.Find("MapDrop").GetComponent<Dropdown>().value = 1;      // Stretford Isle
+                Engine.Frames(20);
+                auswahl.GogogoOV.GetComponent<Button>().onClick.Invoke();
+                Game.Until(() => Game.Scene == "Haus1", 400, "the admin's house is loaded");
+                Assert.Equal(26, GameObject.Find("GeistCreator").GetComponent<GeistCreator>().Typ);
+            }
+            finally { Environment.SetEnvironmentVariable("GAME_STEAM_ID", null); }
         }
     }
 }
