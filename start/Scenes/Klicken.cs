@@ -1,12 +1,19 @@
 // What a click with the interact key passes through on the player prefab (Klick): the camera the ray starts from
 // (tagged MainCamera), the hover text and the window scripts it calls on the way (the crosshair is child 6 of
-// the camera's child 0). Each piece is added only where the prefab still lacks it, so other parts may add it too.
+// the camera's child 0), and the shop script on the hub's "Kaufen" that closing all windows reaches. Each piece is
+// added only where it is still missing (these parts run last), so other parts may add it too.
 using UnityEngine;
 
 namespace GameStart
 {
     public static partial class SceneTable
     {
+        static void HubPart_zz_Klicken()
+        {
+            var kaufen = GameObject.Find("Kaufen");
+            if (kaufen.GetComponent<Kaufen>() == null) Add<Kaufen>(kaufen);
+        }
+
         static void PlayerPart_zz_Klicken(GameObject p)
         {
             var kamera = p.transform.GetChild(1).gameObject;
