@@ -56,6 +56,8 @@ namespace GameStart
             var sp = GameObject.CreatePrimitive(PrimitiveType.Cube);
             sp.name = "SP";
             sp.transform.position = new Vector3(-2, 1.7f, 2);
+            // GeistCreator and Levelauswahl live across scenes (the choice is carried through Loading into the house):
+            // when the hub is loaded again, the copies it builds anew give way to the first ones.
             KeepFirst<GeistCreator>();
             var buch = GameObject.Find("Buch");
             if (buch.GetComponent<SeasonalCreature>() == null) Add<SeasonalCreature>(buch);
