@@ -1,6 +1,7 @@
-// Stand-in for SensorToolkit (asset-store package): Sensor and RangeSensor. A RangeSensor detects, each time
-// it is asked, the active GameObjects (not itself or its children) with an enabled Collider within
-// SensorRange of its position, nearest first; the distance is to the collider's bounds when they have a size.
+// Stand-in for SensorToolkit (asset-store package): Sensor and RangeSensor. A RangeSensor pulses once a frame,
+// when first asked in it: it detects the active GameObjects (not itself or its children) with an enabled
+// Collider within SensorRange of its position, nearest first; the distance is to the collider's bounds when they
+// have a size. Queries in the same frame read that pulse, as SensorToolkit's do between pulses.
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -21,23 +22,37 @@ namespace SensorToolkit
     {
         public float SensorRange = 10f;
 
+        int pulseFrame = -1, pulseOwner;
+        List<GameObject> pulse;
+
         public override List<GameObject> DetectedObjects
         {
             get
             {
-                var here = transform.position;
-                var nearest = new Dictionary<GameObject, float>();
-                foreach (var c in FindObjectsOfType<Collider>())
+                if (pulse == null || pulseFrame != Time.frameCount || pulseOwner != GetInstanceID())
                 {
-                    if (!c.enabled || c.transform.IsChildOf(transform)) continue;
-                    var b = c.bounds;
-                    var at = b.extents != Vector3.zero ? b.ClosestPoint(here) : c.transform.position;
-                    float d = Vector3.Distance(here, at);
-                    if (d > SensorRange) continue;
-                    if (!nearest.TryGetValue(c.gameObject, out var old) || d < old) nearest[c.gameObject] = d;
+                    pulse = Pulse();
+                    pulseFrame = Time.frameCount;
+                    pulseOwner = GetInstanceID();
                 }
-                return nearest.OrderBy(kv => kv.Value).Select(kv => kv.Key).ToList();
+                return pulse.Where(g => g != null).ToList();
             }
+        }
+
+        List<GameObject> Pulse()
+        {
+            var here = transform.position;
+            var nearest = new Dictionary<GameObject, float>();
+            foreach (var c in FindObjectsOfType<Collider>())
+            {
+                if (!c.enabled || c.transform.IsChildOf(transform)) continue;
+                var b = c.bounds;
+                var at = b.extents != Vector3.zero ? b.ClosestPoint(here) : c.transform.position;
+                float d = Vector3.Distance(here, at);
+                if (d > SensorRange) continue;
+                if (!nearest.TryGetValue(c.gameObject, out var old) || d < old) nearest[c.gameObject] = d;
+            }
+            return nearest.OrderBy(kv => kv.Value).Select(kv => kv.Key).ToList();
         }
     }
 }

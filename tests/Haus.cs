@@ -1,0 +1,33 @@
+// Test helper: a mission as the game starts it: the hub online (the own player spawned), the creature type and
+// difficulty chosen, the house loaded; the master's GeistCreator spawns the creature there.
+using System.Linq;
+using Photon.Pun;
+using UnityEngine;
+
+namespace Tests
+{
+    public static class Haus
+    {
+        public static GameObject Betreten(int typ, int schwierigkeit, string haus = "Haus1", bool web = false)
+        {
+            Game.Boot("MainMenu", web);
+            Engine.Frames(3);
+            DataToSave.Save("SpielerName", "Jaeger");
+            GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
+            Game.Until(() => Game.Scene == "MainMenuAfterStart", 600, "the hub is loaded");
+            Engine.Frames(5);
+            GameObject.Find("Levelauswahl").GetComponent<ZeitungLevelAuswahl>().AusgewählterTyp = typ;
+            GameObject.Find("GeistCreator").GetComponent<GeistCreator>().SchwierigkeitsGrad = schwierigkeit;
+            Engine.Frames(20);
+            PhotonNetwork.LoadLevel(haus);
+            Game.Until(() => Game.Scene == haus && GameObject.FindGameObjectWithTag("Geist") != null, 300, "the creature is spawned");
+            return GameObject.FindGameObjectWithTag("Geist");
+        }
+
+        public static GameObject Spieler => GameObject.FindGameObjectsWithTag("Player").Single(p => p.GetComponent<PhotonView>().IsMine);
+
+        /// <summary>The room volume's trigger message, as the physics would send it when the collider enters.</summary>
+        public static void Betritt(GameObject wer, string raum) =>
+            GameObject.Find("ZimmerErkennung").transform.Find(raum).gameObject.SendMessage("OnTriggerEnter", wer.GetComponent<Collider>());
+    }
+}
