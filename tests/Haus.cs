@@ -10,6 +10,7 @@ namespace Tests
     {
         public static GameObject Betreten(int typ, int schwierigkeit, string haus = "Haus1", bool web = false)
         {
+            Random.InitState(typ * 100 + schwierigkeit);
             Game.Boot("MainMenu", web);
             Engine.Frames(3);
             DataToSave.Save("SpielerName", "Jaeger");

@@ -16,7 +16,7 @@ namespace Tests
             Assert.True(geist.Agent.hasPath);
             Assert.NotEqual(GameObject.Find("SpawnGhost").transform.position, geist.transform.position);
 
-            spieler.transform.position = new Vector3(0, 0, 2);
+            spieler.transform.position = new Vector3(3, 0, 0);
             Haus.Betritt(spieler.gameObject, "Foyer");
             Game.Until(() => geist.SpielerImHaus, 20, "the creature counts the player in the house");
             float aggro = geist.AggroLevel, macht = geist.Macht;

@@ -2,8 +2,9 @@
 // the spawn points, rooms, graves, notes, doors, fuse and crucifix that the creature's and the mission's
 // scripts look up. Other parts add to the house through HousePart_*.
 // Layout (x, z): the player spawns outside at (0, -6); the entrance door is at (0, -1); the foyer runs to
-// z = 5, the living room from z = 5 to 19 with the creature's spawn at (0, 12) and the objects it haunts
-// around it; the dream worlds (TP_Ort) are far away at (100, 100).
+// z = 5, the living room from z = 5 to 19 holds the creature's spawn at (0, 12) and the places it roams to;
+// the kitchen from z = 26 to 38 holds the objects it haunts around (0, 32); the dream worlds (TP_Ort) are far
+// away at (100, 100).
 using System.Collections.Generic;
 using Photon.Pun;
 using TMPro;
@@ -58,22 +59,23 @@ namespace GameStart
             Add<AutoSpawnTeleport>(At(Obj("AutoParkplatz"), -6, 0, -8));
             foreach (var (x, z) in new[] { (0f, 2f), (-4f, 8f), (4f, 16f), (-4f, 17f) }) At(Obj("Ziel", tag: "Ziel"), x, 0, z);
 
-            var schalter = Lichtschalter(3, 12);
+            var schalter = Lichtschalter(3, 32);
             var zimmer = Obj("ZimmerErkennung");
             Add<AlleZimmer>(zimmer);
             Raum(zimmer, "Draußen", new Vector3(0, 1, -10), new Vector3(40, 3, 16));
             Raum(zimmer, "Foyer", new Vector3(0, 1, 2), new Vector3(10, 3, 6));
-            Raum(zimmer, "Wohnzimmer", new Vector3(0, 1, 12), new Vector3(10, 3, 14), schalter);
+            Raum(zimmer, "Wohnzimmer", new Vector3(0, 1, 12), new Vector3(10, 3, 14));
+            Raum(zimmer, "Küche", new Vector3(0, 1, 32), new Vector3(10, 3, 12), schalter);
 
-            Sicherung(-4, 14);
-            var kreuz = View(At(Obj("Kruzefix"), -2, 1.5f, 13), 352);
+            Sicherung(-4, 34);
+            var kreuz = View(At(Obj("Kruzefix"), -2, 1.5f, 33), 352);
             Add<Kruzefix>(kreuz.gameObject);
             Box(Obj("Kreuz", kreuz.gameObject), new Vector3(0.3f, 0.5f, 0.1f));
-            Wurfgegenstand(2, 10);
-            var klopfen = At(Obj("Knock"), -3, 1, 10);
+            Wurfgegenstand(2, 30);
+            var klopfen = At(Obj("Knock"), -3, 1, 30);
             View(klopfen, 353); Box(klopfen, Vector3.one);
             Add<Klopfen>(klopfen, k => { k.Audio = Add<AudioSource>(klopfen); k.Klopf_Sounds = new[] { Clip("Klopfen_1") }; });
-            var wand = At(Obj("WandText"), 4, 1.5f, 14);
+            var wand = At(Obj("WandText"), 4, 1.5f, 34);
             Add<TextMeshPro>(wand); Add<MeshRenderer>(wand, r => r.enabled = false);
             var schrift = Obj("Schrift", wand);
             View(schrift, 354); Box(schrift, new Vector3(1, 1, 0.1f));
@@ -104,7 +106,7 @@ namespace GameStart
         /// lamp's "off" look is child 1 and the fuse LED child 2 of the lamp, as Lichtschalter reaches them.</summary>
         static GameObject Lichtschalter(float x, float z)
         {
-            var lampe = At(Obj("Lampe_Wohnzimmer"), x, 1.2f, z);
+            var lampe = At(Obj("Lampe_Küche"), x, 1.2f, z);
             var licht = Obj("Beleuchtung", lampe, active: false);
             Add<Light>(licht);
             Obj("LampeAus", lampe); Obj("LED", lampe);

@@ -1,0 +1,47 @@
+using TMPro;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class J22_CreaturePowers
+    {
+        [Fact]
+        public void J22_with_power_a_poltergeist_haunts_the_objects_in_its_reach_and_spends_it()
+        {
+            var kreatur = Haus.Betreten(9, 2);
+            var geist = kreatur.GetComponent<Geist>();
+            var spieler = Haus.Spieler;
+            spieler.transform.position = new Vector3(-3, 0, 1);
+            Haus.Betritt(spieler, "Foyer");
+            Game.Until(() => geist.SpielerImHaus && Time.frameCount % 10 == 0, 30);
+            var vase = GameObject.Find("Vase").transform.position;
+            float verwendbar = geist.Macht_Verwendbar;
+
+            geist.GeistKriegtMacht(100); // as a player's fear or a ghost-box answer gives it
+            geist.Agent.Warp(GameObject.Find("Küche").transform.position); // it comes into the kitchen
+            Random.InitState(66);
+            Engine.Frame(); // the creature's next look around spends the power on what its sensor finds
+            Assert.True(geist.ZeigtBeweise && geist.ZeigtEMF);
+            Assert.True(Object.FindObjectOfType<Kruzefix>().BereitsBenutzt);
+            Assert.Equal(180f, GameObject.Find("Kruzefix").transform.eulerAngles.z, 1);
+            Assert.True(Object.FindObjectOfType<Gegenstand_Geist>().Wurf);
+            var schalter = Object.FindObjectOfType<Lichtschalter>();
+            Assert.True(schalter.SchalterOben.activeSelf, "the light switch is flipped");
+            Assert.False(Object.FindObjectOfType<Sicherung>().SicherungAn, "the fuse is tripped");
+            Assert.True(Object.FindObjectOfType<Klopfen>().Audio.isPlaying, "it knocks");
+            Assert.Equal(verwendbar + 100 - 20 - 10 - 10 - 10 - 15 - 20, geist.Macht_Verwendbar, 3);
+
+            var tuer = GameObject.Find("Wohnzimmertür").GetComponentInChildren<door>();
+            tuer.gameObject.SendMessage("OnTriggerEnter", kreatur.GetComponent<Collider>());
+            Engine.Frames(300);
+            Assert.False(schalter.Lichtan || schalter.Beleuchtung.activeSelf, "without the fuse the light is out");
+            Assert.NotEqual(vase, GameObject.Find("Vase").transform.position);
+            var wand = GameObject.Find("WandText");
+            Assert.True(wand.GetComponent<MeshRenderer>().enabled);
+            Assert.Contains("Jaeger", wand.GetComponent<TextMeshPro>().text);
+            Assert.True(tuer.FingerAbdruckObj.activeSelf, "the creature leaves a fingerprint on the door it opens");
+            Assert.True(tuer.anim.GetBool("open"), "the door opens");
+        }
+    }
+}
