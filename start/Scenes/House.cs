@@ -317,7 +317,7 @@ namespace GameStart
             Add<PhotonView>(n);
             Box(n, new Vector3(1.5f, 2f, 1.5f), trigger: true);
             Obj("Netz", n);
-            Add<SpinnenNetz>(n, s => s.Brennen = Obj("Brennen", n, active: false));
+            Add<SpinnenNetz>(n, s => { s.Brennen = Obj("Brennen", n, active: false); s.verfügbar = true; });
             return n;
         }
 

@@ -1,0 +1,49 @@
+using Photon.Pun;
+using UnityEngine;
+using UnityEngine.Windows.Speech;
+using Xunit;
+
+namespace Tests
+{
+    public class J23_SpecialPowers
+    {
+        [Fact]
+        public void J23_arachnes_web_catches_a_player_whom_she_takes_into_her_dream_world_and_back()
+        {
+            var geist = Haus.Betreten(30, 2).GetComponent<Geist>();
+            var spieler = Haus.Spieler;
+            spieler.transform.position = new Vector3(3, 0, 0);
+            Haus.Betritt(spieler, "Foyer");
+            Game.Until(() => { KeywordRecognizer.Hear("zeige dich"); return geist.AggroLevel > 50; }, 100, "provoked");
+            Game.Until(() => geist.Arachne_Spinnennetze.Count > 0, 2500, "Arachne spins a web");
+            var netz = geist.Arachne_Spinnennetze[0];
+            Assert.Equal(geist.transform.position, netz.transform.position);
+
+            spieler.transform.position = netz.transform.position; // the player walks into it
+            netz.SendMessage("OnTriggerEnter", spieler.GetComponent<Collider>());
+            var bewegung = spieler.GetComponent<movementplayer>();
+            Assert.True(bewegung.SpinnenNetz && bewegung.speed == 0 && geist.SpielerImNetz);
+            Assert.Equal(1f, spieler.GetComponent<Spieler>().SpinnenNetzVolume.weight);
+
+            Game.Until(() => geist.BereitsTeleportiert, 100, "caught, the player is taken into the dream world");
+            Assert.True(geist.JagdModus);
+            Assert.Equal(14, netz.transform.GetChild(0).gameObject.layer); // the hunt shows the webs
+            Assert.NotNull(GameObject.Find("Spiders(Clone)"));
+            Vector3 vorher = geist.PreTeleportPos_Spieler;
+            Assert.Equal(GameObject.Find("PlayerSpawnTP").transform.position, spieler.transform.position);
+            Assert.Equal(GameObject.Find("GeistSpawnTP").transform.position, geist.transform.position);
+            Assert.True(spieler.GetComponent<Teleport>().teleportiert);
+            Assert.True(geist.FormNachTeleport.activeSelf && !geist.Chosen_Aussehen.activeSelf);
+
+            geist.MitWWBespritztFnkt(); // holy water ends the hunt
+            Game.Until(() => !geist.BereitsTeleportiert, 50, "both come back");
+            Assert.Equal(vorher, spieler.transform.position);
+            Assert.False(spieler.GetComponent<Teleport>().teleportiert);
+            Assert.True(geist.Chosen_Aussehen.activeSelf && !geist.FormNachTeleport.activeSelf);
+
+            Game.Until(() => netz == null, 300, "the web lets go after five seconds");
+            Assert.False(bewegung.SpinnenNetz);
+            Assert.Equal(0f, spieler.GetComponent<Spieler>().SpinnenNetzVolume.weight);
+        }
+    }
+}
