@@ -45,5 +45,37 @@ namespace Tests
             Assert.False(bewegung.SpinnenNetz);
             Assert.Equal(0f, spieler.GetComponent<Spieler>().SpinnenNetzVolume.weight);
         }
+
+        [Fact]
+        public void J23_the_wendigo_abducts_a_player_and_the_werewolfs_victim_rises_as_its_add_on()
+        {
+            var geist = Haus.Betreten(40, 2).GetComponent<Geist>();
+            var spieler = Haus.Spieler;
+            Haus.Betritt(spieler, "Foyer");
+            Game.Until(() => { KeywordRecognizer.Hear("zeige dich"); return geist.JagdModus; }, 200, "provoked, the wendigo hunts");
+            spieler.transform.position = geist.transform.position + new Vector3(0, 0, -4); // the player runs into it
+            Game.Until(() => spieler.GetComponent<Teleport>().teleportiert, 300, "the wendigo abducts the player");
+            Assert.Equal(GameObject.Find("PlayerSpawnTP").transform.position, spieler.transform.position);
+            Assert.True(spieler.GetComponent<Spieler>().BereitsTeleportiertTraumland);
+            Assert.True(GameObject.Find("TP_Ort").transform.Find("Traumwelt_Wendigo").gameObject.activeSelf);
+            Engine.Frames(11);
+            Assert.False(geist.JagdModus); // it stays in the house, its hunt over
+            Assert.InRange(geist.transform.position.z, 0, 20);
+
+            geist = Haus.Betreten(42, 2).GetComponent<Geist>();
+            spieler = Haus.Spieler;
+            Haus.Betritt(spieler, "Foyer");
+            var ort = spieler.transform.position;
+            geist.SonstigeGeistSync("Werwolf", false, 0, ort.x, ort.y, ort.z); // as the werewolf's victim dies
+            var zusatz = GameObject.Find("Werewolf_ZusatzKreatur(Clone)").GetComponent<Geist_ZusatzKreatur>();
+            Assert.Equal(ort, zusatz.transform.position);
+            Engine.Frame();
+            Assert.True(zusatz.Anim.GetBool("Scream") && zusatz.audioS.isPlaying, "it rises with a scream");
+            var koerper = zusatz.GetComponentInChildren<SkinnedMeshRenderer>().gameObject;
+            Game.Until(() => koerper.layer == 15, 300, "then it vanishes");
+            Game.Until(() => { KeywordRecognizer.Hear("zeige dich"); return geist.JagdModus; }, 200, "the werewolf hunts");
+            Engine.Frames(2);
+            Assert.Equal(14, koerper.layer); // and the add-on hunts with it
+        }
     }
 }
