@@ -33,7 +33,7 @@ namespace Tests
             Assert.Contains(fake, graeber.Select(g => g.Vorname + " " + g.Nachname));
 
             Assert.Equal(GameObject.Find("SpielerStartPunkt").transform.position, Haus.Spieler.transform.position);
-            Assert.Equal(GameObject.Find("AutoParkplatz").transform.position, GameObject.Find("Auto").transform.position);
+            Assert.Equal(GameObject.Find("CarSpawner").transform.position, GameObject.Find("Auto").transform.position);
         }
     }
 }

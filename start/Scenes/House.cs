@@ -56,7 +56,7 @@ namespace GameStart
             var tpOrt = At(Obj("TP_Ort"), 100, 0, 100);
             foreach (var welt in new[] { "Dschinn", "Nonne", "BabaYaga", "Arachne", "Wendigo" }) Obj("Traumwelt_" + welt, tpOrt, active: false);
             Add<PlayerPositionCorrector>(At(Obj("SpielerStartPunkt", tag: "Respawn"), 0, 0, -6));
-            Add<AutoSpawnTeleport>(At(Obj("AutoParkplatz"), -6, 0, -8));
+            Add<AutoSpawnTeleport>(At(Obj("CarSpawner"), -6, 0, -8)); // the car parks here (AutoSpawnTeleport, AutoInventar)
             foreach (var (x, z) in new[] { (0f, 2f), (-4f, 8f), (4f, 16f), (-4f, 17f) }) At(Obj("Ziel", tag: "Ziel"), x, 0, z);
 
             var schalter = Lichtschalter(3, 32);
