@@ -24,15 +24,6 @@ namespace GameStart
             Engine.Prefabs["MultiplayerInst/Werewolf_ZusatzKreatur"] = ZusatzKreaturPrefab;
         }
 
-        /// <summary>GeistCreator keeps itself across scenes (DontDestroyOnLoad in Start), but both hub scenes build one:
-        /// the copy kept from the main menu gives way to the hub's, which holds view 12, so one creator spawns and names.</summary>
-        static void HubPart_House()
-        {
-            var view = PhotonView.Find(12);
-            foreach (var creator in Object.FindObjectsOfType<GeistCreator>())
-                if (view != null && creator.gameObject != view.gameObject) Object.DestroyImmediate(creator.gameObject);
-        }
-
         static GameObject At(GameObject g, float x, float y, float z) { g.transform.position = new Vector3(x, y, z); return g; }
 
         static BoxCollider Box(GameObject g, Vector3 size, bool trigger = false) =>

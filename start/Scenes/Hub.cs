@@ -82,9 +82,12 @@ namespace GameStart
             Add<Stimmerkennung>(exo);
             var lvl = Obj("StimmerkennungLVL");
             Add<StimmerkennungLvL>(lvl);
-            var levelauswahl = Obj("Levelauswahl");
-            View(levelauswahl, 11);
-            Add<ZeitungLevelAuswahl>(levelauswahl);
+            if (GameObject.Find("Levelauswahl") == null)
+            {
+                var levelauswahl = Obj("Levelauswahl");
+                View(levelauswahl, 11);
+                Add<ZeitungLevelAuswahl>(levelauswahl);
+            }
             Add<GlobalInventarSystem>(Obj("GlobalInventarSystem"));
             if (GameObject.Find("GeistCreator") == null)
             {

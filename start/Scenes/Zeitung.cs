@@ -38,27 +38,12 @@ namespace GameStart
             Add<AudioListener>(Obj("Main Camera", tag: "MainCamera"));
         }
 
-        /// <summary>Keeps the first of the objects of this type that live across scenes; a copy the hub built again is removed
-        /// at once and the first one's network view takes its id back.</summary>
-        internal static T KeepFirst<T>() where T : Component
-        {
-            var all = Object.FindObjectsOfType<T>();
-            if (all.Length == 0) return null;
-            for (int i = 1; i < all.Length; i++) Object.DestroyImmediate(all[i].gameObject);
-            var view = all[0].GetComponent<PhotonView>();
-            if (view != null) view.ViewID = view.ViewID;
-            return all[0];
-        }
-
         static void HubPart_Zeitung()
         {
             // Where the newspaper is picked up ("SP", clicked with the interact key).
             var sp = GameObject.CreatePrimitive(PrimitiveType.Cube);
             sp.name = "SP";
             sp.transform.position = new Vector3(-2, 1.7f, 2);
-            // GeistCreator and Levelauswahl live across scenes (the choice is carried through Loading into the house):
-            // when the hub is loaded again, the copies it builds anew give way to the first ones.
-            KeepFirst<GeistCreator>();
             var buch = GameObject.Find("Buch");
             if (buch.GetComponent<SeasonalCreature>() == null) Add<SeasonalCreature>(buch);
             var journal = buch.GetComponent<BuchNotizen>();   // the start button resets the journal's name counters
@@ -66,7 +51,8 @@ namespace GameStart
             for (int i = 1; i <= 5; i++)
                 if (zahlen.GetField("Namen_Zahl_Obj_" + i).GetValue(journal) == null)
                     zahlen.GetField("Namen_Zahl_Obj_" + i).SetValue(journal, Label("NamenZahl" + i, buch, "0").gameObject);
-            if (Object.FindObjectsOfType<ZeitungLevelAuswahl>().Length > 1) { KeepFirst<ZeitungLevelAuswahl>(); return; }
+            // Levelauswahl lives across scenes (the choice is carried through Loading into the house): completed once.
+            if (GameObject.Find("Levelauswahl").GetComponent<DDOL>() != null) return;
 
             var auswahlObj = GameObject.Find("Levelauswahl");
             Add<DDOL>(auswahlObj);
