@@ -343,7 +343,7 @@ namespace Photon.Pun
             if (cur != null)
                 Debug.LogError($"PhotonView ID duplicate found: {newId}. New: {v} old: {cur}. Maybe one wasn't destroyed on scene load?! Check for 'DontDestroyOnLoad'. Destroying old entry, adding new.");
             views[newId] = v;
-            v.done = new HashSet<int>();
+            if (oldId != newId) v.done = new HashSet<int>(); // a view taking its own id back has run what it ran
             if (room != null && room.buffer.Any(b => b.viewId == newId)) ScheduleReplay(v);
         }
 
