@@ -7,8 +7,9 @@ namespace Tests
 {
     public class J32_MissionEnd
     {
-        [Fact]
-        public void J32_ending_Billys_job_brings_everyone_back_and_pays_evidence_creature_defeat_and_reward()
+        /// <summary>Goes online and takes Billy's running job (a demon, rookie, reward 500, in Haus1); returns when the
+        /// mission knows its creature and the journal has set itself up (it rebuilds its list 6 s after it starts).</summary>
+        internal static fortschritt BillysAuftrag()
         {
             Game.Boot("MainMenu", web: true);
             Engine.Frames(3);
@@ -19,11 +20,17 @@ namespace Tests
             Game.Until(() => jobs.Anzahl_Jobs != "", 300, "Billy has his jobs");
             Klicken.Auf(GameObject.Find("BillyAuftrag"));
             Input.Tap(KeyCode.Return);
-            Game.Until(() => Game.Scene == "Haus1", 400, "Billy's job (a demon, rookie, 500) starts in Haus1");
-
+            Game.Until(() => Game.Scene == "Haus1", 400, "Billy's job starts in Haus1");
             var fortschritt = GameObject.Find("Fortschritt").GetComponent<fortschritt>();
             Game.Until(() => fortschritt.GeistScan && fortschritt.Geist_Typ_Int == 6, 600, "the mission knows its creature");
-            Game.Until(() => Time.time > 6.5f, 200, "the journal has set itself up (its list is rebuilt 6 s after it starts)");
+            Game.Until(() => Time.time > 6.5f, 200, "the journal has set itself up");
+            return fortschritt;
+        }
+
+        [Fact]
+        public void J32_ending_Billys_job_brings_everyone_back_and_pays_evidence_creature_defeat_and_reward()
+        {
+            var fortschritt = BillysAuftrag();
             // the players mark the creature's evidence in the journal and choose the demon
             var buch = GameObject.Find("Buch").GetComponent<BuchNotizen>();
             var fenster = buch.transform.GetChild(0);
