@@ -17,6 +17,12 @@ namespace GameStart
             Add<fortschritt>(f, x => x.GeldBeweis = 10);
         }
 
+        /// <summary>The summary names the local player's role.</summary>
+        static void PlayerPart_Fazit(GameObject player)
+        {
+            if (player.GetComponent<RollenSpieler>() == null) Add<RollenSpieler>(player);
+        }
+
         static void HubPart_Fazit()
         {
             var fazitObj = GameObject.Find("Fazit");

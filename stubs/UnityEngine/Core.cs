@@ -42,7 +42,9 @@ namespace UnityEngine
 
     public static class Random
     {
-        static System.Random rng = new System.Random(int.TryParse(Settings.Get("GAME_SEED"), out var s) ? s : 12345);
+        static System.Random rng = Fresh();
+        static System.Random Fresh() => new System.Random(int.TryParse(Settings.Get("GAME_SEED"), out var s) ? s : 12345);
+        static Random() => Engine.Resetting += () => rng = Fresh(); // a fresh world starts from the seed again, as a new process does
         public static void InitState(int seed) => rng = new System.Random(seed);
         public static float value => (float)rng.NextDouble();
         public static float Range(float min, float max) => min + (float)rng.NextDouble() * (max - min);

@@ -1,0 +1,149 @@
+// Voice (J29): the exorcism recognition "StimmerkennungExo" (built in Hub.cs) is kept under the pause menu across
+// scenes, so it reaches the house; each scene has its ghost-box recognition "StimmerkennungLVL", whose heard phrase
+// shows in the pause menu; the house shows what roles do (RollenEinblendungen). On the player: the exorcism book and the radio in the hand (with its screen RadioErgebnis,
+// child 32), the creature's voice on the radio (RadioExtern, child 0 of the voice) and the radial menus of spoken
+// lines (ghost box, exorcism).
+using System.Linq;
+using TMPro;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+namespace GameStart
+{
+    public static partial class SceneTable
+    {
+        internal static readonly string[] ExoZeilen = { "exorcizamus te omnis immundus spiritus", "omnis satanica potestas omnis incursio", "omnis congregatio et secta diabolica", "amen" };
+        internal static readonly string[] GhostboxZeilen = { "where are you", "how old are you", "what is your name", "are you male", "hello", "give us a sign", "is anyone here", "show yourself" };
+
+        static void HubPart_Stimme()
+        {
+            var roots = SceneManager.GetActiveScene().GetRootGameObjects();
+            var exo = roots.First(g => g.name == "StimmerkennungExo");
+            var pauseObj = GameObject.Find("PauseHUD");
+            // the exorcism recognition knows the local player from the player's start: it is kept under the pause menu
+            if (pauseObj.transform.Find("StimmerkennungExo") != null) Object.DestroyImmediate(exo);
+            else exo.transform.SetParent(pauseObj.transform, false);
+            Ghostbox(roots.First(g => g.name == "StimmerkennungLVL"), 502);
+        }
+
+        static void HousePart_Stimme()
+        {
+            Ghostbox(Obj("StimmerkennungLVL"), 503);
+            if (GameObject.Find("RollenEinblendungen") == null)
+            {
+                var einblendung = Obj("RollenEinblendungen");
+                Add<deepl_integration>(einblendung);
+                Add<RollenEinblendungen>(einblendung, r => r.EinblendungText = Label("Text", einblendung));
+            }
+        }
+
+        /// <summary>The ghost-box recognition of a scene: it finds the local player when it starts; the pause menu
+        /// and the room controller (both kept) point at the current one; what it heard shows in the pause menu.</summary>
+        static void Ghostbox(GameObject lvl, int viewId)
+        {
+            var pause = GameObject.Find("PauseHUD").GetComponent<Pause>();
+            View(lvl, viewId);
+            var erkennung = lvl.GetComponent<StimmerkennungLvL>();
+            if (erkennung == null) erkennung = Add<StimmerkennungLvL>(lvl);
+            erkennung.Parent = Obj("Sprachtest", Obj("SprachtestFenster", lvl, active: false));
+            erkennung.TestGO = pause.PauseChild.GetComponent<PauseHUD>().spracherkennung_result_Text.gameObject;
+            pause.StimmerkennungLVLObj = lvl;
+            GameObject.Find("RoomController").GetComponent<PhotonRoom>().StimmerkennungObj = lvl;
+        }
+
+        static TextMeshPro Zeile(string name, GameObject parent, string text) => Add<TextMeshPro>(Obj(name, parent), t => t.text = text);
+
+        static void PlayerPart_Stimme(GameObject player)
+        {
+            var inventar = player.GetComponent<SteuerungInventar>();
+            var kamera = player.transform.GetChild(1).gameObject;
+            if (inventar.Ego_Exobuch == null)
+            {
+                var buch = Obj("ExoBuchInnen", kamera, active: false);
+                Add<ExoBuch>(buch, b =>
+                {
+                    b.Part1 = Zeile("Part1", buch, ExoZeilen[0]).gameObject; b.Part2 = Zeile("Part2", buch, ExoZeilen[1]).gameObject;
+                    b.Part3 = Zeile("Part3", buch, ExoZeilen[2]).gameObject; b.Part9 = Zeile("Part9", buch, ExoZeilen[3]).gameObject;
+                });
+                inventar.Ego_Exobuch = buch;
+            }
+
+            // the creature's voice on the radio: every clip list holds one clip named after it
+            var stimme = player.transform.GetChild(10).gameObject;
+            var radioExtern = stimme.transform.GetChild(0).gameObject;
+            Add<Photon.Pun.PhotonView>(radioExtern);
+            var extern_ = Add<RadioExtern>(radioExtern, r =>
+            {
+                r.Radio_Geiststimme = Add<AudioSource>(Obj("Geiststimme", radioExtern));
+                r.Radio_Rauschen = Add<AudioSource>(Obj("Rauschen", radioExtern));
+                foreach (var f in typeof(RadioExtern).GetFields().Where(f => f.FieldType == typeof(System.Collections.Generic.List<AudioClip>) && !f.Name.StartsWith("A_")))
+                    f.SetValue(r, new System.Collections.Generic.List<AudioClip> { new AudioClip { name = f.Name, length = 1 } });
+            });
+
+            if (inventar.Ego_Radio == null)
+            {
+                var radio = Obj("RadioInnen", kamera, active: false);
+                Add<AudioSource>(radio);
+                for (int i = 0; i < 32; i++) Obj("Teil" + i, radio);
+                var schirm = Obj("RadioErgebnis", radio);
+                Add<RadioErgebnis>(schirm, e =>
+                {
+                    e.text = Add<TextMeshPro>(Obj("Text", schirm));
+                    e.An = Obj("An", schirm); e.Aus = Obj("Aus", schirm, active: false); e.Screen = Obj("Screen", schirm);
+                    e.RedLightObj = Obj("RotesLicht", schirm);
+                    Add<MeshRenderer>(Obj("Lampe", e.RedLightObj));
+                    e.RedLight_Mat_Green = new[] { new Material { name = "Gruen" } }; e.RedLight_Mat_Red = new[] { new Material { name = "Rot" } };
+                    e.GeistStimme = extern_.Radio_Geiststimme;
+                });
+                Add<ObjektFunktion>(radio, o =>
+                {
+                    o.Player = player; o.Audio = radio.GetComponent<AudioSource>(); o.RadioExtern_Obj = radioExtern;
+                    o.Rauschen = new AudioClip { name = "Rauschen", length = 1 };
+                });
+                Add<RadioStimmerkennung>(radio);
+                inventar.Ego_Radio = radio;
+                inventar.RadioErgebnis = schirm;
+            }
+            extern_.RadioErgebnis_Obj = inventar.Ego_Radio.transform.GetChild(32).gameObject;
+
+            // the radial menus of spoken lines (held keys Ghostbox and Exo): eight buttons round the middle
+            var steuerung = player.GetComponent<Steuerrung>();
+            var spieler = player.GetComponent<Spieler>();
+            foreach (var (menue, zeilen, gb) in new[] { (steuerung.VoicemenuGB, GhostboxZeilen, true), (steuerung.VoicemenuExo, ExoZeilen, false) })
+            {
+                var radial = Add<StimmerkennungRadial>(menue, s =>
+                {
+                    s.GB = gb; s.Exo = !gb; s.Sätze.AddRange(zeilen);
+                    foreach (var liste in new[] { s.ListeExo_W, s.ListeExo_M, s.ListeExo_Renmero, s.ListeExo_Fensabex, s.ListeGB_W, s.ListeGB_M, s.ListeGB_Renmero, s.ListeGB_Fensabex })
+                        liste.AddRange(zeilen.Select(z => new AudioClip { name = z, length = 1 }));
+                });
+                Add<RadialMenu>(menue, m =>
+                {
+                    m.Achtel = true; m.LoklerSpieler = player;
+                    m.Farbe_Normal = Color.white; m.Farbe_ImKreis = Color.yellow; m.Farbe_Klick = Color.green;
+                    for (int i = 1; i <= 8; i++)
+                    {
+                        var option = Obj("Option" + i, menue);
+                        Add<RawImage>(option);
+                        var knopf = Add<Button>(option);
+                        if (i <= zeilen.Length) knopf.onClick.AddListener(Add<RadialKnopf>(option, k => { k.Menue = radial; k.Nummer = i - 1; }).Klick);
+                        typeof(RadialMenu).GetField("Inter_" + i).SetValue(m, knopf);
+                        typeof(RadialMenu).GetField("RadialOpt_" + i).SetValue(m, option);
+                    }
+                });
+            }
+            spieler.RadialGB = steuerung.VoicemenuGB;
+            spieler.RadialExo = steuerung.VoicemenuExo;
+        }
+    }
+
+    /// <summary>What Unity keeps as a button's inspector call with a number (RadialStimme(n)): a copy of the player
+    /// prefab calls its own menu.</summary>
+    public class RadialKnopf : MonoBehaviour
+    {
+        public StimmerkennungRadial Menue;
+        public int Nummer;
+        public void Klick() => Menue.RadialStimme(Nummer);
+    }
+}

@@ -1,0 +1,64 @@
+using UnityEngine;
+using UnityEngine.Windows.Speech;
+using Xunit;
+
+namespace Tests
+{
+    public class J29_Voice
+    {
+        /// <summary>A spoken sentence takes its time (the save system keeps one change per couple of frames).</summary>
+        static void Sagen(string satz) { KeywordRecognizer.Hear(satz); Engine.Frames(3); }
+
+        [Fact]
+        public void J29_provoking_asking_the_ghost_box_and_exorcising_by_voice_and_by_the_radial_menu()
+        {
+            J32_MissionEnd.BillysAuftrag();
+            var geist = GameObject.FindWithTag("Geist").GetComponent<Geist>();
+            var spieler = Klicken.Spieler;
+            // the player and the demon are in the living room
+            var wohnzimmer = GameObject.Find("Wohnzimmer");
+            wohnzimmer.SendMessage("OnTriggerEnter", spieler.GetComponent<CharacterController>());
+            wohnzimmer.SendMessage("OnTriggerEnter", geist.GetComponent<Collider>());
+            string id = spieler.GetComponent<Photon.Pun.PhotonView>().ViewID.ToString();
+            Game.Until(() => spieler.GetComponent<Spieler>().GeistInDeinemZimmer && geist.AlleSpielerImHaus.Contains(id), 60, "the player is in the creature's room");
+
+            float aggro = geist.AggroLevel;
+            Sagen("bitch");
+            Assert.True(geist.AggroLevel > aggro, "an insult raises the creature's aggro");
+            Assert.Equal("bitch", GameObject.Find("PauseHUD").GetComponent<Pause>().PauseChild.GetComponent<PauseHUD>().spracherkennung_result_Text.text);
+
+            // a question with the radio in hand and on: the creature, with power enough, answers on the radio's screen
+            Game.Until(() =>
+            {
+                if (geist.Macht_Verwendbar < geist.Macht_Preis_Ghostbox && Time.frameCount % 10 == 0) KeywordRecognizer.Hear("bitch");
+                return geist.Macht_Verwendbar >= geist.Macht_Preis_Ghostbox;
+            }, 600, "provoked on and on, the creature gathers the power to answer");
+            var inventar = spieler.GetComponent<SteuerungInventar>();
+            inventar.Ego_Radio.SetActive(true);
+            inventar.Ego_Radio.GetComponent<ObjektFunktion>().RadioAn = true;
+            Engine.Frame();
+            KeywordRecognizer.Hear("where are you");
+            inventar.InHand_Radio = true;
+            Engine.Frames(2);
+            Assert.Matches("^Player: where are you\n\\?: (I'm here!|I am right \n in front \n of you!|warm...)$", inventar.RadioErgebnis.GetComponent<RadioErgebnis>().text.text);
+            inventar.Ego_Radio.SetActive(false);
+
+            // the priest exorcises the demon caught in a pentagram: three lines spoken, "amen" from the radial menu
+            geist.Sync_ImPentaGefangen(true);
+            spieler.GetComponent<RollenSpieler>().AktuelleRolle_INT = 5;
+            foreach (var zeile in new[] { "exorcizamus te omnis immundus spiritus", "omnis satanica potestas omnis incursio", "omnis congregatio et secta diabolica" })
+                Sagen(zeile);
+            Assert.Equal((3, "3"), (geist.Exorzismus_Stufe, DataToSave.Load("Experte_Demon", "0")));
+            Input.Press(KeyCode.E);
+            Engine.Frames(2);
+            Assert.True(spieler.GetComponent<Steuerrung>().VoicemenuExo.activeSelf, "holding the exorcism key opens its radial menu");
+            Input.mousePosition = new Vector3(Screen.width / 2f + 4, Screen.height / 2f - 9, 0);   // the fourth line, "amen" (the cursor stays near the middle)
+            Input.Tap(KeyCode.Mouse0);
+            Engine.Frame();
+            Input.Release(KeyCode.E);
+            Assert.True(spieler.GetComponent<Spieler>().RadialStimme.isPlaying, "the player speaks the line");
+            Game.Until(() => geist.Zerstört, 120, "the spoken amen ends the exorcism");
+            Assert.Equal("6", DataToSave.Load("Experte_Demon", "0"));
+        }
+    }
+}
