@@ -189,28 +189,32 @@ namespace GameStart
             });
         }
 
-        /// <summary>The player's journal background (with the page sounds) and the windows Steuerrung looks at.</summary>
+        /// <summary>The windows Steuerrung looks at before it opens the journal (where no other part made them).</summary>
         static void PlayerPart_Journal(GameObject player)
         {
             var steuerung = player.GetComponent<Steuerrung>();
             var kamera = player.transform.GetChild(1);
-            if (steuerung.JournalBG == null)
-            {
-                steuerung.JournalBG = Obj("JournalBG", kamera.gameObject, active: false);
-                Add<AudioSource>(steuerung.JournalBG);
-                Add<BuchSounds>(steuerung.JournalBG, s =>
-                {
-                    s.Buch_Sound_Kurz.Add(new AudioClip { name = "SeiteKurz" });
-                    s.Buch_Sound_Lang.Add(new AudioClip { name = "SeiteLang" });
-                    s.BillyJobs_Sounds.Add(new AudioClip { name = "BillyJobs" });
-                });
-            }
             if (steuerung.menu == null) steuerung.menu = kamera.GetComponent<Mausblick>().menu;
             foreach (var feld in new[] { "Interaktionsmenu", "VoicemenuGB", "VoicemenuExo" })
             {
                 var f = typeof(Steuerrung).GetField(feld);
                 if ((GameObject)f.GetValue(steuerung) == null) f.SetValue(steuerung, Obj(feld, kamera.gameObject, active: false));
             }
+        }
+
+        /// <summary>Named to run last: the journal background, whichever part made it, plays the page sounds (BuchSounds).</summary>
+        static void PlayerPart_zz_Journal(GameObject player)
+        {
+            var steuerung = player.GetComponent<Steuerrung>();
+            if (steuerung.JournalBG == null) steuerung.JournalBG = Obj("JournalBG", player.transform.GetChild(1).gameObject, active: false);
+            if (steuerung.JournalBG.GetComponent<BuchSounds>() != null) return;
+            if (steuerung.JournalBG.GetComponent<AudioSource>() == null) Add<AudioSource>(steuerung.JournalBG);
+            Add<BuchSounds>(steuerung.JournalBG, s =>
+            {
+                s.Buch_Sound_Kurz.Add(new AudioClip { name = "SeiteKurz" });
+                s.Buch_Sound_Lang.Add(new AudioClip { name = "SeiteLang" });
+                s.BillyJobs_Sounds.Add(new AudioClip { name = "BillyJobs" });
+            });
         }
     }
 }
