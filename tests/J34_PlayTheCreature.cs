@@ -52,9 +52,11 @@ namespace Tests
             Engine.Frame();
             Assert.Equal((false, 100f), (steuerung.PowerUp1_vorhanden, geist.Macht_Verwendbar));
 
-            // with power, what it sees becomes its interactions (the knocking wall beside it); key 1 uses the first and pays for it
+            // with power, what it sees becomes its interactions: it walks on into the kitchen; key 1 uses the first and pays for it
             var interaktionen = geist.GeistInteraktionenObj.GetComponent<SpielerKreaturInteraktionen>();
-            Game.Until(() => interaktionen.GeistInteraktionenListe.Count > 0, 60, "the creature's interactions are listed");
+            Input.Press(KeyCode.W);
+            Game.Until(() => interaktionen.GeistInteraktionenListe.Count > 0, 600, "the creature's interactions within sight are listed");
+            Input.Release(KeyCode.W);
             Input.Tap(KeyCode.Alpha1);
             Engine.Frame();
             Assert.True(geist.Macht_Verwendbar < 100, "the interaction costs power");
