@@ -59,13 +59,10 @@ namespace GameStart
         /// <summary>The hub's windows: journal, shops, Billy, summary, options, and the scripts that run them.</summary>
         static void HubMenus()
         {
-            // The journal, GeistCreator and the car keep themselves across scenes (DontDestroyOnLoad).
-            if (GameObject.Find("Buch") == null)
-            {
-                var buch = Fenster("Buch");
-                View(buch, 10);
-                Add<BuchNotizen>(buch, b => { b.TextImBuchObj = Label("Notizen", buch).gameObject; b.Notes = Add<InputField>(Obj("NotizenEingabe", buch)); });
-            }
+            // The journal keeps itself across scenes (its part in Journal.cs keeps the first); GeistCreator and the car too.
+            var buch = Fenster("Buch");
+            View(buch, 10);
+            Add<BuchNotizen>(buch, b => { b.TextImBuchObj = Label("Notizen", buch).gameObject; b.Notes = Add<InputField>(Obj("NotizenEingabe", buch)); });
             Fenster("Kaufen");
             Fenster("KaufenBunkerRaum");
             Fenster("BillyLevelauswahl");
