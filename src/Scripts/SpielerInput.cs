@@ -50,7 +50,7 @@ public class SpielerInput : IDisposable
             Taste(spieler, "ChangeInventar_" + i, "", "<Keyboard>/" + i);
         }
         spieler.AddAction("Inventar_Up&Down_Down", InputActionType.Value, "<Mouse>/scroll");
-        spieler.AddAction("Navigate", InputActionType.Value, "<Gamepad>/dpad");
+        spieler.AddAction("Navigate", InputActionType.Value, "<Gamepad>/dpad").AddBinding("<Mouse>/delta");
         spieler.AddAction("Navigate_Controller", InputActionType.Value, "<Gamepad>/leftStick");
         asset.AddActionMap(spieler);
     }

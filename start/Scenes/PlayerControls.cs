@@ -1,0 +1,140 @@
+// The player prefab's controls (J24): the character skins with their arm rigs, the camera with the mouse look,
+// the windows the hotkeys open (journal background, interaction and voice menus), the ground check, and what
+// Spieler's frame loop reaches in the hub (heal and damage objects, the HUD inventory).
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.Animations.Rigging;
+using UnityEngine.UI;
+
+namespace GameStart
+{
+    public static partial class SceneTable
+    {
+        /// <summary>The child of the parent with that name, made if it is not there yet (several parts may reach it).</summary>
+        internal static GameObject Kind(GameObject parent, string name, bool active = true)
+        {
+            var t = parent.transform.Find(name);
+            return t != null ? t.gameObject : Obj(name, parent, active: active);
+        }
+
+        internal static T Komp<T>(GameObject g) where T : Component => g.GetComponent<T>() ?? g.AddComponent<T>();
+
+        static void PlayerPart_Bewegung(GameObject p)
+        {
+            var kamera = p.transform.GetChild(1).gameObject;
+            if (kamera.tag == "Untagged") kamera.tag = "MainCamera";
+            var hand = kamera.transform.GetChild(0).gameObject;
+            for (int i = hand.transform.childCount; i < 7; i++) Obj("HandTeil" + i, hand);
+            var arme = kamera.transform.GetChild(1).gameObject;
+            if (arme.transform.childCount == 0) { var c = Obj("ArmeCam", arme); Add<Camera>(c, k => k.enabled = false); Add<AudioListener>(c, a => a.enabled = false); }
+
+            // the 26 skins in 8 characters (Samantha 0-3, Dale 4-7, Ambriel 8-11, Benjamin 12-15, Audrey 16-19,
+            // Arthur 20-23, Andre 24, Dennis 25), each with its animator; their arm rigs are one here (art is blank)
+            var charakter = p.transform.GetChild(0).gameObject;
+            var rig = Obj("Rig", charakter);
+            GameObject Arm(string name)
+            {
+                var arm = Obj(name, rig);
+                Add<TwoBoneIKConstraint>(arm);
+                foreach (var pos in new[] { "Aktiv", "Inaktiv", "Mitte", "Aktiv2" }) Obj(pos, arm);
+                return arm;
+            }
+            GameObject armPos = Arm("ArmPos"), armPosL = Arm("ArmPosL"), tlLinks = Arm("ArmPos_TL_Links"),
+                kofferL = Arm("ArmPos_L_Koffer"), kofferR = Arm("ArmPos_R_Koffer"), ziel = Obj("ArmPosTargetItem", rig);
+            Obj("AimR", rig); Obj("AimL", rig);
+            var skins = new List<GameObject>();
+            var anims = new List<Animator>();
+            string[] namen = { "Samantha", "Dale", "Ambriel", "Benjamin", "Audrey", "Arthur", "Andre", "Dennis" };
+            int[] anzahl = { 4, 4, 4, 4, 4, 4, 1, 1 };
+            for (int n = 0; n < namen.Length; n++)
+            {
+                var figur = Obj(namen[n], charakter);
+                for (int i = 0; i < anzahl[n]; i++)
+                {
+                    var skin = Obj(namen[n] + "_" + i, figur, active: false);
+                    anims.Add(Add<Animator>(skin));
+                    Add<RigZuweisungen>(skin, r =>
+                    {
+                        r.ArmPos = armPos; r.ArmPosL = armPosL; r.ArmPos_TL_Links = tlLinks;
+                        r.ArmPos_L_Koffer = kofferL; r.ArmPos_R_Koffer = kofferR; r.ArmPosTargetItem = ziel;
+                    });
+                    skins.Add(skin);
+                }
+            }
+
+            var menu = kamera.GetComponent<Mausblick>().menu;
+            var boden = Obj("GroundCheck", p);
+            var move = p.GetComponent<movementplayer>();
+            move.controller = p.GetComponent<CharacterController>();
+            move.SpielerCharakter = skins; move.Anims = anims; move.Anim = anims[0];
+            var inv = p.GetComponent<SteuerungInventar>();
+            inv.ArmPos = armPos; inv.ArmPosL = armPosL; inv.ArmPos_TL_Links = tlLinks; inv.ArmPos_L_Koffer = kofferL; inv.ArmPos_R_Koffer = kofferR; inv.ArmPosTargetItem = ziel;
+            move.Kamera = kamera; move.Ego_Kamera = kamera; move.EigenerCharacter = charakter;
+            move.menu = menu;
+            move.LVLAuswahl = Obj("LVLAuswahl", p, active: false);
+            move.groundCheck = boden.transform; move.groundMask = 1;
+            move.speed = 2; move.speedMulti = 2;
+            move.Ambient = Add<AudioSource>(Obj("Ambient", p));
+            move.SchrittSoundClip = Add<AudioSource>(Obj("Schritte", p));
+
+            var interaktion = Obj("Interaktionsmenu", kamera, active: false);
+            var gb = Obj("VoicemenuGB", kamera, active: false);
+            var exo = Obj("VoicemenuExo", kamera, active: false);
+            var klick = p.GetComponent<Klick>();
+            klick.Kamera = kamera; klick.Cam = kamera.GetComponent<Camera>(); klick.LocalPlayerLayer = 1 << 20; klick.distance = 50;
+            var blick = kamera.GetComponent<Mausblick>();
+            blick.Player = p; blick.playerbody = p.transform; blick.cam = kamera.GetComponent<Camera>();
+            blick.Interaktionsmenu = interaktion; blick.VoiceMenuGB = gb; blick.VoiceMenuExo = exo;
+            blick.MausMultiplikator = 0.01f; blick.ControllerMultiplikator = 10;
+
+            var st = p.GetComponent<Steuerrung>();
+            st.menu = menu; st.Interaktionsmenu = interaktion; st.VoicemenuGB = gb; st.VoicemenuExo = exo;
+            if (st.JournalBG == null) st.JournalBG = Obj("JournalBG", kamera, active: false);
+            var outfits = Obj("Outfits", p);
+            GameObject Outfit(string name, int teile)
+            {
+                var o = Obj(name, outfits);
+                for (int i = 0; i < teile; i++) Obj(name + "_" + i, o, active: false);
+                return o;
+            }
+            if (st.Outfit == null)
+            {
+                st.Outfit = Outfit("Outfit", 4); st.Outfit_W = Outfit("Outfit_W", 4); st.Outfit_2 = Outfit("Outfit_2", 4);
+                st.Outfit_W_2 = Outfit("Outfit_W_2", 4); st.Outfit_3 = Outfit("Outfit_3", 4); st.Outfit_W_3 = Outfit("Outfit_W_3", 4);
+                st.Outfit_Dev_Renmero = Outfit("Outfit_Dev_Renmero", 1); st.Outfit_Dev_Fensabex = Outfit("Outfit_Dev_Fensabex", 1);
+            }
+
+            // what Spieler reaches: the HUD inventory (child 2/2 the quit button), heal and damage objects, the breath
+            var s = p.GetComponent<Spieler>();
+            if (s.Inventar == null)
+            {
+                s.Inventar = Obj("Inventar", kamera);
+                for (int i = 0; i < 3; i++) Obj("InventarTeil" + i, s.Inventar);
+                var knopfe = s.Inventar.transform.GetChild(2).gameObject;
+                for (int i = 0; i < 3; i++) Obj("Knopf" + i, knopfe);
+                Add<Button>(knopfe.transform.GetChild(2).gameObject);
+            }
+            s.HeilbarObj ??= Obj("Heilbar", p, active: false);
+            s.HeilCollider ??= Add<BoxCollider>(Obj("HeilCollider", p), c => { c.isTrigger = true; c.enabled = false; });
+            s.DamageObj ??= Obj("DamageObj", kamera, active: false);
+            s.Hauch ??= Obj("Hauch", kamera, active: false);
+            s.VerboteneItems ??= new List<string>();
+            s.AngstbonusMulti = 1;
+        }
+
+        /// <summary>The hub's screen effects: the drunk post-processing volume (besoffen, found as "PostProcessing") and
+        /// the second camera that shows while no player is there (ZweiteCam on PhotonLobby's ZweiteCamObj).</summary>
+        static void HubPart_Bildschirm()
+        {
+            if (GameObject.Find("PostProcessing") == null)
+            {
+                var post = Obj("PostProcessing");
+                Add<UnityEngine.Rendering.Volume>(post, v => { v.weight = 0; v.enabled = false; });
+                Add<besoffen>(post, b => { b.weightMin = 0.2f; b.weightMax = 1; b.weightAdd = 0.01f; });
+            }
+            Komp<Optionen_Steuerung>(GameObject.Find("PauseHUD"));
+            var zweite = GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().ZweiteCamObj;
+            if (zweite.GetComponent<ZweiteCam>() == null) { Add<AudioListener>(zweite); Add<ZweiteCam>(zweite); }
+        }
+    }
+}
