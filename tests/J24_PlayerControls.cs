@@ -7,11 +7,12 @@ namespace Tests
 {
     public class J24_PlayerControls
     {
-        /// <summary>Online in the hub with the own player spawned; returns it.</summary>
-        public static GameObject ImHub()
+        /// <summary>Online in the hub with the own player spawned (after the saved state is set up); returns it.</summary>
+        public static GameObject ImHub(System.Action vorher = null, bool web = false)
         {
-            Game.Boot("MainMenu");
+            Game.Boot("MainMenu", web);
             Engine.Frames(3);
+            vorher?.Invoke();
             GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
             Game.Until(() => Game.Scene == "MainMenuAfterStart", 600, "the hub is loaded");
             Engine.Frames(60);

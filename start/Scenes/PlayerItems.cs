@@ -61,6 +61,7 @@ namespace GameStart
             {
                 var a = Obj(g.außen, außen, active: false);
                 var e = Obj(g.innen, egoCam, active: false);
+                Add<PhotonView>(a); // the outer item shows its expert skin to all
                 Add<AudioSource>(e);
                 foreach (var o in new[] { a, e })
                     Add<ExpertenSkinChangeObjekt>(o, x => { x.Innen_Obj = o == e; x.Außen_Obj = a; x.Standard_Skin = Obj("Standard", o); x.Experte_Skin = Obj("Experte", o, active: false); });
@@ -151,6 +152,13 @@ namespace GameStart
             auto.Licht = Obj("Licht", wagen, active: false);
             auto.Abblendlicht = Obj("Abblendlicht", wagen, active: false);
             auto.Standlicht = Obj("Standlicht", wagen);
+            GameObject Lampe(int i)
+            {
+                var l = Obj("LampeImKofferraum_" + i, wagen);
+                Add<Light>(l); Add<UnityEngine.Rendering.HighDefinition.HDAdditionalLightData>(l); Add<LichtSchattenUpdater>(l);
+                return l;
+            }
+            auto.LampeImKofferraum_1 = Lampe(1); auto.LampeImKofferraum_2 = Lampe(2); auto.LampeImKofferraum_3 = Lampe(3); auto.LampeImKofferraum_4 = Lampe(4);
             (string gruppe, string name, int anzahl)[] plaetze =
             {
                 ("Taschenlampen", "Taschenlampe", 6), ("Flinten", "Flinte", 6), ("EMFs", "EMF", 6), ("Salze", "Salz", 6),

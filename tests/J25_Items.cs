@@ -1,0 +1,79 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class J25_Items
+    {
+        static void Klicken(GameObject spieler, Vector3 ziel)
+        {
+            spieler.transform.GetChild(1).LookAt(ziel);
+            Input.mousePosition = new Vector3(Screen.width / 2, Screen.height / 2, 0);
+            Input.Tap(KeyCode.Mouse0);
+            Engine.Frames(3);
+        }
+
+        [Fact]
+        public void J25_an_item_is_taken_from_the_car_switched_to_dropped_and_returned_and_money_is_dropped_and_collected()
+        {
+            var spieler = J24_PlayerControls.ImHub(() => { DataToSave.Save("AnzahlTL", "1"); DataToSave.Save("Geld", "500"); }, web: true);
+            var inv = spieler.GetComponent<SteuerungInventar>();
+            var auto = GameObject.Find("AutoInventar").GetComponent<AutoInventar>();
+            Game.Until(() => auto.Liste_Inventar_Auto_TL.Count == 1, 200, "the owned flashlight lies in the trunk");
+            Assert.True(auto.Obj_Inventar[0].gameObject.activeSelf);
+
+            spieler.transform.GetChild(1).LookAt(auto.Obj_Inventar[0].position);
+            Input.mousePosition = new Vector3(Screen.width / 2, Screen.height / 2, 0);
+            var hover = spieler.GetComponent<HoverTextSchrift>();
+            Game.Until(() => hover.AktuellerText != null, 100, "looking at it shows its name");
+            Assert.Equal("flashlight", hover.AktuellerText.GetComponent<TMPro.TextMeshPro>().text);
+            Klicken(spieler, auto.Obj_Inventar[0].position);
+            Assert.Equal(new[] { "Taschenlampe" }, inv.Inventar);
+            Assert.Empty(auto.Liste_Inventar_Auto_TL);
+            Assert.False(auto.Obj_Inventar[0].gameObject.activeSelf, "the car shows it gone");
+
+            Input.Tap(KeyCode.Alpha1);
+            Engine.Frames(2);
+            Assert.Equal(1, inv.Aktiver_Inventarslot);
+            Assert.True(inv.Ego_Taschenlampe.activeSelf && inv.Außen_Taschenlampe.activeSelf, "in hand");
+            Input.Tap(KeyCode.Alpha2);
+            Engine.Frames(2);
+            Assert.Equal(0, inv.Aktiver_Inventarslot); // an empty slot means empty hands
+            Assert.False(inv.Ego_Taschenlampe.activeSelf);
+            Input.mouseScrollDelta = new Vector2(0, 1);
+            Engine.Frame();
+            Input.mouseScrollDelta = Vector2.zero;
+            Engine.Frame();
+            Assert.Equal(1, inv.Aktiver_Inventarslot);
+
+            Input.Tap(KeyCode.G);
+            Engine.Frames(3);
+            Assert.Empty(inv.Inventar);
+            var drop = GameObject.FindGameObjectsWithTag("Drop").Single();
+            Assert.Equal("Taschenlampe", drop.name);
+
+            // put into the trunk, it goes back into the car
+            var kofferraum = GameObject.Find("Kofferraum");
+            drop.transform.position = kofferraum.transform.position;
+            kofferraum.SendMessage("OnTriggerEnter", drop.GetComponent<Collider>());
+            Engine.Frames(5);
+            Assert.Single(auto.Liste_Inventar_Auto_TL);
+            Assert.True(drop == null, "the drop is gone");
+
+            var geld = spieler.GetComponent<Spieler>();
+            Input.Tap(KeyCode.B);
+            Engine.Frames(3);
+            Assert.Equal(400, geld.Kontostand);
+            Assert.Equal("400", DataToSave.Load("Geld", ""));
+            var geldDrop = GameObject.Find("GeldDrop");
+            Assert.Equal(100, geldDrop.GetComponent<Drop>().Munition);
+            Engine.Frames(50);
+            Klicken(spieler, geldDrop.transform.position);
+            Assert.Equal(500, geld.Kontostand);
+            Assert.Equal("500", DataToSave.Load("Geld", ""));
+            Engine.Frames(2);
+            Assert.True(geldDrop == null, "the money is picked up");
+        }
+    }
+}
