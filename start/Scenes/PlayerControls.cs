@@ -126,12 +126,7 @@ namespace GameStart
         /// the second camera that shows while no player is there (ZweiteCam on PhotonLobby's ZweiteCamObj).</summary>
         static void HubPart_Bildschirm()
         {
-            if (GameObject.Find("PostProcessing") == null)
-            {
-                var post = Obj("PostProcessing");
-                Add<UnityEngine.Rendering.Volume>(post, v => { v.weight = 0; v.enabled = false; });
-                Add<besoffen>(post, b => { b.weightMin = 0.2f; b.weightMax = 1; b.weightAdd = 0.01f; });
-            }
+            Nachbearbeitung();
             Komp<Optionen_Steuerung>(GameObject.Find("PauseHUD"));
             var zweite = GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().ZweiteCamObj;
             if (zweite.GetComponent<ZweiteCam>() == null) { Add<AudioListener>(zweite); Add<ZweiteCam>(zweite); }

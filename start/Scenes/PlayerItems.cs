@@ -145,6 +145,7 @@ namespace GameStart
             var auto = autos[autos.Length - 1];
             var wagen = auto.transform.parent.gameObject;
             if (wagen.transform.position == Vector3.zero) wagen.transform.position = new Vector3(0, 0, 2.5f);
+            ArtefaktPlaetze(wagen);
             if (auto.Obj_Inventar != null && auto.Obj_Inventar.Length > 0) return;
 
             auto.Auto = wagen;
