@@ -25,6 +25,7 @@ namespace GameStart
         {
             Nachbearbeitung();
             if (GameObject.Find("WarteAufSpieler") == null) Obj("Warten", Obj("WarteAufSpieler"), active: false);
+            if (GameObject.Find("Einbildungen") == null) Obj("Einbildung", Obj("Einbildungen"), active: false);
             if (GameObject.Find("Buch") == null)
             {
                 var buch = Fenster("Buch");
@@ -72,6 +73,86 @@ namespace GameStart
             if (GameObject.Find("Fortschritt") != null) return;
             var f = Obj("Fortschritt");
             Add<deepl_integration>(f); Add<fortschritt>(f);
+        }
+
+        /// <summary>The player's health, fear and death (J27): the blood on the screen when hit (KameraEffekte on the
+        /// camera, damageOverlay on DamageObj), the countdown over a fallen player (ToterSpielerEinblendungSkript on
+        /// HeilbarObj), the four places beside the player where its items fall (DropLocation), the noise sphere of
+        /// the microphone (MicInput) and the fall guard.</summary>
+        static void PlayerPart_Leben(GameObject p)
+        {
+            var s = p.GetComponent<Spieler>();
+            var kamera = p.transform.GetChild(1).gameObject;
+            Komp<InventarAußenFollow>(kamera);
+            AudioClip Clip(string n) => new AudioClip { name = n };
+            var schaden = Obj("Schaden", kamera, active: false);
+            Add<UnityEngine.Rendering.Volume>(schaden);
+            Add<KameraEffekte>(kamera, k =>
+            {
+                k.Schaden = schaden; k.Spieler = p; k.KameraParent = kamera.transform.GetChild(1).gameObject;
+                k.AudioL = Add<AudioSource>(Obj("Treffer", kamera));
+                k.Treffer = new List<AudioClip> { Clip("Treffer_M") }; k.Treffer_F = new List<AudioClip> { Clip("Treffer_W") };
+                k.HeartBeatANDHeavyBreathing = Clip("Herzschlag_M"); k.HeartBeatANDHeavyBreathing_F = Clip("Herzschlag_W");
+            });
+            var blut = s.DamageObj;
+            Add<RectTransform>(blut); Add<RawImage>(blut);
+            var profil = ScriptableObject.CreateInstance<UnityEngine.Rendering.VolumeProfile>();
+            profil.Add<UnityEngine.Rendering.HighDefinition.Bloom>();
+            Add<damageOverlay>(blut, d =>
+            {
+                d.Bloods = new List<Texture> { new Texture2D(4, 4) { name = "Blut1" }, new Texture2D(4, 4) { name = "Blut2" } };
+                d.SchadenVolume = Add<UnityEngine.Rendering.Volume>(Obj("SchadenVolume", kamera), v => v.sharedProfile = profil);
+            });
+
+            var heil = s.HeilbarObj;
+            Add<ToterSpielerEinblendungSkript>(heil, t => { t.DieserSpieler = p; t.FillObj = Obj("Fill", heil); t.TotCollider = Add<BoxCollider>(heil, c => { c.isTrigger = true; c.enabled = false; }); });
+            Obj("SireneEffekt", s.SireneSingtVolume.gameObject, active: false);
+            s.FallSchutz ??= Obj("FallSchutz", p);
+
+            var orte = Obj("DropLocations", p);
+            GameObject Ort(string name, float x, float z)
+            {
+                var o = Obj(name, orte);
+                o.transform.localPosition = new Vector3(x, 0.5f, z);
+                Add<MeshRenderer>(o);
+                return o;
+            }
+            s.DropLocations = orte;
+            Add<DropLocation>(orte, d =>
+            {
+                d.Drop_Vorne = Ort("Vorne", 0, 1); d.Drop_Hinten = Ort("Hinten", 0, -1); d.Drop_Rechts = Ort("Rechts", 1, 0); d.Drop_Links = Ort("Links", -1, 0);
+                d.Collider_Frei_Vorne = d.Collider_Frei_Hinten = d.Collider_Frei_Rechts = d.Collider_Frei_Links = true;
+                d.Mat_Nichts = d.Mat_Getroffen = d.Mat_Gewählt = new Material[0];
+            });
+
+            if (p.GetComponent<MicInput>() == null)
+            {
+                var laut = Obj("Lautheit", p);
+                laut.transform.localScale = new Vector3(0.1f, 0.1f, 0.1f);
+                Add<SphereCollider>(laut, c => { c.isTrigger = true; c.enabled = false; });
+                Add<MicInput>(p, m => { m.LautheitOBJ = laut; m.Min_Size = 0.1f; m.Max_Size = 3; });
+            }
+        }
+
+        /// <summary>The corpse of a dead player ("EigenePreFabs/Tot"): child 0 the onlooker's camera, 2 and 3 what
+        /// the journal key swaps while dead.</summary>
+        static void Register_Tot()
+        {
+            Engine.Prefabs["EigenePreFabs/Tot"] = () =>
+            {
+                var t = Obj("Tot");
+                Add<PhotonView>(t);
+                var cam = Obj("TotKamera", t);
+                Add<Camera>(cam, c => c.enabled = false); Add<AudioListener>(cam, a => a.enabled = false);
+                Obj("Leiche", t); Obj("Hinweis", t); Obj("HinweisJournal", t, active: false);
+                Add<deepl_integration>(t); Add<tot>(t);
+                return t;
+            };
+        }
+
+        static void HubPart_Sprachchat()
+        {
+            Komp<SprachChatOptionen>(GameObject.Find("PauseHUD"));
         }
     }
 }

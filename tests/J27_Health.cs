@@ -1,0 +1,58 @@
+using System.Linq;
+using Photon.Pun;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class J27_Health
+    {
+        [Fact]
+        public void J27_hits_lower_hp_fear_rises_to_hallucinations_death_leaves_a_corpse_and_items_and_the_hub_heals()
+        {
+            var spieler = Mission.Betreten(9, () => DataToSave.Save("AnzahlTL", "1"));
+            var s = spieler.GetComponent<Spieler>();
+            var geist = GameObject.FindGameObjectWithTag("Geist").GetComponent<Geist>();
+            Mission.Klicken(spieler, GameObject.Find("AutoInventar").GetComponent<AutoInventar>().Obj_Inventar[0].position, new Vector3(0, 0.5f, -1.5f));
+            Assert.Contains("Taschenlampe", spieler.GetComponent<SteuerungInventar>().Inventar);
+
+            // in the dark living room fear creeps up; the creature's spook drives it to 100: hallucinations, frozen
+            spieler.transform.position = new Vector3(0, 0, 10);
+            GameObject.Find("ZimmerErkennung").transform.Find("Wohnzimmer").gameObject.SendMessage("OnTriggerEnter", spieler.GetComponent<Collider>());
+            Engine.Frames(50);
+            Assert.Equal("Wohnzimmer", s.Raum);
+            Assert.InRange(s.Angst, 0.2f, 0.5f); // a third per second
+            geist.SpookyEvent(100);
+            Engine.Frames(3);
+            Assert.True(GameObject.Find("Einbildungen").transform.GetChild(0).gameObject.activeSelf, "a hallucination shows");
+            Assert.True(spieler.GetComponent<movementplayer>().HatZuVielAngst);
+            Assert.Equal(1f / 3, s.AngstVolume.weight, 1);
+
+            // the creature hits: HP down, the screen flashes red and shows blood that fades away
+            s.startwartedannTakeDamage(50, 9); s.startwarteAktiviereDamageObj();
+            Engine.Frames(2);
+            Assert.Equal(50, s.HP);
+            Assert.True(s.Kamera.GetComponent<KameraEffekte>().Schaden.activeSelf && s.DamageObj.activeSelf);
+            Game.Until(() => !s.DamageObj.activeSelf, 500, "the blood fades");
+
+            // the second hit kills: no medic, so the corpse lies there and the items fall beside it
+            s.startwartedannTakeDamage(50, 9);
+            Engine.Frames(3);
+            Assert.True(s.gestorben);
+            Assert.NotNull(s.Tot);
+            Assert.Equal(spieler.transform.position, s.Tot.transform.position);
+            Assert.Equal(spieler, s.Tot.GetComponent<tot>().ToterSpieler);
+            Assert.False(spieler.GetComponent<CharacterController>().enabled);
+            Game.Until(() => GameObject.Find("Taschenlampe") != null, 300, "the flashlight is dropped");
+            var lampe = GameObject.Find("Taschenlampe").transform.position;
+            Assert.Equal((0f, 11f), (lampe.x, lampe.z)); // in front, where DropLocation found the floor
+            Assert.Empty(spieler.GetComponent<SteuerungInventar>().Inventar);
+
+            PhotonNetwork.LoadLevel("MainMenuAfterStart");
+            Game.Until(() => Game.Scene == "MainMenuAfterStart", 300);
+            Game.Until(() => !s.gestorben && s.HP == s.HP_Max, 100, "back in the hub the player lives again, healed");
+            Assert.True(s.Tot == null, "the corpse is gone");
+            Assert.Equal(0, s.Angst);
+        }
+    }
+}
