@@ -54,5 +54,34 @@ namespace Tests
             Assert.True(s.Tot == null, "the corpse is gone");
             Assert.Equal(0, s.Angst);
         }
+
+        [Fact]
+        public void J27_a_medic_in_the_room_starts_the_countdown_and_revives_the_fallen_player()
+        {
+            Photon.Realtime.Player arzt = null;
+            var spieler = Mission.Betreten(imHub: () =>
+            {
+                PhotonNetwork.CurrentRoom.IsOpen = true; // the host opens the lobby for friends
+                arzt = PhotonNetwork.StandIn.AddRemotePlayer("Arzt");
+            });
+            var arztSpieler = PhotonNetwork.StandIn.RemoteInstantiate(arzt, "EigenePreFabs/Spieler_Alle", new Vector3(2, 0, -6), Quaternion.identity);
+            PhotonNetwork.StandIn.RemoteRpc(arzt, arztSpieler.GetComponent<PhotonView>().ViewID, "RPC_RolleAnpassenSpieler", RpcTarget.AllBufferedViaServer, 1);
+            Engine.Frames(5);
+            var s = spieler.GetComponent<Spieler>();
+
+            s.startwartedannTakeDamage(100, 9);
+            Engine.Frames(3);
+            var countdown = s.HeilbarObj.GetComponent<ToterSpielerEinblendungSkript>();
+            Assert.True(s.HeilbarObj.activeSelf && countdown.ArztAnwesend, "the countdown runs while a medic is there");
+            Assert.False(s.gestorben);
+            Engine.Frames(250);
+            Assert.Equal(5, countdown.Countdown);
+            PhotonNetwork.StandIn.RemoteRpc(arzt, spieler.GetComponent<PhotonView>().ViewID, "RPC_Rollen_Buff_Anwenden", RpcTarget.AllViaServer, 1);
+            Game.Until(() => !s.HeilbarObj.activeSelf, 60, "the medic's healing ends the countdown");
+            Assert.Equal(100, s.HP);
+            Assert.False(s.gestorben);
+            Assert.Null(s.Tot);
+            Assert.True(spieler.GetComponent<movementplayer>().enabled && spieler.GetComponent<Klick>().enabled);
+        }
     }
 }

@@ -7,9 +7,10 @@ namespace Tests
 {
     public static class Mission
     {
-        public static GameObject Betreten(int typ = 9, System.Action vorher = null)
+        public static GameObject Betreten(int typ = 9, System.Action vorher = null, System.Action imHub = null)
         {
             var spieler = J24_PlayerControls.ImHub(vorher);
+            imHub?.Invoke();
             GameObject.Find("Levelauswahl").GetComponent<ZeitungLevelAuswahl>().AusgewählterTyp = typ;
             GameObject.Find("GeistCreator").GetComponent<GeistCreator>().SchwierigkeitsGrad = 2;
             Engine.Frames(20);

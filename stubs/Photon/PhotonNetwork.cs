@@ -85,6 +85,10 @@ namespace Photon.Pun
             /// Null (and a log line) if the room is closed or full.</summary>
             public static Player AddRemotePlayer(string nickName, string roomName = null) => PunServer.AddRemotePlayer(nickName, roomName);
 
+            /// <summary>Another client of the room instantiates a prefab: its copy appears here with that client's view ids, owned by it.</summary>
+            public static GameObject RemoteInstantiate(Player owner, string prefabName, Vector3 position, Quaternion rotation) =>
+                PunServer.Instantiate(owner, prefabName, position, rotation);
+
             /// <summary>Another client leaves its room: OnMasterClientSwitched if it was master, then OnPlayerLeftRoom.</summary>
             public static void RemovePlayer(Player player) => PunServer.RemovePlayer(player);
 

@@ -374,7 +374,9 @@ namespace Photon.Pun
             return room.MasterClientId == local.ActorNumber && (v.ownerActorNr == 0 || !room.Players.ContainsKey(v.ownerActorNr));
         }
 
-        internal static GameObject Instantiate(string path, Vector3 pos, Quaternion rot)
+        internal static GameObject Instantiate(string path, Vector3 pos, Quaternion rot) => Instantiate(local, path, pos, rot);
+
+        internal static GameObject Instantiate(Player owner, string path, Vector3 pos, Quaternion rot)
         {
             if (room == null) { Debug.LogError($"Failed to Instantiate prefab: {path}. Client should be in a room. Current connectionStateDetailed: {State}"); return null; }
             var prefab = Engine.Prefab(path);
@@ -389,15 +391,22 @@ namespace Photon.Pun
             int first = 0;
             foreach (var v in go.GetComponentsInChildren<PhotonView>(true))
             {
-                int id = AllocateViewId();
+                int id = owner == local ? AllocateViewId() : RemoteViewId(owner);
                 if (first == 0) first = id;
-                v.ownerActorNr = local.ActorNumber;
+                v.ownerActorNr = owner.ActorNumber;
                 v.instantiationId = first;
                 v.ViewID = id;
             }
             instantiated.Add(go);
             if (wasActive) go.SetActive(true);
             return go;
+        }
+
+        // The next free id in another client's range (actor*1000+n).
+        static int RemoteViewId(Player owner)
+        {
+            for (int n = 1; n < 1000; n++) if (Find(owner.ActorNumber * 1000 + n) == null) return owner.ActorNumber * 1000 + n;
+            throw new Exception($"AllocateViewID() failed. The player {owner} has no view ids left.");
         }
 
         static int AllocateViewId()
