@@ -189,7 +189,8 @@ namespace UnityEngine
         static readonly string[] names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
         public static implicit operator int(LayerMask m) => m.value;
         public static implicit operator LayerMask(int v) => new LayerMask { value = v };
-        public static int NameToLayer(string n) { int i = Array.IndexOf(names, n); return i >= 0 ? i : n == "" ? -1 : 8 + Math.Abs(n.GetHashCode() % 24); }
+        // Other layer names get a layer 8..31 from a hash that is the same in every run (string.GetHashCode is not).
+        public static int NameToLayer(string n) { int i = Array.IndexOf(names, n); return i >= 0 ? i : n == "" ? -1 : 8 + (int)(n.Aggregate(2166136261u, (h, c) => (h ^ c) * 16777619u) % 24); }
         public static string LayerToName(int l) => l >= 0 && l < names.Length ? names[l] : "";
         public static int GetMask(params string[] layers) { int m = 0; foreach (var l in layers) { int i = NameToLayer(l); if (i >= 0) m |= 1 << i; } return m; }
     }

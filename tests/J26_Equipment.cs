@@ -1,0 +1,106 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class J26_Equipment
+    {
+        /// <summary>The item, as Klick takes it (inventory, outer object, full), then its number key puts it in hand.</summary>
+        static ObjektFunktion InHand(GameObject spieler, string name, string feld, int munition)
+        {
+            var inv = spieler.GetComponent<SteuerungInventar>();
+            if (inv.Inventar.Count == 5) { Input.Tap(KeyCode.G); Engine.Frames(2); } // the hands are full: drop the one in hand
+            inv.Inventar.Add(name);
+            inv.Inventarslots.Add((GameObject)typeof(SteuerungInventar).GetField("Außen_" + feld).GetValue(inv));
+            var f = ((GameObject)typeof(SteuerungInventar).GetField("Ego_" + feld).GetValue(inv)).GetComponent<ObjektFunktion>();
+            f.Munition = munition;
+            Input.Tap(KeyCode.Alpha0 + inv.Inventar.Count);
+            Engine.Frames(2);
+            return f;
+        }
+
+        static void Benutzen(GameObject spieler, Vector3 ziel, int frames = 3)
+        {
+            Mission.Zielen(spieler, ziel);
+            Input.Tap(KeyCode.Mouse1);
+            Engine.Frames(frames);
+        }
+
+        [Fact]
+        public void J26_emf_thermometer_shotgun_salt_chalk_motion_detector_and_shovel_work_as_used()
+        {
+            var spieler = Mission.Betreten();
+            var inv = spieler.GetComponent<SteuerungInventar>();
+            var geist = GameObject.FindGameObjectWithTag("Geist").GetComponent<Geist>();
+            var wohnzimmer = GameObject.Find("ZimmerErkennung").transform.Find("Wohnzimmer").gameObject;
+            spieler.transform.position = new Vector3(1.5f, 0, 15);
+            wohnzimmer.SendMessage("OnTriggerEnter", spieler.GetComponent<Collider>());
+
+            // EMF: on with the use key; while the creature shows EMF the level rises as the player comes closer
+            var emf = InHand(spieler, "EMF", "EMF", 666);
+            Benutzen(spieler, spieler.transform.position + Vector3.forward);
+            foreach (var (abstand, stufe) in new[] { (7.5f, 1), (5.5f, 3), (3f, 5) })
+            {
+                spieler.transform.position = geist.transform.position - new Vector3(0, 0, Mathf.Sqrt(abstand * abstand - 1.7f * 1.7f));
+                geist.ZeigtBeweise = geist.ZeigtEMF = true; // while the creature shows EMF
+                Engine.Frame();
+                Assert.Equal((stufe, stufe), (emf.EMF_LampenStufe, inv.EMF_Stufe));
+            }
+
+            // thermometer: room temperature, freezing once a creature that shows cold is in the room
+            var thermo = InHand(spieler, "Thermo", "Thermo", 666);
+            Benutzen(spieler, spieler.transform.position + Vector3.forward);
+            Assert.InRange(thermo.Temperatur, 15, 17);
+            Assert.Equal(thermo.Temperatur.ToString(), thermo.TemperaturText[0].GetComponent<TextMesh>().text);
+            geist.ReagiertAufTemp = geist.MinusGrade = true; // a creature that shows cold
+            wohnzimmer.SendMessage("OnTriggerEnter", geist.GetComponent<Collider>());
+            for (int i = 0; i < 2; i++) { geist.ZeigtBeweise = true; Engine.Frame(); } // while it shows evidence
+            Assert.InRange(thermo.Temperatur, -10, 4);
+
+            // shotgun with salt: the creature is hit (HP and aggression down), one shell used
+            var flinte = InHand(spieler, "Flinte", "Flinte", 2);
+            int hp = geist.HP;
+            geist.AggroLevel = 60;
+            Benutzen(spieler, geist.transform.position + Vector3.up);
+            Assert.Equal((hp - 5, 1), (geist.HP, flinte.Munition));
+            Assert.InRange(geist.AggroLevel, 10, 11);
+
+            // salt: two piles on the floor, a salt bridge between them
+            spieler.transform.position = new Vector3(1.5f, 0, 15);
+            var salz = InHand(spieler, "Salz", "Salz", 3);
+            Benutzen(spieler, new Vector3(1.5f, 0, 16.5f), 60);
+            Benutzen(spieler, new Vector3(2.3f, 0, 16.5f), 60);
+            Assert.Equal(new[] { "MittelSalzhaufen", "Salzhaufen", "Salzhaufen" }, GameObject.FindGameObjectsWithTag("Salz").Select(g => g.name).OrderBy(n => n));
+            Assert.Equal(1, salz.Munition);
+
+            // chalk: a pentagram on the floor
+            InHand(spieler, "Kreide", "Kreide", 1);
+            Benutzen(spieler, new Vector3(-1.5f, 0, 17));
+            var penta = Object.FindObjectsOfType<Pentagram>().Single();
+            Assert.True((penta.transform.position - new Vector3(-1.5f, 0.04f, 17)).magnitude < 0.01f);
+
+            // motion detector on the wall: it spans its beam and sounds when the creature crosses it
+            spieler.transform.position = new Vector3(4, 0, 15.5f);
+            InHand(spieler, "BMelder", "BMelder", 1);
+            Benutzen(spieler, new Vector3(4.9f, 1.5f, 15.5f));
+            spieler.transform.position = new Vector3(3, 0, 13.5f); // out of the beam
+            Engine.Frames(5);
+            var melder = Object.FindObjectOfType<BMelder>();
+            Assert.True(melder.ColliderErstellt);
+            Assert.DoesNotContain("BMelder", inv.Inventar);
+            Engine.Frames(250);
+            melder.SendMessage("OnTriggerEnter", geist.GetComponent<Collider>());
+            Assert.True(melder.Audio.isPlaying && melder.InfraLicht[0].GetComponent<Light>().enabled, "the alarm sounds");
+
+            // shovel: two digs open the grave down to the coffin
+            var grab = GameObject.Find("Gräber").GetComponent<NamenSammlung>().Grab_1.GetComponent<Grab>();
+            spieler.transform.position = grab.transform.position + new Vector3(0, 0, -2);
+            InHand(spieler, "Schaufel", "Schaufel", 666);
+            Benutzen(spieler, grab.transform.Find("Erde").position, 150);
+            Benutzen(spieler, grab.transform.Find("Erde").position, 150);
+            Assert.Equal(2, grab.Stufe);
+            Assert.True(grab.SargOffen.activeSelf && grab.Skelett.activeSelf);
+        }
+    }
+}
