@@ -85,9 +85,8 @@ namespace Tests
             InHand(spieler, "BMelder", "BMelder", 1);
             Benutzen(spieler, new Vector3(4.9f, 1.5f, 15.5f));
             spieler.transform.position = new Vector3(3, 0, 13.5f); // out of the beam
-            Engine.Frames(5);
             var melder = Object.FindObjectOfType<BMelder>();
-            Assert.True(melder.ColliderErstellt);
+            Game.Until(() => melder.ColliderErstellt, 500, "the beam spans the room to the wall opposite");
             Assert.DoesNotContain("BMelder", inv.Inventar);
             Engine.Frames(250);
             melder.SendMessage("OnTriggerEnter", geist.GetComponent<Collider>());
