@@ -20,14 +20,26 @@ namespace Tests
             Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "SaveData_Backup.ppp")));
 
             Game.Boot("MainMenu", sameFolder: true);
-            Assert.Null(DataToSave.Load("Geld", null));
-            Game.Until(() => DataToSave.Load("Geld", null) == "1234", 10, "a new DataToSave loads the saved money");
+            Assert.Equal("1234", DataToSave.Load("Geld", null));
 
             GameObject.Find("SpielstandLoeschen").GetComponent<Button>().onClick.Invoke();
             Assert.Equal("700", DataToSave.Load("Geld", null));
             Assert.Equal("English", DataToSave.Load("Spiel_Sprache", null));
             Assert.Equal("700", SaveDate().DataDictionary["Geld"]);
             Game.Until(() => Application.isQuitting, 100, "the game quits after deleting");
+        }
+
+        [Fact]
+        public void J3_a_scene_change_saves_the_progress()
+        {
+            Game.Boot("MainMenu");
+            Engine.Frames(3);
+            Assert.Null(DataToSave.Load("AnzahlTL", null));
+
+            GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
+            Game.Until(() => Game.Scene == "MainMenuAfterStart", 600);
+            Game.Until(() => DataToSave.Load("AnzahlTL", null) != null, 10, "the hub scene saves through SpielSpeichern");
+            Assert.Equal("700", SaveDate().DataDictionary["Geld"]);
         }
 
         static SaveDate SaveDate() => SaveSystem.LoadData();

@@ -6,14 +6,6 @@ namespace Tests
 {
     public class J25_Items
     {
-        static void Klicken(GameObject spieler, Vector3 ziel)
-        {
-            spieler.transform.GetChild(1).LookAt(ziel);
-            Input.mousePosition = new Vector3(Screen.width / 2, Screen.height / 2, 0);
-            Input.Tap(KeyCode.Mouse0);
-            Engine.Frames(3);
-        }
-
         [Fact]
         public void J25_an_item_is_taken_from_the_car_switched_to_dropped_and_returned_and_money_is_dropped_and_collected()
         {
@@ -23,12 +15,13 @@ namespace Tests
             Game.Until(() => auto.Liste_Inventar_Auto_TL.Count == 1, 200, "the owned flashlight lies in the trunk");
             Assert.True(auto.Obj_Inventar[0].gameObject.activeSelf);
 
-            spieler.transform.GetChild(1).LookAt(auto.Obj_Inventar[0].position);
-            Input.mousePosition = new Vector3(Screen.width / 2, Screen.height / 2, 0);
+            var vorDemAuto = new Vector3(0, 0, -1.5f);
+            spieler.transform.position = auto.Obj_Inventar[0].position + vorDemAuto - new Vector3(0, 1.7f, 0);
+            Mission.Zielen(spieler, auto.Obj_Inventar[0].position);
             var hover = spieler.GetComponent<HoverTextSchrift>();
             Game.Until(() => hover.AktuellerText != null, 100, "looking at it shows its name");
             Assert.Equal("flashlight", hover.AktuellerText.GetComponent<TMPro.TextMeshPro>().text);
-            Klicken(spieler, auto.Obj_Inventar[0].position);
+            Mission.Klicken(spieler, auto.Obj_Inventar[0].position, vorDemAuto);
             Assert.Equal(new[] { "Taschenlampe" }, inv.Inventar);
             Assert.Empty(auto.Liste_Inventar_Auto_TL);
             Assert.False(auto.Obj_Inventar[0].gameObject.activeSelf, "the car shows it gone");
@@ -54,7 +47,7 @@ namespace Tests
             Assert.Equal("Taschenlampe", drop.name);
 
             // put into the trunk, it goes back into the car
-            var kofferraum = GameObject.Find("Kofferraum");
+            var kofferraum = GameObject.Find("KofferraumZone");
             drop.transform.position = kofferraum.transform.position;
             kofferraum.SendMessage("OnTriggerEnter", drop.GetComponent<Collider>());
             Engine.Frames(5);
@@ -69,7 +62,7 @@ namespace Tests
             var geldDrop = GameObject.Find("GeldDrop");
             Assert.Equal(100, geldDrop.GetComponent<Drop>().Munition);
             Engine.Frames(50);
-            Klicken(spieler, geldDrop.transform.position);
+            Mission.Klicken(spieler, geldDrop.transform.position, new Vector3(0, 1.7f, -1.5f));
             Assert.Equal(500, geld.Kontostand);
             Assert.Equal("500", DataToSave.Load("Geld", ""));
             Engine.Frames(2);

@@ -43,8 +43,9 @@ namespace Tests
             Assert.Equal(spieler.transform.position, s.Tot.transform.position);
             Assert.Equal(spieler, s.Tot.GetComponent<tot>().ToterSpieler);
             Assert.False(spieler.GetComponent<CharacterController>().enabled);
-            Game.Until(() => GameObject.Find("Taschenlampe") != null, 300, "the flashlight is dropped");
-            var lampe = GameObject.Find("Taschenlampe").transform.position;
+            GameObject Lampe() => GameObject.FindGameObjectsWithTag("Drop").FirstOrDefault(d => d.name == "Taschenlampe");
+            Game.Until(() => Lampe() != null, 300, "the flashlight is dropped");
+            var lampe = Lampe().transform.position;
             Assert.Equal((0f, 11f), (lampe.x, lampe.z)); // in front, where DropLocation found the floor
             Assert.Empty(spieler.GetComponent<SteuerungInventar>().Inventar);
 
@@ -64,7 +65,7 @@ namespace Tests
                 PhotonNetwork.CurrentRoom.IsOpen = true; // the host opens the lobby for friends
                 arzt = PhotonNetwork.StandIn.AddRemotePlayer("Arzt");
             });
-            var arztSpieler = PhotonNetwork.StandIn.RemoteInstantiate(arzt, "EigenePreFabs/Spieler_Alle", new Vector3(2, 0, -6), Quaternion.identity);
+            var arztSpieler = PhotonNetwork.StandIn.Instantiate(arzt, "EigenePreFabs/Spieler_Alle", new Vector3(2, 0, -6), Quaternion.identity);
             PhotonNetwork.StandIn.RemoteRpc(arzt, arztSpieler.GetComponent<PhotonView>().ViewID, "RPC_RolleAnpassenSpieler", RpcTarget.AllBufferedViaServer, 1);
             Engine.Frames(5);
             var s = spieler.GetComponent<Spieler>();

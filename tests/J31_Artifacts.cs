@@ -10,7 +10,7 @@ namespace Tests
         public void J31_the_master_places_three_artifacts_a_click_takes_one_to_the_car_saves_and_counts_it()
         {
             var spieler = Mission.Betreten();
-            var alle = GameObject.Find("AlleArtefakte").GetComponent<Artefakte>();
+            var alle = GameObject.Find("Artefakte").GetComponent<Artefakte>();
             var gelegt = new[] { alle.Gewählter_artefakt_0_Obj, alle.Gewählter_artefakt_1_Obj, alle.Gewählter_artefakt_2_Obj };
             Assert.Equal(3, gelegt.Distinct().Count());
             Assert.All(gelegt, a => Assert.True(a.activeInHierarchy));

@@ -16,6 +16,9 @@ namespace Tests
             Engine.Frames(20);
             PhotonNetwork.LoadLevel("Haus1");
             Game.Until(() => Game.Scene == "Haus1" && GameObject.FindGameObjectWithTag("Geist") != null, 300, "the creature is spawned");
+            var warten = Object.FindObjectOfType<WarteAufSpieler>();
+            Game.Until(() => warten.SkipText.activeSelf, 300, "all players are ready");
+            Input.Tap(KeyCode.Space); // the mission begins
             Engine.Frames(60);
             return spieler;
         }

@@ -21,7 +21,7 @@ namespace GameStart
 
         /// <summary>The player's scripts look up these in every scene: the waiting screen (child 0 shows while others
         /// load), the journal (with its notes) and the windows the menu keys open. Made only where the house lacks them.</summary>
-        static void HousePart_Spieler()
+        static void HousePart_zz_Spieler()
         {
             Nachbearbeitung();
             if (GameObject.Find("WarteAufSpieler") == null) Obj("Warten", Obj("WarteAufSpieler"), active: false);
@@ -40,7 +40,7 @@ namespace GameStart
         /// them) and the places they may lie, in the living room.</summary>
         static void HousePart_Artefakte()
         {
-            var alle = Obj("AlleArtefakte");
+            var alle = Obj("Artefakte");
             View(alle, 452);
             var artefakte = new List<GameObject>();
             foreach (var name in new[] { "Gral", "Teddy", "Spieluhr", "Puppe" })
@@ -83,7 +83,6 @@ namespace GameStart
         {
             var s = p.GetComponent<Spieler>();
             var kamera = p.transform.GetChild(1).gameObject;
-            Komp<InventarAußenFollow>(kamera);
             AudioClip Clip(string n) => new AudioClip { name = n };
             var schaden = Obj("Schaden", kamera, active: false);
             Add<UnityEngine.Rendering.Volume>(schaden);
@@ -104,8 +103,6 @@ namespace GameStart
                 d.SchadenVolume = Add<UnityEngine.Rendering.Volume>(Obj("SchadenVolume", kamera), v => v.sharedProfile = profil);
             });
 
-            var heil = s.HeilbarObj;
-            Add<ToterSpielerEinblendungSkript>(heil, t => { t.DieserSpieler = p; t.FillObj = Obj("Fill", heil); t.TotCollider = Add<BoxCollider>(heil, c => { c.isTrigger = true; c.enabled = false; }); });
             Obj("SireneEffekt", s.SireneSingtVolume.gameObject, active: false);
             s.FallSchutz ??= Obj("FallSchutz", p);
 
@@ -132,6 +129,21 @@ namespace GameStart
                 Add<SphereCollider>(laut, c => { c.isTrigger = true; c.enabled = false; });
                 Add<MicInput>(p, m => { m.LautheitOBJ = laut; m.Min_Size = 0.1f; m.Max_Size = 3; });
             }
+        }
+
+        /// <summary>Made last, on what the other parts left: the countdown over the fallen player on its HeilbarObj, and the
+        /// HUD inventory's quit button (child 2 of child 2) that Spieler reaches each frame.</summary>
+        static void PlayerPart_zz_Leben(GameObject p)
+        {
+            var s = p.GetComponent<Spieler>();
+            Komp<InventarAußenFollow>(p.transform.GetChild(1).gameObject); // KameraEffekte reaches it
+            var heil = s.HeilbarObj;
+            if (heil.GetComponent<ToterSpielerEinblendungSkript>() == null)
+                Add<ToterSpielerEinblendungSkript>(heil, t => { t.DieserSpieler = p; t.FillObj = Obj("Fill", heil); t.TotCollider = Add<BoxCollider>(heil, c => { c.isTrigger = true; c.enabled = false; }); });
+            while (s.Inventar.transform.childCount < 3) Obj("InventarTeil" + s.Inventar.transform.childCount, s.Inventar);
+            var knoepfe = s.Inventar.transform.GetChild(2).gameObject;
+            while (knoepfe.transform.childCount < 3) Obj("Knopf" + knoepfe.transform.childCount, knoepfe);
+            Komp<Button>(knoepfe.transform.GetChild(2).gameObject);
         }
 
         /// <summary>The corpse of a dead player ("EigenePreFabs/Tot"): child 0 the onlooker's camera, 2 and 3 what

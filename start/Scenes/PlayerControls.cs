@@ -104,16 +104,8 @@ namespace GameStart
                 st.Outfit_Dev_Renmero = Outfit("Outfit_Dev_Renmero", 1); st.Outfit_Dev_Fensabex = Outfit("Outfit_Dev_Fensabex", 1);
             }
 
-            // what Spieler reaches: the HUD inventory (child 2/2 the quit button), heal and damage objects, the breath
+            // what Spieler reaches: heal and damage objects, the breath
             var s = p.GetComponent<Spieler>();
-            if (s.Inventar == null)
-            {
-                s.Inventar = Obj("Inventar", kamera);
-                for (int i = 0; i < 3; i++) Obj("InventarTeil" + i, s.Inventar);
-                var knopfe = s.Inventar.transform.GetChild(2).gameObject;
-                for (int i = 0; i < 3; i++) Obj("Knopf" + i, knopfe);
-                Add<Button>(knopfe.transform.GetChild(2).gameObject);
-            }
             s.HeilbarObj ??= Obj("Heilbar", p, active: false);
             s.HeilCollider ??= Add<BoxCollider>(Obj("HeilCollider", p), c => { c.isTrigger = true; c.enabled = false; });
             s.DamageObj ??= Obj("DamageObj", kamera, active: false);

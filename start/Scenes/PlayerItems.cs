@@ -35,6 +35,14 @@ namespace GameStart
             ("VideoCamera", "VideoCam", "VideoCameraAußen", "VideoCameraInnen", "VideoCamera"),
         };
 
+        /// <summary>Which expert skin each item wears (ExpertenSkinChangeObjekt's flag, read from ExpertenStatus).</summary>
+        static readonly System.Collections.Generic.Dictionary<string, string> Skinart = new System.Collections.Generic.Dictionary<string, string>
+        {
+            ["Taschenlampe"] = "Taschenlampe", ["Flinte"] = "Flinte", ["EMF"] = "EMF", ["Salz"] = "Salz", ["Kreide"] = "Kreide", ["BMelder"] = "BMelder",
+            ["Thermo"] = "Thermometer", ["FZ"] = "Feuerzeug", ["Benzin"] = "Benzin", ["Schaufel"] = "Schaufel", ["Katana"] = "Katana", ["Exobuch"] = "ExoBuch",
+            ["Radio"] = "Ghostbox", ["Weihwasser"] = "Weihwasser", ["Messer"] = "Messer", ["Alk"] = "Sake", ["Teppich"] = "Teppich", ["VideoCamera"] = "Kamera",
+        };
+
         static void PlayerPart_Gegenstaende(GameObject p)
         {
             var inv = p.GetComponent<SteuerungInventar>();
@@ -51,7 +59,7 @@ namespace GameStart
             var rig = p.transform.GetChild(0).Find("Rig");
             aim.ArmeAim.Add(rig.Find("AimR").gameObject);
             aim.ArmeAim_L.Add(rig.Find("AimL").gameObject);
-            var egoCam = Obj("EgoInventar", spieler.Inventar.transform.GetChild(0).gameObject);
+            var egoCam = Obj("EgoInventar", kamera);
             Add<InventarAußenFollow>(egoCam);
             inv.Ego_cam = egoCam;
 
@@ -64,7 +72,10 @@ namespace GameStart
                 Add<PhotonView>(a); // the outer item shows its expert skin to all
                 Add<AudioSource>(e);
                 foreach (var o in new[] { a, e })
-                    Add<ExpertenSkinChangeObjekt>(o, x => { x.Innen_Obj = o == e; x.Außen_Obj = a; x.Standard_Skin = Obj("Standard", o); x.Experte_Skin = Obj("Experte", o, active: false); });
+                {
+                    var x = Add<ExpertenSkinChangeObjekt>(o, k => { k.Innen_Obj = o == e; k.Außen_Obj = a; k.Standard_Skin = Obj("Standard", o); k.Experte_Skin = Obj("Experte", o, active: false); });
+                    if (Skinart.TryGetValue(g.inventar, out var art)) typeof(ExpertenSkinChangeObjekt).GetField(art).SetValue(x, true);
+                }
                 Add<ObjektFunktion>(e, f => { f.Player = p; f.Ego_Objekt = e; f.Ego_cam = egoCam; });
                 t.GetField("Außen_" + g.feld).SetValue(inv, a);
                 t.GetField("Ego_" + g.feld).SetValue(inv, e);
@@ -93,13 +104,14 @@ namespace GameStart
             // where a dropped item lands (in front of the feet) and the name of the item in hand shown on the HUD
             inv.Drop = Obj("Drop", p);
             inv.Drop.transform.localPosition = new Vector3(0, 0.3f, 0.8f);
-            inv.EinblendungGegenstand_Obj = Obj("EinblendungGegenstand", spieler.Inventar.transform.GetChild(1).gameObject);
+            var anzeige = Obj("Anzeige", kamera);
+            inv.EinblendungGegenstand_Obj = Obj("EinblendungGegenstand", anzeige);
             var name = Label("Name", inv.EinblendungGegenstand_Obj);
             Add<Sprache_Text>(name.gameObject); Add<Animator>(name.gameObject);
 
             // the hover text over items the player looks at
             var hover = Add<HoverTextSchrift>(p);
-            var symbole = spieler.Inventar.transform.GetChild(1).gameObject;
+            var symbole = anzeige;
             foreach (var f in new[] { "SchalterHover", "HandHover", "TürHover", "TürUnusedHover", "TürUsedHover", "TürLockedHover", "SchubladeHover", "TürPfeil", "TextLinks", "TextRechts", "RollenHover_Arzt", "RollenHover_Psychologe" })
             {
                 var o = Obj(f, symbole, active: false);
@@ -134,55 +146,15 @@ namespace GameStart
             return g;
         }
 
-        /// <summary>The car's trunk: the slots AutoInventar shows by count (Obj_Inventar, 75 places from StartPos_TL 0 to
-        /// StartPos_Koffer 72 + 2), clicked to take an item; grouped items sit one level deeper than single ones, as Klick
-        /// reaches AutoInventar from them; and the trunk space that takes full items back (KofferraumReturn).</summary>
+        /// <summary>The car's trunk space that takes full items back (KofferraumReturn, with its own view), and the
+        /// places artifacts taken from a house go to; the car itself and its slots are completed by the shops' part.</summary>
         static void HubPart_Kofferraum()
         {
-            // a car kept from the hub before gives way to the one of this scene, which the room's buffered calls fill again
-            var autos = Object.FindObjectsOfType<AutoInventar>(true);
-            for (int i = 0; i < autos.Length - 1; i++) Object.DestroyImmediate(autos[i].transform.parent.gameObject);
-            var auto = autos[autos.Length - 1];
-            var wagen = auto.transform.parent.gameObject;
-            if (wagen.transform.position == Vector3.zero) wagen.transform.position = new Vector3(0, 0, 2.5f);
+            var wagen = GameObject.Find("Auto");
+            var auto = wagen.GetComponentInChildren<AutoInventar>();
             ArtefaktPlaetze(wagen);
-            if (auto.Obj_Inventar != null && auto.Obj_Inventar.Length > 0) return;
-
-            auto.Auto = wagen;
-            auto.Motor = Obj("Motor", wagen); Add<AudioSource>(auto.Motor);
-            auto.Licht = Obj("Licht", wagen, active: false);
-            auto.Abblendlicht = Obj("Abblendlicht", wagen, active: false);
-            auto.Standlicht = Obj("Standlicht", wagen);
-            GameObject Lampe(int i)
-            {
-                var l = Obj("LampeImKofferraum_" + i, wagen);
-                Add<Light>(l); Add<UnityEngine.Rendering.HighDefinition.HDAdditionalLightData>(l); Add<LichtSchattenUpdater>(l);
-                return l;
-            }
-            auto.LampeImKofferraum_1 = Lampe(1); auto.LampeImKofferraum_2 = Lampe(2); auto.LampeImKofferraum_3 = Lampe(3); auto.LampeImKofferraum_4 = Lampe(4);
-            (string gruppe, string name, int anzahl)[] plaetze =
-            {
-                ("Taschenlampen", "Taschenlampe", 6), ("Flinten", "Flinte", 6), ("EMFs", "EMF", 6), ("Salze", "Salz", 6),
-                ("Thermometer", "Thermo", 6), ("Kreiden", "Kreide", 6), ("Bewegungsmelder", "Bewegungsmelder", 6),
-                ("Schaufeln", "Schaufel", 3), ("Benzine", "Benzin", 1), ("Feuerzeuge", "Feuerzeug", 6),
-                (null, "Katana", 3), (null, "ExoBuch", 1), ("Radios", "Radio", 6), (null, "Weihwasser", 3),
-                (null, "Messer", 3), (null, "Alk", 1), (null, "Teppich", 1), (null, "Dosen", 1), (null, "ModeHeft", 1), (null, "Koffer", 3),
-            };
-            var slots = new List<Transform>();
-            foreach (var (gruppe, name, anzahl) in plaetze)
-            {
-                var parent = gruppe == null ? auto.gameObject : Obj(gruppe, auto.gameObject);
-                for (int i = 0; i < anzahl; i++)
-                {
-                    var slot = Obj(name, parent, active: false);
-                    slot.transform.localPosition = new Vector3(-0.75f + 0.3f * (slots.Count % 6), 1.1f + 0.1f * (slots.Count / 6 % 3), 0.2f * (slots.Count / 18));
-                    Add<BoxCollider>(slot, c => c.size = new Vector3(0.2f, 0.1f, 0.2f));
-                    slots.Add(slot.transform);
-                }
-            }
-            auto.Obj_Inventar = slots.ToArray();
-
-            var kofferraum = Obj("Kofferraum", wagen);
+            if (wagen.transform.Find("KofferraumZone") != null) return;
+            var kofferraum = Obj("KofferraumZone", wagen);
             kofferraum.transform.localPosition = new Vector3(0, 0.5f, 0.5f);
             Add<BoxCollider>(kofferraum, c => { c.isTrigger = true; c.size = new Vector3(1.6f, 0.6f, 1f); });
             View(kofferraum, 450);
