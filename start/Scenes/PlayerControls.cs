@@ -1,6 +1,6 @@
-// The player prefab's controls (J24): the character skins with their arm rigs, the camera with the mouse look,
-// the windows the hotkeys open (journal background, interaction and voice menus), the ground check, and what
-// Spieler's frame loop reaches in the hub (heal and damage objects, the HUD inventory).
+// The player prefab's controls (J24): the character skins with their animators and arm rig, the walking
+// (movementplayer: controller, ground check, speeds, sounds), the mouse look's scale and the click's reach, and
+// what Spieler's frame loop reaches (blood overlay, breath); the hub's drunk effect and second camera.
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Animations.Rigging;
@@ -10,22 +10,14 @@ namespace GameStart
 {
     public static partial class SceneTable
     {
-        /// <summary>The child of the parent with that name, made if it is not there yet (several parts may reach it).</summary>
-        internal static GameObject Kind(GameObject parent, string name, bool active = true)
-        {
-            var t = parent.transform.Find(name);
-            return t != null ? t.gameObject : Obj(name, parent, active: active);
-        }
-
+        /// <summary>The component, added if the object has none yet (several parts may reach it).</summary>
         internal static T Komp<T>(GameObject g) where T : Component => g.GetComponent<T>() ?? g.AddComponent<T>();
 
         static void PlayerPart_Bewegung(GameObject p)
         {
             var kamera = p.transform.GetChild(1).gameObject;
-            if (kamera.tag == "Untagged") kamera.tag = "MainCamera";
-            var hand = kamera.transform.GetChild(0).gameObject;
-            for (int i = hand.transform.childCount; i < 7; i++) Obj("HandTeil" + i, hand);
             var arme = kamera.transform.GetChild(1).gameObject;
+            // the arms' own camera (camera/arms child 0), which death switches off
             if (arme.transform.childCount == 0) { var c = Obj("ArmeCam", arme); Add<Camera>(c, k => k.enabled = false); Add<AudioListener>(c, a => a.enabled = false); }
 
             // the 26 skins in 8 characters (Samantha 0-3, Dale 4-7, Ambriel 8-11, Benjamin 12-15, Audrey 16-19,
@@ -62,7 +54,6 @@ namespace GameStart
                 }
             }
 
-            var menu = kamera.GetComponent<Mausblick>().menu;
             var boden = Obj("GroundCheck", p);
             var move = p.GetComponent<movementplayer>();
             move.controller = p.GetComponent<CharacterController>();
@@ -70,44 +61,21 @@ namespace GameStart
             var inv = p.GetComponent<SteuerungInventar>();
             inv.ArmPos = armPos; inv.ArmPosL = armPosL; inv.ArmPos_TL_Links = tlLinks; inv.ArmPos_L_Koffer = kofferL; inv.ArmPos_R_Koffer = kofferR; inv.ArmPosTargetItem = ziel;
             move.Kamera = kamera; move.Ego_Kamera = kamera; move.EigenerCharacter = charakter;
-            move.menu = menu;
+            move.menu = kamera.GetComponent<Mausblick>().menu;
             move.LVLAuswahl = Obj("LVLAuswahl", p, active: false);
             move.groundCheck = boden.transform; move.groundMask = 1;
             move.speed = 2; move.speedMulti = 2;
             move.Ambient = Add<AudioSource>(Obj("Ambient", p));
             move.SchrittSoundClip = Add<AudioSource>(Obj("Schritte", p));
 
-            var interaktion = Obj("Interaktionsmenu", kamera, active: false);
-            var gb = Obj("VoicemenuGB", kamera, active: false);
-            var exo = Obj("VoicemenuExo", kamera, active: false);
+            // the mouse look's scale and the click's reach (the menus they check come from the lobby's part)
             var klick = p.GetComponent<Klick>();
-            klick.Kamera = kamera; klick.Cam = kamera.GetComponent<Camera>(); klick.LocalPlayerLayer = 1 << 20; klick.distance = 50;
+            klick.Cam = kamera.GetComponent<Camera>(); klick.LocalPlayerLayer = 1 << 20; klick.distance = 50;
             var blick = kamera.GetComponent<Mausblick>();
-            blick.Player = p; blick.playerbody = p.transform; blick.cam = kamera.GetComponent<Camera>();
-            blick.Interaktionsmenu = interaktion; blick.VoiceMenuGB = gb; blick.VoiceMenuExo = exo;
-            blick.MausMultiplikator = 0.01f; blick.ControllerMultiplikator = 10;
+            blick.cam = kamera.GetComponent<Camera>(); blick.MausMultiplikator = 0.01f; blick.ControllerMultiplikator = 10;
 
-            var st = p.GetComponent<Steuerrung>();
-            st.menu = menu; st.Interaktionsmenu = interaktion; st.VoicemenuGB = gb; st.VoicemenuExo = exo;
-            if (st.JournalBG == null) st.JournalBG = Obj("JournalBG", kamera, active: false);
-            var outfits = Obj("Outfits", p);
-            GameObject Outfit(string name, int teile)
-            {
-                var o = Obj(name, outfits);
-                for (int i = 0; i < teile; i++) Obj(name + "_" + i, o, active: false);
-                return o;
-            }
-            if (st.Outfit == null)
-            {
-                st.Outfit = Outfit("Outfit", 4); st.Outfit_W = Outfit("Outfit_W", 4); st.Outfit_2 = Outfit("Outfit_2", 4);
-                st.Outfit_W_2 = Outfit("Outfit_W_2", 4); st.Outfit_3 = Outfit("Outfit_3", 4); st.Outfit_W_3 = Outfit("Outfit_W_3", 4);
-                st.Outfit_Dev_Renmero = Outfit("Outfit_Dev_Renmero", 1); st.Outfit_Dev_Fensabex = Outfit("Outfit_Dev_Fensabex", 1);
-            }
-
-            // what Spieler reaches: heal and damage objects, the breath
+            // what Spieler reaches: the blood on the screen, the breath
             var s = p.GetComponent<Spieler>();
-            s.HeilbarObj ??= Obj("Heilbar", p, active: false);
-            s.HeilCollider ??= Add<BoxCollider>(Obj("HeilCollider", p), c => { c.isTrigger = true; c.enabled = false; });
             s.DamageObj ??= Obj("DamageObj", kamera, active: false);
             s.Hauch ??= Obj("Hauch", kamera, active: false);
             s.VerboteneItems ??= new List<string>();
