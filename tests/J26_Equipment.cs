@@ -28,7 +28,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J26_emf_thermometer_shotgun_salt_chalk_motion_detector_and_shovel_work_as_used()
+        public void J26_emf_thermometer_shotgun_salt_chalk_motion_detector_sake_and_shovel_work_as_used()
         {
             var spieler = Mission.Betreten();
             var inv = spieler.GetComponent<SteuerungInventar>();
@@ -92,6 +92,13 @@ namespace Tests
             melder.SendMessage("OnTriggerEnter", geist.GetComponent<Collider>());
             Assert.True(melder.Audio.isPlaying && melder.InfraLicht[0].GetComponent<Light>().enabled, "the alarm sounds");
 
+            // sake: the screen sways while no window is open
+            InHand(spieler, "Alk", "Alk", 666);
+            Benutzen(spieler, spieler.transform.position + Vector3.forward, 20);
+            var rausch = GameObject.Find("PostProcessing");
+            Assert.True(rausch.GetComponent<besoffen>().betrunken);
+            Assert.InRange(rausch.GetComponent<UnityEngine.Rendering.Volume>().weight, 0.15f, 0.25f);
+
             // shovel: two digs open the grave down to the coffin
             var grab = GameObject.Find("Gräber").GetComponent<NamenSammlung>().Grab_1.GetComponent<Grab>();
             spieler.transform.position = grab.transform.position + new Vector3(0, 0, -2);
@@ -100,6 +107,61 @@ namespace Tests
             Benutzen(spieler, grab.transform.Find("Erde").position, 150);
             Assert.Equal(2, grab.Stufe);
             Assert.True(grab.SargOffen.activeSelf && grab.Skelett.activeSelf);
+        }
+
+        [Fact]
+        public void J26_emf_caps_at_4_without_emf5_chalk_needs_room_salt_holds_only_who_fears_it_and_the_open_grave_takes_salt_and_gasoline()
+        {
+            var spieler = Mission.Betreten();
+            var geist = GameObject.FindGameObjectWithTag("Geist").GetComponent<Geist>();
+            spieler.transform.position = new Vector3(1.5f, 0, 15);
+            GameObject.Find("ZimmerErkennung").transform.Find("Wohnzimmer").SendMessage("OnTriggerEnter", spieler.GetComponent<Collider>());
+
+            var emf = InHand(spieler, "EMF", "EMF", 666);
+            Benutzen(spieler, spieler.transform.position + Vector3.forward);
+            geist.EMF5 = false;
+            spieler.transform.position = geist.transform.position - new Vector3(0, 0, 2);
+            geist.ZeigtBeweise = geist.ZeigtEMF = true;
+            Engine.Frame();
+            Assert.Equal(4, emf.EMF_LampenStufe);
+
+            spieler.transform.position = new Vector3(1.5f, 0, 15);
+            var kreide = InHand(spieler, "Kreide", "Kreide", 2);
+            Benutzen(spieler, new Vector3(0, 0, 17), 60);
+            Benutzen(spieler, new Vector3(1.5f, 0, 17), 60); // 1.5 m from the first: no room
+            Assert.Single(Object.FindObjectsOfType<Pentagram>());
+            Assert.Equal(1, kreide.Munition);
+
+            InHand(spieler, "Salz", "Salz", 3);
+            Benutzen(spieler, new Vector3(1.5f, 0, 16.5f), 60);
+            var haufen = GameObject.Find("Salzhaufen").GetComponent<SalzHaufenCollision>();
+            geist.ReagiertAufSalz = false;
+            haufen.SendMessage("OnTriggerEnter", geist.GetComponent<Collider>());
+            Assert.True(haufen.Betreten.activeSelf && !haufen.Obstacle.activeSelf, "it walks through and leaves tracks");
+            geist.ReagiertAufSalz = true;
+            haufen.SendMessage("OnTriggerEnter", geist.GetComponent<Collider>());
+            Assert.True(haufen.Obstacle.activeSelf, "it is held");
+
+            var grab = GameObject.Find("Gräber").GetComponent<NamenSammlung>().Grab_2.GetComponent<Grab>();
+            var zone = grab.transform.Find("BenzinZone").position;
+            spieler.transform.position = grab.transform.position + new Vector3(0, 0, -2);
+            var benzin = InHand(spieler, "Benzin", "Benzin", 1);
+            Benutzen(spieler, zone, 150);
+            Assert.False(grab.BenzinDrauf, "a closed grave takes no gasoline");
+            InHand(spieler, "Schaufel", "Schaufel", 666);
+            Benutzen(spieler, grab.transform.Find("Erde").position, 150);
+            Benutzen(spieler, grab.transform.Find("Erde").position, 150);
+            Input.Tap(KeyCode.Alpha3); Engine.Frames(2); // the salt again
+            Mission.Zielen(spieler, zone);
+            Engine.Frames(2);
+            var salzLook = grab.Salz.GetComponentInChildren<MeshRenderer>();
+            Assert.True(grab.SalzVorschau_aktiv && salzLook.sharedMaterial == grab.Salz_Vorschau, "the salt shows where it would go");
+            Benutzen(spieler, zone, 60);
+            Assert.True(grab.SalzDrauf && salzLook.sharedMaterial == grab.Salz_Normal);
+            Input.Tap(KeyCode.Alpha4); Engine.Frames(2);
+            Benutzen(spieler, zone, 60);
+            Assert.True(grab.BenzinDrauf && benzin.Munition == 0);
+            Assert.Equal(grab.Grab_Nass, grab.SargOffen.GetComponent<MeshRenderer>().sharedMaterial);
         }
     }
 }

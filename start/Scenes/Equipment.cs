@@ -49,7 +49,8 @@ namespace GameStart
             F(inv.Ego_Salz).SalzVorschau_PreFab = Engine.Prefab("Vorschau/Salzhaufen");
             F(inv.Ego_BMelder).BMelderVorschau_Prefab = Engine.Prefab("Vorschau/Bewegungsmelder");
             F(inv.Ego_FZ).FeuerZeugFlamme = Obj("Flamme", inv.Ego_FZ, active: false);
-            foreach (var e in new[] { inv.Ego_Salz, inv.Ego_Kreide, inv.Ego_Benzin, inv.Ego_Schaufel }) F(e).animator = Add<Animator>(e);
+            foreach (var e in new[] { inv.Ego_Salz, inv.Ego_Kreide, inv.Ego_Benzin, inv.Ego_Schaufel, inv.Ego_Alk }) F(e).animator = Add<Animator>(e);
+            F(inv.Ego_Alk).KameraParent = p.transform.GetChild(1).GetChild(1).gameObject; // the arms' animator sways when drunk
             foreach (var e in new[] { inv.Ego_Salz, inv.Ego_Kreide }) F(e).distance = 4;
         }
 
@@ -120,7 +121,8 @@ namespace GameStart
         }
 
         /// <summary>Each grave's earth ("Grab_Erde", dug with the shovel) and its gasoline zone ("BenzinZone", for salt
-        /// and gasoline) pointing to the grave, the salt's look that shows the preview; walls along the living room.</summary>
+        /// and gasoline) pointing to the grave, the salt's look that shows the preview, the wet and salt materials;
+        /// walls along the living room.</summary>
         static void HousePart_Ausruestung()
         {
             foreach (var grab in Object.FindObjectsOfType<Grab>())
@@ -134,8 +136,9 @@ namespace GameStart
                 zone.transform.localPosition = new Vector3(0, 0.1f, 0.5f);
                 Box(zone, new Vector3(1, 0.2f, 1));
                 Add<SchaufelZiel>(zone, z => z.Grab = grab.gameObject);
-                var haufen = Obj("SalzHaufen", grab.Salz);
-                Add<SalzVorschauGrabMaterialChange>(Obj("SalzMesh", haufen), s => Add<MeshRenderer>(s.gameObject));
+                // the salt lies two levels below the grave (ObjektFunktion reaches the grave as its parent's parent), its look right under it
+                if (grab.Salz.transform.parent == grab.transform) grab.Salz.transform.SetParent(Obj("Sarg", grab.gameObject).transform, false);
+                Add<SalzVorschauGrabMaterialChange>(Obj("SalzMesh", grab.Salz), s => Add<MeshRenderer>(s.gameObject));
                 grab.Salz_Normal = new Material { name = "Salz" }; grab.Salz_Vorschau = new Material { name = "SalzVorschau" };
                 grab.Grab_Standard = new Material { name = "Grab" }; grab.Grab_Nass = new Material { name = "GrabNass" };
                 grab.Skelett_Standard = new Material { name = "Skelett" }; grab.Skelett_Nass = new Material { name = "SkelettNass" };
