@@ -68,5 +68,36 @@ namespace Tests
             Engine.Frames(2);
             Assert.True(geldDrop == null, "the money is picked up");
         }
+
+        [Fact]
+        public void J25_the_trunk_takes_back_a_full_salt_but_not_a_used_one()
+        {
+            var spieler = J24_PlayerControls.ImHub(() => DataToSave.Save("AnzahlSalz", "2"));
+            var auto = GameObject.Find("AutoInventar").GetComponent<AutoInventar>();
+            var kofferraum = GameObject.Find("KofferraumZone");
+            Game.Until(() => auto.Liste_Inventar_Auto_Salz.Count == 2, 200, "the owned salt lies in the trunk");
+            Mission.Klicken(spieler, auto.Obj_Inventar[19].position, new Vector3(0, 0, -1.5f)); // the trunk's salt places start at 18
+            Input.Tap(KeyCode.Alpha1);
+            Engine.Frames(2);
+            Mission.Zielen(spieler, spieler.transform.position + new Vector3(0, 0, 1.5f));
+            Input.Tap(KeyCode.Mouse1); // one pile on the floor: two of three left
+            Engine.Frames(60);
+            Input.Tap(KeyCode.G);
+            Engine.Frames(3);
+            var salz = GameObject.FindGameObjectsWithTag("Drop").Single(d => d.name == "Salz");
+            Assert.Equal((2, 3), (salz.GetComponent<Drop>().Munition, salz.GetComponent<Drop>().Maxmunition));
+
+            salz.transform.position = kofferraum.transform.position;
+            kofferraum.SendMessage("OnTriggerEnter", salz.GetComponent<Collider>());
+            kofferraum.SendMessage("OnTriggerStay", salz.GetComponent<Collider>());
+            Engine.Frames(60);
+            Assert.Single(auto.Liste_Inventar_Auto_Salz);
+            Assert.True(salz != null, "a used salt stays in the trunk");
+
+            salz.GetComponent<Drop>().DropAufladen(); // refilled where it lies, the trunk takes it at its next ask
+            Engine.Frames(60);
+            Assert.Equal(2, auto.Liste_Inventar_Auto_Salz.Count);
+            Assert.True(salz == null, "a full one goes back into the car");
+        }
     }
 }
