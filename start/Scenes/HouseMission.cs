@@ -36,7 +36,7 @@ namespace GameStart
                 if (GameObject.Find(name) == null) Fenster(name);
         }
 
-        /// <summary>"AlleArtefakte" (Artefakte): the artifacts (tag "Artefakt", inactive until the master places three of
+        /// <summary>"Artefakte" (Artefakte, the name the creature's end looks up): the artifacts (tag "Artefakt", inactive until the master places three of
         /// them) and the places they may lie, in the living room.</summary>
         static void HousePart_Artefakte()
         {
@@ -67,7 +67,7 @@ namespace GameStart
         }
 
         /// <summary>The mission's progress ("Fortschritt", fortschritt, kept across scenes) that counts what the summary
-        /// pays; made last and only if no other part of the table made it.</summary>
+        /// pays; made only if no other part of the table made it.</summary>
         static void HubPart_Zaehlwerk()
         {
             if (GameObject.Find("Fortschritt") != null) return;
