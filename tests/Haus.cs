@@ -22,6 +22,7 @@ namespace Tests
             Engine.Frames(20);
             PhotonNetwork.LoadLevel(haus);
             Game.Until(() => Game.Scene == haus && GameObject.FindGameObjectWithTag("Geist") != null, 300, "the creature is spawned");
+            Random.InitState(typ * 100 + schwierigkeit); // the mission's own course, whatever the table drew before
             return GameObject.FindGameObjectWithTag("Geist");
         }
 
