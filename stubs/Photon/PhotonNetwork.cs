@@ -96,6 +96,13 @@ namespace Photon.Pun
             public static void RemoteRpc(Player sender, int viewId, string methodName, RpcTarget target, params object[] args) =>
                 PunServer.RemoteRpc(sender, viewId, methodName, target, args);
 
+            /// <summary>Another client of the current room instantiates a prefab: the copy is that client's (its view ids and owner).</summary>
+            public static GameObject RemoteInstantiate(Player owner, string prefabName, Vector3 position, Quaternion rotation)
+            {
+                if (owner == null || owner.IsLocal || owner.room != PunServer.room) { Debug.LogError("StandIn.RemoteInstantiate: the owner must be another client's player in the current room."); return null; }
+                return PunServer.Instantiate(prefabName, position, rotation, owner);
+            }
+
             /// <summary>The server drops the connection: the client leaves its room and gets OnDisconnected(cause).</summary>
             public static void DropConnection(DisconnectCause cause) => PunServer.Drop(cause);
 

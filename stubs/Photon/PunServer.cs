@@ -374,8 +374,9 @@ namespace Photon.Pun
             return room.MasterClientId == local.ActorNumber && (v.ownerActorNr == 0 || !room.Players.ContainsKey(v.ownerActorNr));
         }
 
-        internal static GameObject Instantiate(string path, Vector3 pos, Quaternion rot)
+        internal static GameObject Instantiate(string path, Vector3 pos, Quaternion rot, Player owner = null)
         {
+            owner ??= local;
             if (room == null) { Debug.LogError($"Failed to Instantiate prefab: {path}. Client should be in a room. Current connectionStateDetailed: {State}"); return null; }
             var prefab = Engine.Prefab(path);
             if (prefab == null) { Debug.LogError($"DefaultPool failed to load \"{path}\". Make sure it's in a \"Resources\" folder. Or use a custom IPunPrefabPool."); return null; }
@@ -389,9 +390,9 @@ namespace Photon.Pun
             int first = 0;
             foreach (var v in go.GetComponentsInChildren<PhotonView>(true))
             {
-                int id = AllocateViewId();
+                int id = AllocateViewId(owner.ActorNumber);
                 if (first == 0) first = id;
-                v.ownerActorNr = local.ActorNumber;
+                v.ownerActorNr = owner.ActorNumber;
                 v.instantiationId = first;
                 v.ViewID = id;
             }
@@ -400,15 +401,15 @@ namespace Photon.Pun
             return go;
         }
 
-        static int AllocateViewId()
+        static int AllocateViewId(int actor)
         {
             for (int i = 0; i < 999; i++)
             {
                 lastSubId = lastSubId % 999 + 1;
-                int id = local.ActorNumber * 1000 + lastSubId;
+                int id = actor * 1000 + lastSubId;
                 if (Find(id) == null) return id;
             }
-            throw new Exception($"AllocateViewID() failed. The player {local} has no view ids left.");
+            throw new Exception($"AllocateViewID() failed. The player {actor} has no view ids left.");
         }
 
         internal static void Destroy(GameObject go)

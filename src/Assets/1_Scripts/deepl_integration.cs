@@ -2657,6 +2657,8 @@ public class deepl_integration : MonoBehaviour
 
                     #region Update Name in File
 
+                    if (RollenNummer == 0)
+                        ObjektTR.transform.GetComponent<RollenTracker>().Nichts_TR = ZweiterTeil;
                     if (RollenNummer == 1)
                         ObjektTR.transform.GetComponent<RollenTracker>().Arzt_TR = ZweiterTeil;
                     if (RollenNummer == 2)

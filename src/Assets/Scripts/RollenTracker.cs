@@ -126,7 +126,7 @@ public class RollenTracker : MonoBehaviour
 
     public void AktiveRolleLaden()
     {
-        int Wert_Laden = int.Parse(DataToSave.Load("Rolle_Aktiv", "0"));
+        int Wert_Laden = ListeFreigeschalteteRollen_Int.IndexOf(DataToSave.Load("Rolle_Aktiv", "0")); // gespeichert ist die Rollennummer, nicht die Stelle im Dropdown
         DropDown_Rollen.value = Wert_Laden;
     }
 
