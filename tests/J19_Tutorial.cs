@@ -1,0 +1,59 @@
+using Photon.Pun;
+using TMPro;
+using UnityEngine;
+using Xunit;
+
+namespace Tests
+{
+    public class J19_Tutorial
+    {
+        [Fact]
+        public void J19_on_a_first_start_the_tutorial_runs_zones_and_purchases_advance_it_and_skipping_it_is_saved()
+        {
+            Game.Boot("MainMenu", web: true);
+            var tutorial = GameObject.Find("Tutorial").GetComponent<Tutorial>();
+            Game.Until(() => tutorial.AufgabeAufDisplay.text == "Go to the trunk", 100, "the first task is shown");
+            GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
+            Game.Until(() => Game.Scene == "MainMenuAfterStart" && GameObject.FindWithTag("Player") != null, 600, "online in the hub");
+            var spieler = GameObject.FindWithTag("Player");
+            var koerper = spieler.GetComponent<CharacterController>();
+
+            GameObject.Find("GeheZumKofferraum").SendMessage("OnTriggerEnter", koerper);
+            Assert.Equal(2, tutorial.AktuelleAufgabe);
+            Game.Until(() => tutorial.AufgabeAufDisplay.text == "Click on the magazine in the trunk", 100, "the next task is shown");
+            GameObject.Find("TutorialZoneLaden").SendMessage("OnTriggerEnter", koerper);
+            Assert.Equal(2, tutorial.Stufe);
+            Assert.True(GameObject.Find("HinweisLaden").activeSelf);
+
+            // the shop, opened as the magazine in the trunk opens it; the tutorial's shopping list
+            var laden = GameObject.Find("Kaufen");
+            var kaufen = laden.GetComponent<Kaufen>();
+            kaufen.Benutzer = spieler;
+            laden.transform.GetChild(0).gameObject.SetActive(true);
+            kaufen.Kaufe_TL(); kaufen.Kaufe_EMF(); kaufen.Kaufe_Thermo(); kaufen.Kaufe_Benzin(); kaufen.Kaufe_FZ();
+            Engine.Frames(3);
+            Assert.Equal(new[] { 1, 3, 8, 9, 6, 7 }, tutorial.Aufgaben_Erledigt);
+            Assert.Equal(7, tutorial.AktuelleAufgabe);
+            Game.Until(() => tutorial.AufgabeAufDisplay.text == "Buy a lighter", 100, "the task display follows");
+            var liste = laden.transform.Find("KaufenFenster/Einkaufsliste");
+            Assert.Equal(FontStyles.Strikethrough, liste.Find("Zeilen/Taschenlampe").GetComponent<TextMeshPro>().fontStyle);
+            Assert.True(liste.Find("ListeFertig").gameObject.activeSelf, "all five bought");
+            Assert.Equal(4, tutorial.Stufe);
+            Assert.Equal(700 - 180, spieler.GetComponent<Spieler>().Kontostand);
+
+            Input.Tap(KeyCode.K);
+            Engine.Frames(1);
+            Assert.Equal("You skipped the tutorial.", tutorial.AufgabeAufDisplay.text);
+            Assert.Equal("1", DataToSave.Load("Tutorial_Abgeschlossen", "0"));
+            Game.Until(() => GameObject.Find("Tutorial") == null, 200, "the tutorial goes away");
+            Game.Until(() => liste == null, 5, "and with it the shopping list");
+
+            Game.Boot("Start2", sameFolder: true); // the next start
+            Game.Until(() => GameObject.Find("PressKey") != null, 300, "the intro asks for a key");
+            Input.Tap(KeyCode.Space);
+            Game.Until(() => Game.Scene == "MainMenu", 10);
+            Engine.Frames(2);
+            Assert.Null(GameObject.Find("Tutorial"));
+        }
+    }
+}
