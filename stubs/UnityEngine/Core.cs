@@ -189,7 +189,9 @@ namespace UnityEngine
         static readonly string[] names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
         public static implicit operator int(LayerMask m) => m.value;
         public static implicit operator LayerMask(int v) => new LayerMask { value = v };
-        public static int NameToLayer(string n) { int i = Array.IndexOf(names, n); return i >= 0 ? i : n == "" ? -1 : 8 + Math.Abs(n.GetHashCode() % 24); }
+        // A name the project does not list gets a fixed user layer 8-19 (a stable hash, the same in every run), below
+        // the layers 20-31 that the game gives its players by number.
+        public static int NameToLayer(string n) { int i = Array.IndexOf(names, n); return i >= 0 ? i : n == "" ? -1 : 8 + (n.Aggregate(0, (h, c) => unchecked(h * 31 + c)) & 0x7fffffff) % 12; }
         public static string LayerToName(int l) => l >= 0 && l < names.Length ? names[l] : "";
         public static int GetMask(params string[] layers) { int m = 0; foreach (var l in layers) { int i = NameToLayer(l); if (i >= 0) m |= 1 << i; } return m; }
     }
