@@ -29,12 +29,10 @@ namespace GameStart
             var buch = GameObject.Find("Buch");
             var seite = buch.transform.GetChild(0).gameObject;
             if (buch.GetComponent<deepl_integration>() == null) Add<deepl_integration>(buch);
-            Add<SeasonalCreature>(buch, s =>
-            {
-                s.Obj_Kreatur_Defense = Obj("SaisonKreaturAbwehr", seite, active: false);
-                s.Obj_Kreatur_Name = Label("SaisonKreaturName", seite).gameObject;
-                s.Obj_Kreatur_Beschreibung = Label("SaisonKreaturBeschreibung", seite).gameObject;
-            });
+            var saison = buch.GetComponent<SeasonalCreature>() ?? Add<SeasonalCreature>(buch); // the journal reads it too
+            saison.Obj_Kreatur_Defense ??= Obj("SaisonKreaturAbwehr", seite, active: false);
+            saison.Obj_Kreatur_Name ??= Label("SaisonKreaturName", seite).gameObject;
+            saison.Obj_Kreatur_Beschreibung ??= Label("SaisonKreaturBeschreibung", seite).gameObject;
 
             var live = Obj("LiveOverlay");
             var banner = Obj("StreamerEinblendung", live, active: false);
