@@ -81,11 +81,12 @@ namespace GameStart
                     f.SetValue(r, new System.Collections.Generic.List<AudioClip> { new AudioClip { name = f.Name, length = 1 } });
             });
 
-            if (inventar.Ego_Radio == null)
+            // the radio in hand (the items' part may have made it already): its screen is child 32
+            if (inventar.Ego_Radio == null) { inventar.Ego_Radio = Obj("RadioInnen", kamera, active: false); Add<AudioSource>(inventar.Ego_Radio); }
+            if (inventar.Ego_Radio.GetComponentInChildren<RadioErgebnis>(true) == null)
             {
-                var radio = Obj("RadioInnen", kamera, active: false);
-                Add<AudioSource>(radio);
-                for (int i = 0; i < 32; i++) Obj("Teil" + i, radio);
+                var radio = inventar.Ego_Radio;
+                while (radio.transform.childCount < 32) Obj("Teil" + radio.transform.childCount, radio);
                 var schirm = Obj("RadioErgebnis", radio);
                 Add<RadioErgebnis>(schirm, e =>
                 {
@@ -96,13 +97,10 @@ namespace GameStart
                     e.RedLight_Mat_Green = new[] { new Material { name = "Gruen" } }; e.RedLight_Mat_Red = new[] { new Material { name = "Rot" } };
                     e.GeistStimme = extern_.Radio_Geiststimme;
                 });
-                Add<ObjektFunktion>(radio, o =>
-                {
-                    o.Player = player; o.Audio = radio.GetComponent<AudioSource>(); o.RadioExtern_Obj = radioExtern;
-                    o.Rauschen = new AudioClip { name = "Rauschen", length = 1 };
-                });
-                Add<RadioStimmerkennung>(radio);
-                inventar.Ego_Radio = radio;
+                var o = radio.GetComponent<ObjektFunktion>() ?? Add<ObjektFunktion>(radio);
+                o.Player ??= player; o.Audio ??= radio.GetComponent<AudioSource>(); o.RadioExtern_Obj ??= radioExtern;
+                o.Rauschen ??= new AudioClip { name = "Rauschen", length = 1 };
+                if (radio.GetComponent<RadioStimmerkennung>() == null) Add<RadioStimmerkennung>(radio);
                 inventar.RadioErgebnis = schirm;
             }
             extern_.RadioErgebnis_Obj = inventar.Ego_Radio.transform.GetChild(32).gameObject;
