@@ -28,9 +28,13 @@ namespace Tests
             Assert.True(geist.ZeigtBeweise);
             Assert.True(GameObject.Find("Eingangstür").GetComponentInChildren<door>().verschlossen, "the entrance locks during the hunt");
 
+            // the player steps up to the hunting creature, in its sight (2 m beside it, well within the sensor's 6 m)
+            spieler.transform.position = geist.transform.position + new Vector3(geist.transform.position.x > 0 ? -2 : 2, 0, 0);
+            Haus.Betritt(spieler.gameObject, spieler.transform.position.z < 5 ? "Foyer" : "Wohnzimmer");
             var anim = geist.Anim;
             Game.Until(() => anim.GetBool("Attack"), 1000, "the creature reaches the player and attacks");
             Assert.Equal(spieler.gameObject, geist.Opfer);
+            Engine.Frames(10); // the swing lands a moment later (the creature thinks every 10 frames)
             anim.gameObject.SendMessage("KreaturAttack"); // the attack animation's event
             Engine.Frames(2);
             Assert.Equal(50, spieler.HP);
