@@ -14,6 +14,7 @@ namespace Tests
             Engine.Frames(3);
             GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
             Game.Until(() => Game.Scene == "MainMenuAfterStart" && GameObject.FindWithTag("Player") != null, 600, "the hub with the player");
+            Engine.Frames(2); // the hub's first frame: its controller cursor's Start resets the input (Input.ResetInputAxes)
         }
 
         static void Klick(Transform t, string pfad) => t.Find(pfad).GetComponent<Button>().onClick.Invoke();
