@@ -25,21 +25,28 @@ namespace GameStart
 
         static void Register_Media()
         {
-            if (!Engine.Prefabs.ContainsKey("Drops/VideoCamera")) Engine.Prefabs["Drops/VideoCamera"] = VideoKameraDrop;
+            // the items' part (Register_Drops) may have registered the plain drop: complete that one
+            Engine.Prefabs.TryGetValue("Drops/VideoCamera", out var basis);
+            Engine.Prefabs["Drops/VideoCamera"] = () => VideoKameraDrop(basis?.Invoke());
         }
 
         /// <summary>A placed video camera: child 0 its body with the screen (child 0), child 1 the camera (CameraObj).</summary>
-        static GameObject VideoKameraDrop()
+        static GameObject VideoKameraDrop(GameObject drop)
         {
-            var drop = Obj("VideoCamera");
-            Add<Photon.Pun.PhotonView>(drop);
-            Add<BoxCollider>(drop, b => b.size = new Vector3(0.3f, 0.3f, 0.3f));
-            Add<Rigidbody>(drop);
+            if (drop == null)
+            {
+                drop = Obj("VideoCamera");
+                Add<Photon.Pun.PhotonView>(drop);
+                Add<BoxCollider>(drop, b => b.size = new Vector3(0.3f, 0.3f, 0.3f));
+                Add<Rigidbody>(drop);
+                Add<Drop>(drop);
+            }
             var gehaeuse = Obj("Gehaeuse", drop);
             Bildschirm("Bildschirm", gehaeuse, null);
             var kamera = Obj("Kamera", drop);
             Add<Camera>(kamera);
-            Add<Drop>(drop, d => { d.CameraObj = kamera; d.BezeichnungGegendstand = "VideoCamera"; });
+            var d = drop.GetComponent<Drop>();
+            d.CameraObj = kamera; d.BezeichnungGegendstand = "VideoCamera";
             return drop;
         }
 
