@@ -22,6 +22,7 @@ namespace Tests
             spielen.PasseNurAn();
             spielen.dropdown.value = 1;   // the own player plays the creature
             Engine.Frames(20);
+            Random.InitState(1);   // the mission's own course (the power-ups' kinds), whatever the table drew before
             auswahl.GogogoOV.GetComponent<Button>().onClick.Invoke();
             Game.Until(() => Game.Scene == artikel.LevelName && GameObject.FindWithTag("Geist") != null, 400, "the house with its creature");
             var geist = GameObject.FindWithTag("Geist").GetComponent<Geist>();
