@@ -11,10 +11,16 @@ namespace GameStart
     {
         static void HousePart_Fortschritt()
         {
-            var f = Obj("Fortschritt", Obj("Auftrag"));
-            View(f, 501);
-            Add<deepl_integration>(f);
-            Add<fortschritt>(f, x => x.GeldBeweis = 10);
+            // one progress object only: the one kept across scenes (the mission's counter part may have made it in the hub) is completed
+            var f = GameObject.Find("Fortschritt");
+            if (f == null)
+            {
+                f = Obj("Fortschritt", Obj("Auftrag"));
+                Add<deepl_integration>(f);
+                Add<fortschritt>(f);
+            }
+            if (f.GetComponent<Photon.Pun.PhotonView>() == null) View(f, 501);
+            f.GetComponent<fortschritt>().GeldBeweis = 10;
         }
 
         /// <summary>The summary names the local player's role.</summary>
