@@ -58,16 +58,15 @@ namespace GameStart
         {
             var inventar = player.GetComponent<SteuerungInventar>();
             var kamera = player.transform.GetChild(1).gameObject;
-            if (inventar.Ego_Exobuch == null)
-            {
-                var buch = Obj("ExoBuchInnen", kamera, active: false);
+            // the exorcism book in hand (the items' part may have made it already): its lines
+            if (inventar.Ego_Exobuch == null) inventar.Ego_Exobuch = Obj("ExoBuchInnen", kamera, active: false);
+            var buch = inventar.Ego_Exobuch;
+            if (buch.GetComponent<ExoBuch>() == null)
                 Add<ExoBuch>(buch, b =>
                 {
                     b.Part1 = Zeile("Part1", buch, ExoZeilen[0]).gameObject; b.Part2 = Zeile("Part2", buch, ExoZeilen[1]).gameObject;
                     b.Part3 = Zeile("Part3", buch, ExoZeilen[2]).gameObject; b.Part9 = Zeile("Part9", buch, ExoZeilen[3]).gameObject;
                 });
-                inventar.Ego_Exobuch = buch;
-            }
 
             // the creature's voice on the radio: every clip list holds one clip named after it
             var stimme = player.transform.GetChild(10).gameObject;
