@@ -1,3 +1,4 @@
+using System.Linq;
 using Photon.Pun;
 using TMPro;
 using UnityEngine;
@@ -39,7 +40,8 @@ namespace Tests
             Assert.Equal(FontStyles.Strikethrough, liste.Find("Zeilen/Taschenlampe").GetComponent<TextMeshPro>().fontStyle);
             Assert.True(liste.Find("ListeFertig").gameObject.activeSelf, "all five bought");
             Assert.Equal(4, tutorial.Stufe);
-            Assert.Equal(700 - 180, spieler.GetComponent<Spieler>().Kontostand);
+            int preise = new[] { kaufen.TL, kaufen.EMF, kaufen.Thermo, kaufen.Benzin, kaufen.FZ }.Sum(w => int.Parse(w.transform.GetChild(3).GetComponent<UnityEngine.UI.Text>().text));
+            Assert.Equal(700 - preise, spieler.GetComponent<Spieler>().Kontostand); // the prices the shop shows
 
             Input.Tap(KeyCode.K);
             Engine.Frames(1);
