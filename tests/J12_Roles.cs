@@ -34,11 +34,13 @@ namespace Tests
             Engine.Frames(200);
         }
 
-        /// <summary>In the mission Anna stands at x=5 facing Bob, who is 1.5 m ahead, and holds the ability key until it has fired.</summary>
-        static void InDieMissionUndFaehigkeit()
+        /// <summary>In the mission (where Bob is downed or frightened: the hub heals and calms everyone) Anna stands at x=5
+        /// facing Bob, who is 1.5 m ahead, and holds the ability key until it has fired.</summary>
+        static void InDieMissionUndFaehigkeit(System.Action<Spieler> bobInDerMission)
         {
             PhotonNetwork.LoadLevel("Haus1");
             Engine.Frames(10);
+            bobInDerMission(bob.GetComponent<Spieler>());
             ich.transform.position = new Vector3(5, 0, 0);
             bob.transform.position = new Vector3(5, 0, 1.5f);
             Input.mousePosition = new Vector3(Screen.width / 2, Screen.height / 2, 0);
@@ -77,8 +79,7 @@ namespace Tests
             Engine.Frames(2);
             Assert.Equal("Arztkoffer", ich.GetComponent<RollenSpieler>().RollenObjekt);
 
-            bob.GetComponent<Spieler>().HP = 0;
-            InDieMissionUndFaehigkeit();
+            InDieMissionUndFaehigkeit(b => b.HP = 0);
             Assert.Equal(100, bob.GetComponent<Spieler>().HP);
             Assert.Equal(0, ich.GetComponent<RollenSpieler>().Rollen_Buff_Muni);
             Assert.Equal("Anna heals Bob", GameObject.Find("RollenEinblendungen/Zeile").GetComponent<Text>().text);
@@ -113,8 +114,7 @@ namespace Tests
             tracker.DropDown_Rollen.value = 2;
             Assert.Equal("6", DataToSave.Load("Rolle_Aktiv", null));
             Game.Until(() => ich.GetComponent<RollenSpieler>().Rollen_Buff_Muni == 3, 10, "the psychologist has three charges");
-            bob.GetComponent<Spieler>().Angst = 80;
-            InDieMissionUndFaehigkeit();
+            InDieMissionUndFaehigkeit(b => b.Angst = 80);
             Assert.Equal(0, bob.GetComponent<Spieler>().Angst);
             Assert.Equal(2, ich.GetComponent<RollenSpieler>().Rollen_Buff_Muni);
             Assert.Equal("Anna calms Bob", GameObject.Find("RollenEinblendungen/Zeile").GetComponent<Text>().text);

@@ -92,7 +92,7 @@ namespace GameStart
             if (kamera.CompareTag("Untagged")) kamera.tag = "MainCamera";
             var ui = Obj("RollenObjektUI", p, active: false);
             for (int i = 1; i <= 6; i++) Obj("RollenObjekt" + i, ui, active: false);
-            Add<RollenSpieler>(p, r => r.RollenObjektUI = ui);
+            Komp<RollenSpieler>(p).RollenObjektUI = ui; // one RollenSpieler: other parts (items, mission end) may have added it
 
             var hand = kamera.transform.Find("Hand").gameObject;
             var st = p.GetComponent<Steuerrung>();
@@ -122,6 +122,9 @@ namespace GameStart
             if (inv.Ego_Weihwasser == null) { inv.Ego_Weihwasser = Obj("WeihwasserInnen", hand, active: false); Add<ObjektFunktion>(inv.Ego_Weihwasser); }
             if (inv.Drop == null) { inv.Drop = Obj("DropPunkt", p); inv.Drop.transform.localPosition = new Vector3(0, 0.15f, 0.5f); }
 
+            // the body the roles' rays hit on another client's player: each client turns off the other players' CharacterControllers
+            if (p.GetComponent<CapsuleCollider>() == null)
+                Add<CapsuleCollider>(p, c => { c.isTrigger = true; c.height = 1.8f; c.radius = 0.3f; c.center = new Vector3(0, 0.9f, 0); });
             var s = p.GetComponent<Spieler>();
             s.HeilbarObj ??= Obj("Heilbar", p, active: false);
             s.HeilCollider ??= Add<BoxCollider>(Obj("HeilCollider", p), b => b.enabled = false);
