@@ -14,6 +14,7 @@ namespace Tests
             DataToSave.Save("XP", "1350"); // level 10
             DataToSave.Save("Geld", geld);
             DataToSave.Save("Experte_Geist", "30");
+            Engine.Frames(300); // the main menu settles (the role names translated, the role list reset)
             GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
             Game.Until(() => Game.Scene == "MainMenuAfterStart", 600, "the hub is loaded");
             Engine.Frames(5);
@@ -31,7 +32,10 @@ namespace Tests
             Assert.Equal((400, "400", "1"), (spieler.Kontostand, DataToSave.Load("Geld", ""), DataToSave.Load("BunkerGekauft", "")));
             Assert.NotNull(GameObject.Find("LvLStartBunker"));
             Assert.Null(GameObject.Find("LvLStart1"));
-            spieler.GetComponent<RollenSpieler>().AktuelleRolle_INT = 1; // doctor
+            DataToSave.Save("Rollenfreigeschaltet_Arzt", "1"); // the doctor, unlocked on an earlier start and chosen in the journal
+            var rollen = GameObject.Find("RollenTracker").GetComponent<RollenTracker>();
+            rollen.RollenLaden();
+            rollen.DropDown_Rollen.value = 1;
             spieler.gestorbenGebetsEcke = true;                           // died on the last mission
 
             var raum = GameObject.Find("Bunkerraum_1").GetComponent<BunkerRaum>();
