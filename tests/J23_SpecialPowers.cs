@@ -47,7 +47,7 @@ namespace Tests
         }
 
         [Fact]
-        public void J23_the_wendigo_abducts_a_player_and_the_werewolfs_victim_rises_as_its_add_on()
+        public void J23_the_wendigo_abducts_a_player_until_it_is_destroyed_and_the_werewolfs_victim_rises_as_its_add_on()
         {
             var geist = Haus.Betreten(40, 2).GetComponent<Geist>();
             var spieler = Haus.Spieler;
@@ -61,6 +61,10 @@ namespace Tests
             Engine.Frames(11);
             Assert.False(geist.JagdModus); // it stays in the house, its hunt over
             Assert.InRange(geist.transform.position.z, 0, 20);
+            geist.Angezündet(); // the wendigo is destroyed: its captive comes back to the house
+            Engine.Frame();
+            Assert.Equal(GameObject.Find("PlayerSpawner").transform.position, spieler.transform.position);
+            Assert.False(spieler.GetComponent<Teleport>().teleportiert || spieler.GetComponent<Spieler>().BereitsTeleportiertTraumland);
 
             geist = Haus.Betreten(42, 2).GetComponent<Geist>();
             spieler = Haus.Spieler;

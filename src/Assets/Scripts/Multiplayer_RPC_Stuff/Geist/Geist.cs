@@ -409,6 +409,7 @@ public partial class Geist : MonoBehaviour
                 AggroLevel = 80;
 
                 Opfer.transform.GetComponent<Spieler>().BereitsTeleportiertTraumland = true;
+                DurchWendigoEntführteSpieler.Add(Opfer.gameObject);
                 
                 
                 Opfer.transform.GetComponent<Teleport>().TeleportZumSpawnTP();
