@@ -12,6 +12,13 @@ namespace Tests
         [Fact]
         public void J29_provoking_asking_the_ghost_box_and_exorcising_by_voice_and_by_the_radial_menu()
         {
+            System.Environment.SetEnvironmentVariable("GAME_MICROPHONES", "Headset");
+            try { Stimme(); }
+            finally { System.Environment.SetEnvironmentVariable("GAME_MICROPHONES", null); }
+        }
+
+        static void Stimme()
+        {
             J32_MissionEnd.BillysAuftrag();
             var geist = GameObject.FindWithTag("Geist").GetComponent<Geist>();
             var spieler = Klicken.Spieler;
@@ -21,6 +28,16 @@ namespace Tests
             wohnzimmer.SendMessage("OnTriggerEnter", geist.GetComponent<Collider>());
             string id = spieler.GetComponent<Photon.Pun.PhotonView>().ViewID.ToString();
             Game.Until(() => spieler.GetComponent<Spieler>().GeistInDeinemZimmer && geist.AlleSpielerImHaus.Contains(id), 60, "the player is in the creature's room");
+
+            // the microphone in a room: silence leaves the noise sphere small and off, a loud sound makes it
+            // the player's size at its loudest step, for a while
+            var laut = spieler.GetComponent<MicInput>().LautheitOBJ;
+            Engine.Frames(20);
+            Assert.Equal((0.1f, false), (laut.transform.localScale.x, laut.GetComponent<SphereCollider>().enabled));
+            Microphone.Hear(0.5f);
+            Game.Until(() => laut.transform.localScale.x == 3 && laut.GetComponent<SphereCollider>().enabled, 20, "a loud sound grows the noise sphere");
+            Microphone.Hear(0);
+            Game.Until(() => laut.transform.localScale.x == 0.1f && !laut.GetComponent<SphereCollider>().enabled, 80, "the sphere shrinks back after the sound");
 
             float aggro = geist.AggroLevel;
             Sagen("bitch");

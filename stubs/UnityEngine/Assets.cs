@@ -99,7 +99,7 @@ namespace UnityEngine
         public int samples { get; set; } = 44100;
         public int channels { get; set; } = 1;
         public int frequency { get; set; } = 44100;
-        public bool GetData(float[] data, int offset) { System.Array.Clear(data, 0, data.Length); return true; }
+        public bool GetData(float[] data, int offset) { System.Array.Fill(data, Microphone.Sample(this)); return true; }
         public static AudioClip Create(string n, int samples, int channels, int freq, bool stream) => new AudioClip { name = n, samples = samples, channels = channels, frequency = freq, length = (float)samples / freq };
     }
 

@@ -3,6 +3,7 @@
 // values and plays in simulated time (isPlaying from Play until Stop, or until the clip's length has passed,
 // or for ever when looping; one-shots count too), and plays on enable when playOnAwake, as Unity does.
 // Microphone.devices come from the setting GAME_MICROPHONES (comma-separated names; default none).
+// No sound reaches a microphone: Microphone.Hear(level) (not Unity's API) sets the amplitude every recording's samples carry from then on (0, silence, at the start).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -98,7 +99,13 @@ namespace UnityEngine
     public static class Microphone
     {
         static readonly Dictionary<string, (AudioClip clip, float since, bool loop)> recording = new Dictionary<string, (AudioClip, float, bool)>();
-        static Microphone() => Engine.Resetting += recording.Clear;
+        static float heard;
+        static Microphone() => Engine.Resetting += () => { recording.Clear(); heard = 0; };
+
+        /// <summary>Not Unity's API: what the microphones hear from now on, the amplitude (-1…1) of every recorded sample.</summary>
+        public static void Hear(float level) => heard = Mathf.Clamp(level, -1f, 1f);
+        /// <summary>The sample a clip carries: what is heard for a recording's clip, silence for any other.</summary>
+        internal static float Sample(AudioClip clip) => recording.Values.Any(r => ReferenceEquals(r.clip, clip)) ? heard : 0f;
 
         /// <summary>The names in the setting GAME_MICROPHONES (comma-separated); none by default.</summary>
         public static string[] devices => (Settings.Get("GAME_MICROPHONES") ?? "").Split(',').Select(s => s.Trim()).Where(s => s != "").ToArray();
