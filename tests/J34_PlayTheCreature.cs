@@ -1,4 +1,5 @@
 using System.Linq;
+using Photon.Pun;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -7,10 +8,13 @@ namespace Tests
 {
     public class J34_PlayTheCreature
     {
-        [Fact]
-        public void J34_the_player_chosen_for_the_creature_moves_it_collects_and_uses_power_ups_and_its_interactions()
+        /// <summary>Online in the hub (<paramref name="imHub"/> then runs), the newspaper's first knocking creature chosen
+        /// to be played by the own player; the mission started with <paramref name="seed"/>; in the house, once the creature
+        /// is there (<paramref name="imHaus"/> then runs), everyone ready and the waiting screen skipped.</summary>
+        static (Geist geist, GameObject spieler, SpielerKreaturSteuerung steuerung) AlsKreaturImHaus(int seed, System.Action imHub = null, System.Action<Geist, WarteAufSpieler> imHaus = null)
         {
             J30_Journal.Online();
+            imHub?.Invoke();
             var spieler = Klicken.Spieler;
             var auswahl = GameObject.Find("Levelauswahl").GetComponent<ZeitungLevelAuswahl>();
             Game.Until(() => auswahl.ArtikelAussehenDurchgeführt, 600, "the newspaper's articles are written");
@@ -22,7 +26,7 @@ namespace Tests
             spielen.PasseNurAn();
             spielen.dropdown.value = 1;   // the own player plays the creature
             Engine.Frames(20);
-            Random.InitState(1);   // the mission's own course (the power-ups' kinds), whatever the table drew before
+            Random.InitState(seed);   // the mission's own course (the power-ups' kinds), whatever the table drew before
             auswahl.GogogoOV.GetComponent<Button>().onClick.Invoke();
             Game.Until(() => Game.Scene == artikel.LevelName && GameObject.FindWithTag("Geist") != null, 400, "the house with its creature");
             var geist = GameObject.FindWithTag("Geist").GetComponent<Geist>();
@@ -30,10 +34,17 @@ namespace Tests
             Assert.Same(spieler, geist.GesteuertVonSpieler_Spieler);
 
             var warten = GameObject.Find("WarteAufSpieler").GetComponent<WarteAufSpieler>();
+            imHaus?.Invoke(geist, warten);
             Game.Until(() => warten.SkipText.activeSelf, 300, "everyone is ready");
             Input.Tap(KeyCode.Space);
             Engine.Frames(3);
-            var steuerung = geist.GeistKamera.GetComponent<SpielerKreaturSteuerung>();
+            return (geist, spieler, geist.GeistKamera.GetComponent<SpielerKreaturSteuerung>());
+        }
+
+        [Fact]
+        public void J34_the_player_chosen_for_the_creature_moves_it_collects_and_uses_power_ups_and_its_interactions()
+        {
+            var (geist, spieler, steuerung) = AlsKreaturImHaus(1);
             Assert.False(spieler.activeSelf, "the player's own body is gone");
             Assert.True(steuerung.HP_fill.gameObject.activeSelf, "the creature's bars show");
             Assert.Equal(GameObject.Find("Buch").GetComponent<BuchNotizen>().KreaturIntToString(geist.Geist_Typ_Int), steuerung.PlayingAs.GetComponent<PlayingAs>().KreaturText.GetComponent<Text>().text);
@@ -61,6 +72,41 @@ namespace Tests
             Input.Tap(KeyCode.Alpha1);
             Engine.Frame();
             Assert.True(geist.Macht_Verwendbar < 100, "the interaction costs power");
+        }
+
+        [Fact]
+        public void J34_the_hunting_creature_strikes_the_nearest_player_it_sees_on_a_left_click()
+        {
+            Photon.Realtime.Player anderer = null;
+            GameObject bob = null;
+            var (geist, spieler, steuerung) = AlsKreaturImHaus(5, () =>
+            {
+                PhotonNetwork.CurrentRoom.IsOpen = true;
+                anderer = PhotonNetwork.StandIn.AddRemotePlayer("Bob");
+                bob = PhotonNetwork.StandIn.Instantiate(anderer, "EigenePreFabs/Spieler_Alle", Vector3.zero, Quaternion.identity);
+                PhotonNetwork.StandIn.RemoteRpc(anderer, bob.GetComponent<PhotonView>().ViewID, "RPC_NamenAnpassen", RpcTarget.AllBufferedViaServer, "Bob");
+                GameObject.Find("GeistCreator").GetComponent<GeistCreator>().SchwierigkeitsGrad = 2;
+            }, (g, warten) => PhotonNetwork.StandIn.RemoteRpc(anderer, warten.GetComponent<PhotonView>().ViewID, "RPC_SpielerReady", RpcTarget.AllViaServer, "Bob"));
+
+            // Bob stands 2 m in front of the creature, in its sight
+            bob.transform.position = geist.transform.position + geist.transform.forward * 2;
+            Haus.Betritt(bob, "Küche");
+            Assert.Same(bob, Geist.FindNearestPlayer(geist.gameObject));
+
+            // the creature takes the power-up that starts a hunt and uses it
+            var jagdPowerUp = geist.AllePowerUps.First(p => p.GetComponent<KreaturPowerUp>().PowerUpArt == 1);
+            jagdPowerUp.SendMessage("OnTriggerEnter", geist.GetComponent<Collider>());
+            Engine.Frame();
+            Input.Tap(KeyCode.Q);
+            Game.Until(() => geist.JagdModus, 100, "the creature hunts");
+
+            Assert.Null(geist.Opfer);
+            Input.Tap(KeyCode.Mouse0);   // "interagieren": the strike at the nearest player in sight
+            Engine.Frames(2);
+            Assert.Same(bob, geist.Opfer);
+            geist.Anim.gameObject.SendMessage("KreaturAttack"); // the attack animation's event
+            Engine.Frames(2);
+            Assert.Equal(50, bob.GetComponent<Spieler>().HP);   // difficulty 2: half his health
         }
     }
 }
