@@ -33,6 +33,10 @@ namespace GameStart
             var boden = GameObject.CreatePrimitive(PrimitiveType.Plane);
             boden.name = "Boden"; boden.tag = "SetupGround";
             boden.transform.localScale = new Vector3(100, 1, 100);
+            // the hub's join sign the player clicks (Klick): offline it goes online, online it opens the join menu
+            var beitreten = GameObject.CreatePrimitive(PrimitiveType.Cube);
+            beitreten.name = "Join";
+            beitreten.transform.position = new Vector3(-6, 1.7f, -8);
 
             if (GameObject.Find("PhotonNetzwerk") == null) NetworkObjects();
             Obj("Name", active: false);
@@ -136,8 +140,10 @@ namespace GameStart
                 l.SichtbarObj = sichtbar; l.OffenObj = offen;
                 l.Steam_Netzwerk_Obj = Obj("SteamNetzwerk", netz);
                 Add<SteamNetwork>(l.Steam_Netzwerk_Obj);
-                l.AlleLobbiesButton = Obj("AlleLobbies", netz); Add<Image>(l.AlleLobbiesButton);
-                l.FreundeLobbiesButton = Obj("FreundeLobbies", netz); Add<Image>(l.FreundeLobbiesButton);
+                l.AlleLobbiesButton = Obj("AlleLobbies", join); Add<Image>(l.AlleLobbiesButton);
+                l.FreundeLobbiesButton = Obj("FreundeLobbies", join); Add<Image>(l.FreundeLobbiesButton);
+                Add<Button>(l.AlleLobbiesButton).onClick.AddListener(l.AlleFilterChange);
+                Add<Button>(l.FreundeLobbiesButton).onClick.AddListener(l.FreundeFilterChange);
             });
             var zeitung = Obj("LevelAuswahlBuchChild");
             Obj("Seiten", zeitung); Add<Demo>(Obj("Demo", zeitung));
@@ -172,6 +178,7 @@ namespace GameStart
             var loeschen = Obj("SpielstandLoeschen");
             var delete = Add<deleteSaveGame>(loeschen);
             Add<Button>(loeschen).onClick.AddListener(delete.Delete);
+            Add<Button>(Obj("Online")).onClick.AddListener(GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen);
         }
 
         /// <summary>The hub after going online: the players' car and menus.</summary>
