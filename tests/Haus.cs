@@ -14,7 +14,7 @@ namespace Tests
             Game.Boot("MainMenu", web);
             Engine.Frames(3);
             DataToSave.Save("SpielerName", "Jaeger");
-            GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
+            Laden.OnlineKlicken();
             Game.Until(() => Game.Scene == "MainMenuAfterStart", 600, "the hub is loaded");
             Engine.Frames(5);
             GameObject.Find("Levelauswahl").GetComponent<ZeitungLevelAuswahl>().AusgewählterTyp = typ;

@@ -36,7 +36,7 @@ namespace Tests
             Engine.Frames(3);
             Assert.Null(DataToSave.Load("AnzahlTL", null));
 
-            GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
+            Laden.OnlineKlicken();
             Game.Until(() => Game.Scene == "MainMenuAfterStart", 600);
             Game.Until(() => DataToSave.Load("AnzahlTL", null) != null, 10, "the hub scene saves through SpielSpeichern");
             Assert.Equal("700", SaveDate().DataDictionary["Geld"]);

@@ -16,7 +16,7 @@ namespace Tests
         {
             Game.Boot("MainMenu");
             Engine.Frames(3);
-            Lobby.OnlineGehen();
+            Laden.OnlineKlicken();
             Game.Until(() => Game.Scene == "MainMenuAfterStart" && Own != null, 600, "the hub is loaded with the own player");
         }
 
@@ -29,7 +29,7 @@ namespace Tests
             DataToSave.Save("Geld", "1500");
             DataToSave.Save("Outfit", "Anzug");
 
-            GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
+            Laden.OnlineKlicken();
             Game.Until(() => Game.Scene == "MainMenuAfterStart", 600, "the hub is loaded");
             Assert.False(PhotonNetwork.OfflineMode);
             Assert.Matches("^[0-9]{6}$", PhotonNetwork.CurrentRoom.Name);
@@ -46,11 +46,12 @@ namespace Tests
         public void J7_a_room_is_joined_by_its_number_and_the_hosts_kick_sends_the_player_back_offline()
         {
             GoOnline();
+            Engine.Frames(2); // the hub's first frame resets the input
             var raum = PhotonNetwork.StandIn.AddRoom("123456", "Host", 6);
             var meldung = GameObject.Find("RaumExistiertNicht").transform.GetChild(0).gameObject;
             void Beitreten(string nummer)
             {
-                Lobby.JoinHUD.SetActive(true);
+                Klicken.Auf(GameObject.Find("Join")); // online it opens the join menu
                 Lobby.JoinHUD.transform.GetChild(3).GetChild(1).GetComponent<Text>().text = nummer;
                 Lobby.JoinHUD.transform.Find("Beitreten").GetComponent<Button>().onClick.Invoke();
             }
@@ -70,6 +71,10 @@ namespace Tests
             Game.Until(() => PhotonNetwork.OfflineMode && PhotonNetwork.InRoom && Own != null, 600, "kicked: offline in a new offline room");
             Assert.Equal(1, raum.PlayerCount);
             Assert.Equal("MainMenuAfterStart", Game.Scene);
+
+            Engine.Frames(2); // the new hub's first frame resets the input
+            Klicken.Auf(GameObject.Find("Join")); // offline it goes online
+            Game.Until(() => !PhotonNetwork.OfflineMode && PhotonNetwork.InRoom && Own != null, 600, "online again in an own room");
         }
 
         /// <summary>The master opens the room (visibility button), another player joins with his player object and name.</summary>

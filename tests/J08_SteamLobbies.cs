@@ -38,9 +38,7 @@ namespace Tests
             SteamStandIn.AddLobby(fremd, data: Daten(fremd, "222222", "ja", "0.9"));
             SteamStandIn.AddLobby(fremd, data: Daten(fremd, "333333", "mitte", Application.version));
             PhotonNetwork.StandIn.AddRoom("111111", "Host101", 6);
-            lobby.JoinHUD.SetActive(true);
-            lobby.Steam_Lobby_Check();
-            Engine.Frames(2);
+            Klicken.Auf(GameObject.Find("Join")); // opens the join menu and asks Steam for the lobbies
             string Liste() => string.Join(" ", lobby.UI_RoomList.GetComponentsInChildren<SteamGUI_Aussehen_Anpassen>()
                 .Select(e => e.transform.GetChild(5).GetComponent<Text>().text + (e.transform.GetChild(6).gameObject.activeSelf ? "+" : "-")));
             Assert.Equal("111111+ 222222-", Liste()); // friends-only lobby of a stranger hidden; other version not joinable
@@ -60,10 +58,10 @@ namespace Tests
             GameObject.Find("Fazit").transform.GetChild(0).gameObject.SetActive(true); // the summary back from the mission
             Assert.True(PhotonNetwork.CurrentRoom.IsOpen && PhotonNetwork.CurrentRoom.IsVisible, "the lobby is open again");
 
-            lobby.FreundeFilterChange();
+            lobby.FreundeLobbiesButton.GetComponent<Button>().onClick.Invoke();
             Engine.Frames(2);
             Assert.Equal("111111+", Liste());
-            lobby.AlleFilterChange();
+            lobby.AlleLobbiesButton.GetComponent<Button>().onClick.Invoke();
             Engine.Frames(2);
             var eintrag = lobby.UI_RoomList.GetComponentsInChildren<SteamJoinButton>().Single(b => b.RaumNameButton == "111111");
             eintrag.GetComponent<Button>().onClick.Invoke();

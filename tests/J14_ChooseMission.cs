@@ -13,7 +13,7 @@ namespace Tests
         {
             Game.Boot("MainMenu", web: true);
             Engine.Frames(3);
-            GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
+            Laden.OnlineKlicken();
             Game.Until(() => Game.Scene == "MainMenuAfterStart", 600, "the hub is loaded");
             var auswahl = GameObject.Find("Levelauswahl").GetComponent<ZeitungLevelAuswahl>();
             Game.Until(() => auswahl.ArtikelAussehenDurchgeführt, 600, "the newspaper's articles are written");

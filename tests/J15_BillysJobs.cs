@@ -10,7 +10,7 @@ namespace Tests
             Game.Boot("MainMenu", web: true);
             Engine.Frames(3);
             foreach (var job in erledigt) DataToSave.Save(job, "1");
-            GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
+            Laden.OnlineKlicken();
             Game.Until(() => Game.Scene == "MainMenuAfterStart", 600, "the hub is loaded");
             var jobs = GameObject.Find("BillyLevelauswahl").GetComponent<BillyJobs>();
             Game.Until(() => jobs.Anzahl_Jobs != "", 300, "Billy has asked the jobs server");

@@ -15,7 +15,7 @@ namespace Tests
             DataToSave.Save("Geld", geld);
             DataToSave.Save("Experte_Geist", "30");
             Engine.Frames(300); // the main menu settles (the role names translated, the role list reset)
-            GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
+            Laden.OnlineKlicken();
             Game.Until(() => Game.Scene == "MainMenuAfterStart", 600, "the hub is loaded");
             Engine.Frames(5);
             return Klicken.Spieler.GetComponent<Spieler>();

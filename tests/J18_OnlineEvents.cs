@@ -57,7 +57,7 @@ namespace Tests
             Assert.Null(GameObject.Find("BetaHinweis"));
             Assert.StartsWith("Anna (EN)", server.LastPlayerPost(ich)["SpielerName_Post"]);
 
-            GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
+            Laden.OnlineKlicken();
             Game.Until(() => Game.Scene == "MainMenuAfterStart", 600, "online in the hub");
             var banner = GameObject.Find("LiveOverlay").transform.GetChild(0);
             Game.Until(() => banner.gameObject.activeSelf, 400, "a streamer is shown");

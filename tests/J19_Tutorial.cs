@@ -14,7 +14,7 @@ namespace Tests
             Game.Boot("MainMenu", web: true);
             var tutorial = GameObject.Find("Tutorial").GetComponent<Tutorial>();
             Game.Until(() => tutorial.AufgabeAufDisplay.text == "Go to the trunk", 100, "the first task is shown");
-            GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
+            Laden.OnlineKlicken();
             Game.Until(() => Game.Scene == "MainMenuAfterStart" && GameObject.FindWithTag("Player") != null, 600, "online in the hub");
             var spieler = GameObject.FindWithTag("Player");
             var koerper = spieler.GetComponent<CharacterController>();

@@ -13,7 +13,7 @@ namespace Tests
             Game.Boot("MainMenu", web);
             Engine.Frames(3);
             vorher?.Invoke();
-            GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
+            Laden.OnlineKlicken();
             Game.Until(() => Game.Scene == "MainMenuAfterStart", 600, "the hub is loaded");
             Engine.Frames(60);
             return GameObject.FindGameObjectsWithTag("Player").Single(p => p.GetComponent<PhotonView>().IsMine);

@@ -12,7 +12,7 @@ namespace Tests
         {
             Game.Boot("MainMenu", web: true);
             Engine.Frames(3);
-            GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
+            Laden.OnlineKlicken();
             Game.Until(() => Game.Scene == "MainMenuAfterStart" && GameObject.FindWithTag("Player") != null, 600, "the hub with the player");
             Engine.Frames(2); // the hub's first frame: its controller cursor's Start resets the input (Input.ResetInputAxes)
         }

@@ -14,7 +14,7 @@ namespace Tests
             Game.Boot("MainMenu", web: true);
             Engine.Frames(3);
             DataToSave.Save("Geld", "1000");
-            GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
+            Laden.OnlineKlicken();
             Game.Until(() => Game.Scene == "MainMenuAfterStart", 600, "the hub is loaded");
             var jobs = GameObject.Find("BillyLevelauswahl").GetComponent<BillyJobs>();
             Game.Until(() => jobs.Anzahl_Jobs != "", 300, "Billy has his jobs");

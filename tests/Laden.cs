@@ -1,6 +1,7 @@
 // Test helper for the hub's shops: going online with some saved progress, and clicking an object in the hub.
 using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 
 namespace Tests
 {
@@ -17,11 +18,14 @@ namespace Tests
             Game.Boot("MainMenu", sameFolder: neustart);
             Engine.Frames(3);
             foreach (var (key, wert) in gespeichert) DataToSave.Save(key, wert);
-            GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
+            OnlineKlicken();
             Game.Until(() => Game.Scene == "MainMenuAfterStart", 600, "the hub is loaded");
             Engine.Frames(5);
             return GameObject.FindGameObjectsWithTag("Player").Single();
         }
+
+        /// <summary>The player clicks the main menu's button that goes online.</summary>
+        public static void OnlineKlicken() => GameObject.Find("Online").GetComponent<Button>().onClick.Invoke();
 
         /// <summary>The player steps up to the object, looks straight at it and clicks (the interact button).</summary>
         public static void Anklicken(GameObject spieler, GameObject ziel)
