@@ -54,8 +54,12 @@ namespace Tests
         public void J12_a_role_unlocked_with_points_and_chosen_lets_the_medic_heal_a_downed_player_and_her_kit_heal_herself()
         {
             InDenHub("XP", "15000"); // level 101: two role points
-            var seite = tracker.transform.Find("RollenSeite").gameObject;
-            seite.SetActive(true);
+            Input.Tap(KeyCode.J); // the journal, its bookmark to the roles page
+            Engine.Frames(2);
+            var fenster = GameObject.Find("Buch").transform.GetChild(0);
+            fenster.Find("Lesezeichen/Rollen").GetComponent<Button>().onClick.Invoke();
+            var seite = fenster.Find("Seiten").GetComponent<Demo>().pages[50].transform.Find("RollenSeite").gameObject;
+            Game.Until(() => seite.activeInHierarchy, 60, "the bookmark turns to the roles page");
             Assert.Equal("2", tracker.VerfuegbarePunkte_TxtObj.text);
             var freischalten = seite.transform.Find("RollenOverlay/Freischalten_Arzt").gameObject;
             freischalten.GetComponent<Button>().onClick.Invoke();
@@ -71,6 +75,8 @@ namespace Tests
             Assert.Same(ich.GetComponent<Steuerrung>().AlleRollenGegenstände[0], ich.GetComponent<Steuerrung>().RollenGegenstand);
             Assert.True(GameObject.Find("RollenEinblendungenKreisel").transform.Find("Logo1").gameObject.activeSelf, "the circle shows the doctor's logo");
             Game.Until(() => ich.GetComponent<RollenSpieler>().Rollen_Buff_Muni == 1, 10, "the doctor has one charge");
+            Input.Tap(KeyCode.J); // closes the journal
+            Engine.Frame();
 
             // the medic's kit from her workstation in the bunker
             ich.transform.position = new Vector3(0, 0, 18.5f);

@@ -33,11 +33,12 @@ namespace Tests
             Engine.Frames(2);
             Assert.Equal("2", DataToSave.Load("StatNew_14", "0"));
 
-            Input.Tap(KeyCode.J); // the journal, on its statistics page
-            Engine.Frames(1);
-            var seite = GameObject.Find("Buch").transform.Find("BuchFenster/Statistik");
-            Assert.True(seite.parent.gameObject.activeSelf);
-            seite.gameObject.SetActive(true);
+            Input.Tap(KeyCode.J); // the journal, its bookmark to the statistics page
+            Engine.Frames(2);
+            var fenster = GameObject.Find("Buch").transform.GetChild(0);
+            fenster.Find("Lesezeichen/Statistik").GetComponent<Button>().onClick.Invoke();
+            var seite = fenster.Find("Seiten").GetComponent<Demo>().pages[51].transform.Find("Statistik");
+            Game.Until(() => seite.gameObject.activeInHierarchy, 60, "the bookmark turns to the statistics page");
             Assert.Equal("5", Text(seite, "Level_Text"));
             Assert.Equal("700", Text(seite, "XP_Text"));
             Assert.Equal("30 / 30", Text(seite, "Obj_Experte_Demon"));

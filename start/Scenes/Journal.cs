@@ -13,6 +13,8 @@ namespace GameStart
     public static partial class SceneTable
     {
         internal const int JournalSeiten = 52, BeweiseSeite = 1, ErsteKreaturSeite = 24;
+        /// <summary>The roles page (RollenSeite, Rollen.cs) and the statistics page (Stats.cs): the last pages, after the creatures.</summary>
+        internal const int RollenBuchSeite = 50, StatistikBuchSeite = 51;
 
         /// <summary>Creature keys of BuchNotizen, their English names (the OR_String_* fields) and their pages' names.</summary>
         internal static readonly (string Key, string Name, string Seite)[] JournalKreaturen =
@@ -69,6 +71,8 @@ namespace GameStart
             var tooltips = JournalEigenschaften(fenster, seiten);
             var lesezeichen = Obj("Lesezeichen", fenster);
             Lesezeichen(lesezeichen, "Zu den Beweisen", BeweiseSeite, seiten, buch);
+            Lesezeichen(lesezeichen, "Rollen", RollenBuchSeite, seiten, buch);
+            Lesezeichen(lesezeichen, "Statistik", StatistikBuchSeite, seiten, buch);
             for (int i = 0; i < JournalKreaturen.Length; i++)
             {
                 var k = JournalKreaturen[i];
@@ -84,6 +88,9 @@ namespace GameStart
             Add<AusblendenWennKeineKreatur>(keineKreatur, a => a.BuchContoller = seiten);
         }
 
+        /// <summary>A page of the journal (the one kept across scenes, or this scene's).</summary>
+        internal static GameObject JournalSeite(int seite) => GameObject.Find("Buch").transform.GetChild(0).GetChild(1).GetComponent<Demo>().pages[seite];
+
         static GameObject Lesezeichen(GameObject parent, string name, int seite, GameObject seiten, GameObject buch)
         {
             var zeichen = Obj(name, parent);
@@ -91,7 +98,7 @@ namespace GameStart
             var l = Add<Lesezeichen>(zeichen, x =>
             {
                 x.BuchScriptObj = seiten; x.BuchParent = buch; x.ZielSeite = seite;
-                x.Kreatur = seite >= ErsteKreaturSeite; x.KreaturName = name;
+                x.Kreatur = seite >= ErsteKreaturSeite && seite < RollenBuchSeite; x.KreaturName = name;
                 x.Farbe_InFrageKommend = Color.green; x.Farbe_NichtInFrageKommend = Color.grey;
             });
             Add<Button>(zeichen).onClick.AddListener(l.ButtonGedrückt);

@@ -1,4 +1,4 @@
-// J12 roles: the role tracker with its page (points, unlock buttons, role dropdown), the HUD circle of the role
+// J12 roles: the role tracker with its page in the journal (points, unlock buttons, role dropdown), the HUD circle of the role
 // ability and the role-event line (kept across scenes, as the player's HUD), the medic's workstation in the
 // bunker with the kit it hands out, and on the player prefab what the role scripts reach.
 using System;
@@ -39,7 +39,7 @@ namespace GameStart
         {
             var go = Obj("RollenTracker");
             Add<DDOL>(go); Add<deepl_integration>(go);
-            var seite = Obj("RollenSeite", go, active: false);
+            var seite = Obj("RollenSeite", JournalSeite(RollenBuchSeite));
             var overlay = Obj("RollenOverlay", seite);
             var tracker = Add<RollenTracker>(go, t =>
             {

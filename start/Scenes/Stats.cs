@@ -1,4 +1,4 @@
-// J17 stats: the journal's statistics page (Stats: XP, level, expert levels, kills, the player's photo;
+// J17 stats: the journal's statistics page, its last page (Stats: XP, level, expert levels, kills, the player's photo;
 // StatsJournal: the StatNew_* counters), a text for every field the two scripts fill.
 using System.Linq;
 using UnityEngine;
@@ -10,7 +10,9 @@ namespace GameStart
     {
         static void HubPart_Stats()
         {
-            var seite = Obj("Statistik", GameObject.Find("Buch").transform.GetChild(0).gameObject, active: false);
+            var buchSeite = JournalSeite(StatistikBuchSeite);
+            if (buchSeite.transform.Find("Statistik") != null) return; // the journal kept from the main menu has it
+            var seite = Obj("Statistik", buchSeite);
             Add<deepl_integration>(seite);
             var stats = Add<Stats>(seite, s =>
             {
