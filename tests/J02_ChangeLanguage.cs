@@ -14,15 +14,12 @@ namespace Tests
         public void J2_a_language_button_saves_the_language_and_the_texts_follow_it()
         {
             Game.Boot("MainMenu", web: true);
-            var optionen = GameObject.Find("PauseHUD").GetComponent<Pause>().Optionen;
-            optionen.SetActive(true);
-            Engine.Frame();
-            optionen.GetComponent<OptionenSeiten>().AktuelleSeite_3();
-            var titel = optionen.transform.Find("Optionen").GetComponent<Text>();
+            var optionen = J04_GraphicsAndAudioOptions.Optionen("ReiterSprache");
+            var titel = optionen.Find("Optionen").GetComponent<Text>();
             var willkommen = GameObject.Find("Willkommen").GetComponent<TextMeshPro>();
             Game.Until(() => titel.text == "Options" && willkommen.text == "Welcome", 300, "the texts are English, from the downloaded language file");
 
-            optionen.transform.Find("Sprache/SpracheUI/DE").GetComponent<Button>().onClick.Invoke();
+            optionen.Find("Sprache/SpracheUI/DE").GetComponent<Button>().onClick.Invoke();
             Assert.Equal("Deutsch", DataToSave.Load("Spiel_Sprache", null));
             Assert.Equal("DE", DataToSave.Load("Spiel_Sprache_Kurz", null));
             Assert.Equal("DE", LocalizationText.GetLanguage());
@@ -31,7 +28,7 @@ namespace Tests
 
             // "Lautstärke" is not in the file: DeepL (the stand-in answers untranslated) and then the translation cache
             Game.Until(() => Cached("10lae", "DE") == "Lautstärke", 300, "the DeepL answer is entered into the cache");
-            Assert.Equal("Lautstärke", optionen.transform.Find("Lautstärke").GetComponent<Text>().text);
+            Assert.Equal("Lautstärke", optionen.Find("Lautstärke").GetComponent<Text>().text);
         }
 
         static string Cached(string code, string sprache)

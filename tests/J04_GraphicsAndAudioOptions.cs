@@ -8,12 +8,24 @@ namespace Tests
 {
     public class J04_GraphicsAndAudioOptions
     {
-        [Fact]
-        public void J4_sliders_and_toggles_apply_quality_shadows_fog_light_and_scaling_and_save_them()
+        /// <summary>Clicks the pause menu's entry "Optionen" and then the tab of a page; returns the options window.</summary>
+        internal static Transform Optionen(string reiter)
         {
-            Game.Boot("MainMenu", web: true);
-            var grafik = GameObject.Find("PauseHUD").GetComponent<Pause>().Optionen.transform.Find("Grafik");
-            grafik.parent.gameObject.SetActive(true);
+            var pause = GameObject.Find("PauseHUD").GetComponent<Pause>();
+            pause.PauseChild.GetComponent<PauseHUD>().PausenMenu_Button_2.GetComponent<Button>().onClick.Invoke();
+            Engine.Frame();
+            pause.Optionen.transform.Find(reiter).GetComponent<Button>().onClick.Invoke();
+            Engine.Frame();
+            return pause.Optionen.transform;
+        }
+
+        [Fact]
+        public void J4_in_the_hub_sliders_and_toggles_apply_quality_shadows_fog_light_and_scaling_and_save_them()
+        {
+            J30_Journal.Online();
+            Input.Tap(KeyCode.Escape); // the pause menu
+            Engine.Frames(2);
+            var grafik = Optionen("ReiterGrafik").Find("Grafik");
             var qualitaet = grafik.Find("SliderGra");
             Game.Until(() => qualitaet.Find("Text").GetComponent<Text>().text == "high", 300, "the saved quality is shown with its translated name");
 
@@ -55,6 +67,16 @@ namespace Tests
             DataToSave.Save("MusikLaut", "0.25");
             Engine.Frame();
             Assert.Equal(0.25f, GameObject.Find("MusikPlayer").GetComponent<AudioSource>().volume);
+
+            // Escape closes the options, then the pause menu; the player's keys work again
+            Input.Tap(KeyCode.Escape);
+            Engine.Frames(2);
+            Input.Tap(KeyCode.Escape);
+            Engine.Frames(2);
+            Assert.False(grafik.parent.gameObject.activeSelf);
+            Input.Tap(KeyCode.J);
+            Engine.Frame();
+            Assert.True(GameObject.Find("Buch").transform.GetChild(0).gameObject.activeSelf, "the journal key opens the journal");
         }
     }
 }

@@ -16,13 +16,10 @@ namespace Tests
                 GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
                 Game.Until(() => Game.Scene == "MainMenuAfterStart" && GameObject.FindWithTag("Player") != null, 600, "the own player is in the hub");
                 Engine.Frames(60);
+                Input.Tap(KeyCode.Escape); // the pause menu
+                Engine.Frames(2);
             }
-            var optionen = GameObject.Find("PauseHUD").GetComponent<Pause>().Optionen;
-            optionen.SetActive(true);
-            Engine.Frame();
-            optionen.GetComponent<OptionenSeiten>().AktuelleSeite_1();
-            Engine.Frame();
-            return optionen.transform.Find("Steuerung");
+            return J04_GraphicsAndAudioOptions.Optionen("ReiterSteuerung").Find("Steuerung");
         }
 
         // each change saves the whole save file, which is read back two frames later: the player's clicks are frames apart

@@ -15,10 +15,7 @@ namespace Tests
             try
             {
                 Game.Boot("MainMenu");
-                var seite = GameObject.Find("PauseHUD").GetComponent<Pause>().Optionen.transform.Find("Sprachchat");
-                seite.parent.gameObject.SetActive(true);
-                Engine.Frame();
-                seite.parent.GetComponent<OptionenSeiten>().AktuelleSeite_2();
+                var seite = J04_GraphicsAndAudioOptions.Optionen("ReiterSprachchat").Find("Sprachchat");
                 var recorder = GameObject.Find("PhotonVoice").GetComponent<Recorder>();
                 Engine.Frames(5);
                 Assert.True(recorder.IsRecording);

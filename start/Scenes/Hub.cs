@@ -73,7 +73,7 @@ namespace GameStart
             var optionen = Obj("Spracheinstellungen");
             Add<OptionenBuffer>(optionen);
             Add<spracheinstellungen>(optionen);
-            Obj("OptionenGrafik");
+            if (GameObject.Find("OptionenGrafik") == null) Obj("OptionenGrafik");
             Add<AddToAdvancedRenderSystem>(Obj("AlleSpielerCams"));
             var exo = Obj("StimmerkennungExo");
             Add<Stimmerkennung>(exo);

@@ -1,7 +1,8 @@
 // The hub's options (J2 language, J4 graphics and audio, J5 controls, J6 voice chat): the objects the option
 // scripts find in the hub ("Spracheinstellungen" completed, music player, ASO, global volume, lights, dynamic
 // resolution, controller cursor, texts that follow the language) and the options window of the pause menu
-// (Pause.Optionen) with its four pages of sliders, toggles, buttons and the language buttons.
+// (Pause.Optionen, opened by the pause menu's entry) with its page tabs and four pages of sliders, toggles, buttons and the
+// language buttons.
 using System;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -65,13 +66,18 @@ namespace GameStart
             if (pause.Optionen.GetComponent<OptionenSeiten>() == null) OptionenFenster(pause.Optionen, pauseHud);
             var fenster = pause.Optionen.transform;
             fenster.Find("Grafik/Skalierung").GetComponent<AuflösungAnpassen>().DynamicResObj = dynamisch;
-            // it loads the saved key bindings and leaves the input on the menu's map: the main menu's, before the player
-            if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "MainMenu")
-                Add<OptionenGrafikControll>(GameObject.Find("OptionenGrafik"), c =>
+            // OptionenGrafikControll follows the active scene and is kept across scenes from the first hub (the main menu), whose
+            // player comes later: its Start loads the saved key bindings and leaves the input on the Intro map
+            var grafikObj = GameObject.Find("OptionenGrafik");
+            if (grafikObj.GetComponent<OptionenGrafikControll>() == null)
+            {
+                Add<OptionenGrafikControll>(grafikObj, c =>
                 {
                     c.GodRayToggle = fenster.Find("Grafik/GR").GetComponent<Toggle>();
                     c.BetterLightsToggle = fenster.Find("Grafik/BetterLight").GetComponent<Toggle>();
                 });
+                UnityEngine.Object.DontDestroyOnLoad(grafikObj);
+            }
         }
 
         /// <summary>The options window (kept with the pause menu across scenes): pages Grafik, Steuerung, Sprachchat, Sprache.</summary>
@@ -81,7 +87,17 @@ namespace GameStart
             var steuerung = Obj("Steuerung", fenster);
             var sprachchat = Obj("Sprachchat", fenster);
             var sprache = Obj("Sprache", fenster);
-            Add<OptionenSeiten>(fenster, s => { s.Option_1 = grafik; s.Option_2 = steuerung; s.Option_3 = sprachchat; s.Option_4 = sprache; });
+            var seiten = Add<OptionenSeiten>(fenster, s => { s.Option_1 = grafik; s.Option_2 = steuerung; s.Option_3 = sprachchat; s.Option_4 = sprache; });
+            // the page tabs, and the pause menu's entry that opens the window in place of the menu's buttons
+            foreach (var (name, klick) in new (string, UnityAction)[] { ("ReiterGrafik", seiten.AktuelleSeite_0), ("ReiterSteuerung", seiten.AktuelleSeite_1), ("ReiterSprachchat", seiten.AktuelleSeite_2), ("ReiterSprache", seiten.AktuelleSeite_3) })
+                Add<Button>(Obj(name, fenster)).onClick.AddListener(klick);
+            var hud = pauseHud.GetComponent<Pause>().PauseChild.GetComponent<PauseHUD>();
+            Add<Button>(hud.PausenMenu_Button_2).onClick.AddListener(() =>
+            {
+                fenster.SetActive(true);
+                foreach (var g in new[] { hud.PausenMenu_Button_1, hud.PausenMenu_Button_2, hud.PausenMenu_Button_3, hud.PausenMenu_Button_4, hud.PausenMenu_Button_5, hud.PausenMenu_Button_6, hud.PausenMenu_Button_7, hud.PausenMenu_Einblendungen_Sonstiges })
+                    g.SetActive(false);
+            });
             foreach (var name in new[] { "Optionen", "Lautstärke" })
             {
                 var t = Label(name, fenster);
