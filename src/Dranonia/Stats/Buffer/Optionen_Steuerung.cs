@@ -14,4 +14,10 @@ public class Optionen_Steuerung : MonoBehaviour
     {
         mouseSensitivity = float.Parse(DataToSave.Load("MausEmpfindlichkeit", "100"));
     }
+
+    public void MausEmpfindlichkeitAnpassen(float Wert)
+    {
+        mouseSensitivity = Wert;
+        DataToSave.Save("MausEmpfindlichkeit", mouseSensitivity.ToString());
+    }
 }
