@@ -16,13 +16,10 @@ namespace Tests
                 GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
                 Game.Until(() => Game.Scene == "MainMenuAfterStart" && GameObject.FindWithTag("Player") != null, 600, "the own player is in the hub");
                 Engine.Frames(60);
+                Input.Tap(KeyCode.Escape); // the pause menu
+                Engine.Frames(2);
             }
-            var optionen = GameObject.Find("PauseHUD").GetComponent<Pause>().Optionen;
-            optionen.SetActive(true);
-            Engine.Frame();
-            optionen.GetComponent<OptionenSeiten>().AktuelleSeite_1();
-            Engine.Frame();
-            return optionen.transform.Find("Steuerung");
+            return J04_GraphicsAndAudioOptions.Optionen("ReiterSteuerung").Find("Steuerung");
         }
 
         // each change saves the whole save file, which is read back two frames later: the player's clicks are frames apart
@@ -62,8 +59,11 @@ namespace Tests
             var fadenkreuz = spieler.transform.GetChild(1).GetChild(0).GetChild(6).GetChild(0);
             Assert.Equal(0.8f, fadenkreuz.localScale.x);
             Assert.Equal("Fadenkreuz2", fadenkreuz.GetComponent<RawImage>().texture.name);
+            seite.Find("MausEmpfindlichkeit").GetComponent<Slider>().value = 150;
+            Engine.Frames(2);
+            Assert.Equal(150, spieler.transform.GetChild(1).GetComponent<Mausblick>().mouseSensitivity); // taken while the pause menu is open
 
-            foreach (var (key, wert) in new[] { ("UseController", "1"), ("InvertedY", "1"), ("HeadBobbing", "0"), ("OneClickDoors", "1"), ("Hover_Text", "0"), ("Fadenkreuz_Size", "0.8"), ("Fadenkreuz_Symbol", "1") })
+            foreach (var (key, wert) in new[] { ("UseController", "1"), ("InvertedY", "1"), ("HeadBobbing", "0"), ("OneClickDoors", "1"), ("Hover_Text", "0"), ("Fadenkreuz_Size", "0.8"), ("Fadenkreuz_Symbol", "1"), ("MausEmpfindlichkeit", "150") })
                 Assert.Equal(wert, DataToSave.Load(key, null));
         }
 
