@@ -13,7 +13,7 @@ namespace Tests
             Engine.Frames(3);
             if (online)
             {
-                GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
+                Laden.OnlineKlicken();
                 Game.Until(() => Game.Scene == "MainMenuAfterStart" && GameObject.FindWithTag("Player") != null, 600, "the own player is in the hub");
                 Engine.Frames(60);
                 Input.Tap(KeyCode.Escape); // the pause menu

@@ -23,7 +23,7 @@ namespace Tests
             Input.Tap(KeyCode.Space);
             Game.Until(() => Game.Scene == "MainMenu", 10);
             Engine.Frames(300);
-            GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
+            Laden.OnlineKlicken();
             Game.Until(() => GameObject.FindWithTag("Player") != null, 600, "own player spawned");
             ich = GameObject.FindWithTag("Player");
             PhotonNetwork.CurrentRoom.IsOpen = true;

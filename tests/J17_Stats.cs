@@ -17,7 +17,7 @@ namespace Tests
             Engine.Frames(3);
             foreach (var (key, wert) in new[] { ("XP", "700"), ("Experte_Demon", "35"), ("Experte_Geist", "12"), ("Kill_Demon", "3") })
                 DataToSave.Save(key, wert);
-            GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
+            Laden.OnlineKlicken();
             Game.Until(() => Game.Scene == "MainMenuAfterStart" && GameObject.FindWithTag("Player") != null, 600, "online in the hub");
             Engine.Frames(2);
             Assert.Contains("Level_5", SteamStandIn.Achievements); // level 5 at 700 XP
