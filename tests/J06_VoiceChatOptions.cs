@@ -36,12 +36,22 @@ namespace Tests
                 Engine.Frames(2);
                 Assert.False(recorder.TransmitEnabled);
                 Assert.Equal("1", DataToSave.Load("PTTInt", null));
-                Input.Press(KeyCode.LeftControl);
-                Engine.Frame();
-                Assert.True(recorder.TransmitEnabled);
-                Input.Release(KeyCode.LeftControl);
-                Engine.Frame();
-                Assert.False(recorder.TransmitEnabled);
+                // push-to-talk rebound to V on the controls page: V sends, LeftControl no longer
+                var taste = seite.parent.Find("Steuerung/Taste_Push_to_talk");
+                taste.GetComponent<Button>().onClick.Invoke();
+                Input.Tap(KeyCode.V);
+                Game.Until(() => !taste.GetChild(0).GetComponent<TastenBelegungUI>().WaitForKeyNewInput, 20, "the next key pressed is taken");
+                Engine.Frames(2);
+                Assert.Equal("<Keyboard>/v", DataToSave.Load("Push_to_talk_Down", null));
+                foreach (var (key, sendet) in new[] { (KeyCode.LeftControl, false), (KeyCode.V, true) })
+                {
+                    Input.Press(key);
+                    Engine.Frame();
+                    Assert.Equal(sendet, recorder.TransmitEnabled);
+                    Input.Release(key);
+                    Engine.Frame();
+                    Assert.False(recorder.TransmitEnabled);
+                }
 
                 var mikro = seite.Find("Mikrofon").GetComponent<Dropdown>();
                 Assert.Equal(new[] { "Headset", "Webcam" }, mikro.options.ConvertAll(o => o.text));

@@ -36,7 +36,7 @@ public class SpielerInput : IDisposable
         Taste(spieler, "interagieren", "<Gamepad>/buttonWest", "<Mouse>/leftButton", mitUp: true);
         Taste(spieler, "Tanzen", "<Gamepad>/dpad/up", "<Keyboard>/x");
         Taste(spieler, "Moneydrop", "<Gamepad>/dpad/left", "<Keyboard>/b");
-        Taste(spieler, "Push_to_talk", "<Gamepad>/leftShoulder", "<Keyboard>/leftCtrl");
+        Taste(spieler, "Push_to_talk", "<Gamepad>/leftShoulder", "<Keyboard>/leftCtrl", mitUp: true);
         Taste(spieler, "rollenfähigkeit", "<Gamepad>/rightShoulder", "<Keyboard>/f", mitUp: true);
         Taste(spieler, "Ghostbox", "<Gamepad>/leftTrigger", "<Keyboard>/q");
         Taste(spieler, "Exo", "<Gamepad>/dpad/right", "<Keyboard>/e");

@@ -184,7 +184,7 @@ public class SprachChatOptionen : MonoBehaviour
             }
             else
             {
-                if (Input.GetKeyDown(Steuerung.GM.PushToTalk) || ControllerMouseCursor.ControllerInput("PushToTalk"))
+                if (SpielerInput_Tasten.IsPressedDown("Push_to_talk") || ControllerMouseCursor.ControllerInput("PushToTalk"))
                 {
                     if (!LokalerSpielerTot)
                     {
@@ -202,7 +202,7 @@ public class SprachChatOptionen : MonoBehaviour
                     }
                 }
 
-                if (Input.GetKeyUp(Steuerung.GM.PushToTalk) || ControllerMouseCursor.ControllerInput("PushToTalk"))
+                if (SpielerInput_Tasten.IsPressedUp("Push_to_talk") || ControllerMouseCursor.ControllerInput("PushToTalk"))
                 {
                     if (PhotonNetworkObj.transform.GetComponent<Recorder>().TransmitEnabled)
                     {
