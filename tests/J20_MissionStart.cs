@@ -31,6 +31,13 @@ namespace Tests
             Assert.Equal(new[] { creator.Random_Vorname_1, creator.Random_Vorname_2, creator.Random_Vorname_3, creator.Random_Vorname_4, creator.Random_Vorname_5 }, graeber.Select(g => g.Vorname));
             Assert.Contains(name, graeber.Select(g => g.Vorname + " " + g.Nachname));
             Assert.Contains(fake, graeber.Select(g => g.Vorname + " " + g.Nachname));
+            Game.Until(() => graeber.All(g => g.GrabsteinGewählt), 300, "each grave shows its chosen stone");
+            Assert.All(graeber, g =>
+            {
+                var steine = new[] { g.GrabsteinA, g.GrabsteinB, g.GrabsteinC, g.GrabsteinD, g.GrabsteinE };
+                Assert.Equal(new[] { g.ZufallsNummerGrab }, Enumerable.Range(1, 5).Where(i => steine[i - 1].activeSelf));
+                Assert.Equal("R.I.P.\n" + g.Vorname + "\n" + g.Nachname, steine[g.ZufallsNummerGrab - 1].transform.GetChild(0).GetComponent<TextMeshPro>().text);
+            });
 
             Assert.Equal(GameObject.Find("SpielerStartPunkt").transform.position, Haus.Spieler.transform.position);
             Assert.Equal(GameObject.Find("CarSpawner").transform.position, GameObject.Find("Auto").transform.position);

@@ -179,7 +179,7 @@ namespace GameStart
                 graeber[i] = Add<Grab>(g, b =>
                 {
                     b.GrabsteinA = steine[0]; b.GrabsteinB = steine[1]; b.GrabsteinC = steine[2]; b.GrabsteinD = steine[3]; b.GrabsteinE = steine[4];
-                    b.NameTextObj = steine[0].transform.GetChild(0).gameObject;
+                    b.NameTextObj = steine[0].transform.GetChild(0).gameObject; b.ZufallsNummerGrab = i + 1; // the stone look chosen for this grave
                     b.SargOffen = sargOffen; b.SargZu = Obj("SargZu", g); b.Grabdeckel = Obj("Grabdeckel", g); b.Haufen = Obj("Haufen", g);
                     b.Skelett = skelett; b.SkelettOBJ = skelettObj; b.Salz = Obj("Salz", g, active: false);
                 }).gameObject;

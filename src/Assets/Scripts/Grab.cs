@@ -288,6 +288,8 @@ public class Grab : MonoBehaviour
     private void Start()
     {
         DisplayGrabFortschritt();
+        AuswahlGrab();
+        StartCoroutine(GrabDisplay());
     }
     private void Update()
     {
