@@ -1,4 +1,4 @@
-using Photon.Pun;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -9,45 +9,60 @@ namespace Tests
         static Material Bild(GameObject bildschirm) => bildschirm.GetComponent<MeshRenderer>().sharedMaterial;
 
         [Fact]
-        public void J35_a_placed_video_camera_renders_onto_the_media_table_and_stops_when_no_screen_is_seen()
+        public void J35_the_case_is_put_on_the_media_table_and_video_cameras_put_down_render_onto_its_screens()
         {
-            J30_Journal.Online();
+            var spieler = J24_PlayerControls.ImHub(() => DataToSave.Save("AnzahlKoffer", "3"));
+            var inv = spieler.GetComponent<SteuerungInventar>();
+            var auto = GameObject.Find("AutoInventar").GetComponent<AutoInventar>();
             var tisch = GameObject.Find("Medientisch").GetComponent<MediaMother>();
-            tisch.KofferinHandSynchro(true);
-            Engine.Frame();
-            Assert.True(tisch.StellPlaetze[0].activeSelf && tisch.StellPlaetze[1].activeSelf, "with the case in hand the places show");
+            Game.Until(() => auto.Obj_Inventar[auto.StartPos_Koffer + 2].gameObject.activeSelf, 200, "the media kit lies in the trunk");
+            void Nehmen(int stelle) { Mission.Klicken(spieler, auto.Obj_Inventar[auto.StartPos_Koffer + stelle].position, new Vector3(0, 0, -1.5f)); Input.Tap(KeyCode.Alpha1); Engine.Frames(2); }
 
-            // the case is put down on the second place (what the case's use key does on a StellPlatz)
-            tisch.AusgewaehlterPlatz = tisch.StellPlaetze[1];
-            tisch.SynchAusgewaehlt();
-            tisch.KofferinHandSynchro(false);
+            // the two video cameras, each taken in hand and put down with G, take the first free screens
+            foreach (var stelle in new[] { 2, 1 })
+            {
+                Nehmen(stelle);
+                Assert.True(inv.VideoKamCam.activeSelf, "the held camera's view is on");
+                Input.Tap(KeyCode.G);
+                Engine.Frames(2);
+            }
+            Assert.Empty(inv.Inventar);
+            var kameras = new[] { tisch.Kamera1, tisch.Kamera2 }.Select(k => k.GetComponent<Camera>()).ToArray();
+            Assert.Equal(new[] { 0, 1 }, kameras.Select(k => k.transform.parent.GetComponent<Drop>().RenderTextureNummer));
+            Assert.Null(tisch.Kamera3);
+
+            // the case taken in hand shows the table's places; the use key on the second place puts it down there
+            Nehmen(0);
+            Assert.True(tisch.StellPlaetze.All(p => p.activeSelf), "with the case in hand the places show");
+            var stellPlatz = tisch.StellPlaetze[1].transform.Find("Vorschau/StellPlatz").position;
+            spieler.transform.position = stellPlatz + new Vector3(0, -1.7f, -1.5f);
+            Engine.Frame();
+            Mission.Zielen(spieler, stellPlatz);
+            Input.Tap(KeyCode.Mouse1);
             Engine.Frames(2);
+            Assert.Empty(inv.Inventar);
             Assert.False(tisch.StellPlaetze[0].activeSelf);
             var platz = tisch.StellPlaetze[1].transform;
             Assert.True(platz.GetChild(0).gameObject.activeSelf && !platz.GetChild(1).gameObject.activeSelf, "the table stands, the preview is gone");
             var bildschirme = platz.GetChild(0).GetComponent<MediaTischContainer>();
-            Assert.Equal("KeinSignal", Bild(bildschirme.Bildschirm1).name.Replace(" (Instance)", ""));
+            Assert.Equal(tisch.RenderTextrues.Take(2), kameras.Select(k => k.targetTexture));
+            Assert.Equal(tisch.RenderTextrues.Take(2), new[] { bildschirme.Bildschirm1, bildschirme.Bildschirm2 }.Select(b => Bild(b).mainTexture));
+            Assert.Equal("KeinSignal", Bild(bildschirme.Bildschirm3).name.Replace(" (Instance)", ""));
 
-            // a video camera is placed and given the table's first screen
-            var drop = PhotonNetwork.Instantiate("Drops/VideoCamera", new Vector3(3, 1, 3), Quaternion.identity, 0);
-            int id = drop.GetComponent<PhotonView>().ViewID;
-            tisch.KameraSynch(id, 0, false, id);
-            Engine.Frames(2);
-            var kamera = drop.GetComponent<Drop>().CameraObj.GetComponent<Camera>();
-            Assert.Same(tisch.RenderTextrues[0], kamera.targetTexture);
-            Assert.Same(tisch.RenderTextrues[0], Bild(bildschirme.Bildschirm1).mainTexture);
-            Assert.Null(Bild(bildschirme.Bildschirm2).mainTexture);
-            Assert.True(kamera.enabled);
+            // the second one taken up again keeps its screen's number, and its screen shows no signal
+            Klicken.Auf(kameras[1].transform.parent.gameObject);
+            Assert.Equal(1, inv.CamTargetNummer);
+            Game.Until(() => Bild(bildschirme.Bildschirm2).name.StartsWith("KeinSignal"), 10, "the freed screen shows no signal");
 
-            // neither its table screen nor its own screen is seen: the camera stops rendering, and starts again
+            // neither its table screen nor its own screen is seen: the first camera stops rendering, and starts again
             var tischBild = bildschirme.Bildschirm1.GetComponent<MeshRenderer>();
-            var eigenesBild = drop.transform.Find("Gehaeuse/Bildschirm").GetComponent<MeshRenderer>();
+            var eigenesBild = kameras[0].transform.parent.Find("Gehaeuse/Bildschirm").GetComponent<MeshRenderer>();
             tischBild.enabled = eigenesBild.enabled = false;
             Engine.Frame();
-            Assert.False(kamera.enabled || tisch.Kamera1Sichtbar);
+            Assert.False(kameras[0].enabled || tisch.Kamera1Sichtbar);
             eigenesBild.enabled = true;
             Engine.Frame();
-            Assert.True(kamera.enabled);
+            Assert.True(kameras[0].enabled);
 
             // the table's speaker shows its light while it plays
             var lautsprecher = platz.GetChild(0).Find("Lautsprecher").GetComponent<AudioSource>();
@@ -58,7 +73,7 @@ namespace Tests
             Game.Until(() => !lautsprecher.transform.GetChild(0).gameObject.activeSelf, 120, "the light goes out after the sound");
 
             // the video camera in the own hand leaves out the own player's layer (20 for the first player)
-            var ego = GameObject.FindWithTag("Player").GetComponentInChildren<VideoCameraEgoScript>();
+            var ego = spieler.GetComponentInChildren<VideoCameraEgoScript>();
             Game.Until(() => ego.LayerAngepasst, 120, "the held camera adjusts its layers");
             Assert.Equal(132465279, ego.Cam.cullingMask);
         }

@@ -2,7 +2,7 @@
 // (MediaTischContainer, three screens, the camera lamps and the speaker with Medium_Sound) and the preview
 // one clicks to put the case down. Placed video cameras ("Drops/VideoCamera": the camera and its own
 // screen) render into the table's render textures. On the player: the held video camera's view
-// (VideoCameraEgoScript), which leaves out the own player's layer.
+// (VideoCameraEgoScript, SteuerungInventar.VideoKamCam), which leaves out the own player's layer.
 using System.Linq;
 using UnityEngine;
 
@@ -91,6 +91,15 @@ namespace GameStart
                 v.RenderTextrues = texturen; v.AlleMaterials = MedienMaterialien(texturen);
                 v.Bildschirm = Bildschirm("Bildschirm", videoKamera, v.AlleMaterials[3]);
             });
+            cam.gameObject.SetActive(false);
+            // the held camera's view, on while it is in the own hand; its body moves between the normal and the zoom position
+            var inv = player.GetComponent<SteuerungInventar>();
+            inv.VideoKamCam = cam.gameObject;
+            var hand = inv.Ego_VideoCam.GetComponent<ObjektFunktion>();
+            hand.KameraNormalPosObj = Obj("KameraNormalPos", inv.Ego_VideoCam);
+            hand.KameraZoomPosObj = Obj("KameraZoomPos", inv.Ego_VideoCam);
+            hand.KameraZoomPosObj.transform.localPosition = new Vector3(-0.2f, 0.1f, -0.2f);
+            hand.KameraBeweglichImInventarObj = new System.Collections.Generic.List<GameObject> { Obj("Kamerakoerper", inv.Ego_VideoCam) };
         }
     }
 }

@@ -31,7 +31,7 @@ namespace GameStart
             ("Taschenlampe", 6, true), ("Flinte", 6, true), ("EMF", 6, true), ("Salz", 6, true), ("Thermo", 6, true), ("Kreide", 6, true),
             ("BMelder", 6, true), ("Schaufel", 3, true), ("Benzin", 1, true), ("Feuerzeug", 6, true), ("Katana", 3, false), ("ExoBuch", 1, false),
             ("Radio", 6, true), ("Weihwasser", 3, false), ("Messer", 3, false), ("Alk", 1, false), ("Teppich", 1, false), ("Dosen", 1, false),
-            ("ModeHeft", 1, false), ("Koffer", 3, false),
+            ("ModeHeft", 1, false), ("Koffer", 1, false), ("VideoCamera", 2, false), // the media kit: the case, then its cameras (Klick takes either through Nehme_Koffer)
         };
 
         static readonly string[] Kleider = { "Eins", "Zwei", "Drei", "Vier", "Fuenf", "Sechs", "Sieben", "Acht", "Neun", "Zehn", "Elf", "Zwoelf",

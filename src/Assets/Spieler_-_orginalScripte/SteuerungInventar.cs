@@ -1007,6 +1007,7 @@ public class SteuerungInventar : MonoBehaviour
                     {
                         InHand_Koffer = true;
                         PV.RPC("RPC_Gegenstand_InHand", RpcTarget.AllViaServer, "InHand_Koffer", InHand_Koffer);
+                        FindObjectOfType<MediaMother>().KofferinHandSynchro(InHand_Koffer);
                     }
                 }
                 else
@@ -1015,6 +1016,7 @@ public class SteuerungInventar : MonoBehaviour
                     {
                         InHand_Koffer = false;
                         PV.RPC("RPC_Gegenstand_InHand", RpcTarget.AllViaServer, "InHand_Koffer", InHand_Koffer);
+                        FindObjectOfType<MediaMother>().KofferinHandSynchro(InHand_Koffer);
                     }
                 }
                 if (Inventarslots[Aktiver_Inventarslot - 1].gameObject.name == "VideoCameraAußen")
@@ -2627,6 +2629,12 @@ public class SteuerungInventar : MonoBehaviour
                     PV.RPC("RPC_RenameDrop", RpcTarget.AllViaServer, INSTANTIATE_OUT.gameObject.transform.GetComponent<PhotonView>().ViewID, Bezeichnung, MuntionAnzahl, gameObject.GetComponent<PhotonView>().ViewID, MunitionsArt, Skin, Maxmunition);
                 }
                 INSTANTIATE_OUT.transform.GetComponent<Drop>().MuntionGesyncht = true;
+                if (Bezeichnung == "VideoCamera")
+                {
+                    MediaMother Medientisch = FindObjectOfType<MediaMother>();
+                    INSTANTIATE_OUT.transform.GetComponent<Drop>().RenderTextureNummer = Medientisch.Kamera1 == null ? 0 : Medientisch.Kamera2 == null ? 1 : 2;
+                    Medientisch.KameraSynch(INSTANTIATE_OUT.transform.GetComponent<PhotonView>().ViewID, INSTANTIATE_OUT.transform.GetComponent<Drop>().RenderTextureNummer, false, INSTANTIATE_OUT.transform.GetComponent<PhotonView>().ViewID);
+                }
             }
         }
     }
