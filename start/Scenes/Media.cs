@@ -1,4 +1,4 @@
-// The media table (J35): MediaMother with its places for the media case; each place holds the table
+// The media table (J35), in the hub and in each house: MediaMother with its places for the media case; each place holds the table
 // (MediaTischContainer, three screens, the camera lamps and the speaker with Medium_Sound) and the preview
 // one clicks to put the case down. Placed video cameras ("Drops/VideoCamera": the camera and its own
 // screen) render into the table's render textures. On the player: the held video camera's view
@@ -50,13 +50,18 @@ namespace GameStart
             return drop;
         }
 
-        static void HubPart_Media()
+        static void HubPart_Media() => Medientisch(500);
+
+        /// <summary>A house has its own table for the cameras placed in the mission.</summary>
+        static void HousePart_Media() => Medientisch(502);
+
+        static void Medientisch(int view)
         {
             var texturen = MedienTexturen();
             var materialien = MedienMaterialien(texturen);
             var mutter = Obj("Medientisch");
             mutter.transform.position = new Vector3(6, 0, 4);
-            View(mutter, 500);
+            View(mutter, view);
             var plaetze = Enumerable.Range(1, 2).Select(i =>
             {
                 var platz = Obj("Platz" + i, mutter, active: false);
