@@ -7,9 +7,9 @@ namespace Tests
     public class J25_Items
     {
         [Fact]
-        public void J25_an_item_is_taken_from_the_car_switched_to_dropped_and_returned_and_money_is_dropped_and_collected()
+        public void J25_in_the_house_an_item_is_taken_from_the_car_switched_to_dropped_and_returned_and_money_is_dropped_and_collected()
         {
-            var spieler = J24_PlayerControls.ImHub(() => { DataToSave.Save("AnzahlTL", "1"); DataToSave.Save("Geld", "500"); }, web: true);
+            var spieler = Mission.Betreten(vorher: () => { DataToSave.Save("AnzahlTL", "1"); DataToSave.Save("Geld", "500"); }, web: true);
             var inv = spieler.GetComponent<SteuerungInventar>();
             var auto = GameObject.Find("AutoInventar").GetComponent<AutoInventar>();
             Game.Until(() => auto.Liste_Inventar_Auto_TL.Count == 1, 200, "the owned flashlight lies in the trunk");
@@ -72,7 +72,7 @@ namespace Tests
         [Fact]
         public void J25_the_trunk_takes_back_a_full_salt_but_not_a_used_one()
         {
-            var spieler = J24_PlayerControls.ImHub(() => DataToSave.Save("AnzahlSalz", "2"));
+            var spieler = Mission.Betreten(vorher: () => DataToSave.Save("AnzahlSalz", "2"));
             var auto = GameObject.Find("AutoInventar").GetComponent<AutoInventar>();
             var kofferraum = GameObject.Find("KofferraumZone");
             Game.Until(() => auto.Liste_Inventar_Auto_Salz.Count == 2, 200, "the owned salt lies in the trunk");

@@ -9,17 +9,19 @@ namespace Tests
         /// <summary>A spoken sentence takes its time (the save system keeps one change per couple of frames).</summary>
         static void Sagen(string satz) { KeywordRecognizer.Hear(satz); Engine.Frames(3); }
 
-        [Fact]
-        public void J29_provoking_asking_the_ghost_box_and_exorcising_by_voice_and_by_the_radial_menu()
+        static void MitMikrofon(System.Action was)
         {
             System.Environment.SetEnvironmentVariable("GAME_MICROPHONES", "Headset");
-            try { Stimme(); }
+            try { was(); }
             finally { System.Environment.SetEnvironmentVariable("GAME_MICROPHONES", null); }
         }
 
+        [Fact]
+        public void J29_provoking_asking_the_ghost_box_and_exorcising_by_voice_and_by_the_radial_menu() => MitMikrofon(Stimme);
+
         static void Stimme()
         {
-            J32_MissionEnd.BillysAuftrag();
+            J32_MissionEnd.BillysAuftrag("Radio");
             var geist = GameObject.FindWithTag("Geist").GetComponent<Geist>();
             var spieler = Klicken.Spieler;
             // the player and the demon are in the living room
@@ -51,14 +53,21 @@ namespace Tests
                 return geist.Macht_Verwendbar >= geist.Macht_Preis_Ghostbox;
             }, 600, "provoked on and on, the creature gathers the power to answer");
             var inventar = spieler.GetComponent<SteuerungInventar>();
-            inventar.Ego_Radio.SetActive(true);
-            inventar.Ego_Radio.GetComponent<ObjektFunktion>().RadioAn = true;
+            var radio = J26_Equipment.AusDemAuto(spieler, "Radio", "Radio"); // from the car, in hand
+            Input.Tap(KeyCode.Mouse1); // switched on with the use key
             Engine.Frame();
-            KeywordRecognizer.Hear("where are you");
-            inventar.InHand_Radio = true;
+            Assert.True(radio.RadioAn && inventar.InHand_Radio);
+            Input.Press(KeyCode.Q); // the ghost-box lines' radial menu: "where are you", the first line
             Engine.Frames(2);
-            Assert.Matches("^Player: where are you\n\\?: (I'm here!|I am right \n in front \n of you!|warm...)$", inventar.RadioErgebnis.GetComponent<RadioErgebnis>().text.text);
-            inventar.Ego_Radio.SetActive(false);
+            Input.mousePosition = new Vector3(Screen.width / 2f + 4, Screen.height / 2f + 9, 0);
+            Input.Tap(KeyCode.Mouse0);
+            Engine.Frame();
+            Input.Release(KeyCode.Q);
+            var schirm = inventar.RadioErgebnis.GetComponent<RadioErgebnis>().text;
+            Game.Until(() => schirm.text.StartsWith("Player") && !schirm.text.EndsWith("..."), 100, "the question is asked and answered");
+            Assert.Matches("^Player: where are you\n\\?: (I'm here!|I am right \n in front \n of you!|warm...)$", schirm.text);
+            Input.Tap(KeyCode.Alpha2); // empty hands
+            Engine.Frame();
 
             // the priest exorcises the demon caught in a pentagram: three lines spoken, "amen" from the radial menu
             geist.Sync_ImPentaGefangen(true);

@@ -9,11 +9,12 @@ namespace Tests
     {
         /// <summary>Goes online and takes Billy's running job (a demon, rookie, reward 500, in Haus1); returns when the
         /// mission knows its creature and the journal has set itself up (it rebuilds its list 6 s after it starts).</summary>
-        internal static fortschritt BillysAuftrag()
+        internal static fortschritt BillysAuftrag(string imAuto = null)
         {
             Game.Boot("MainMenu", web: true);
             Engine.Frames(3);
             DataToSave.Save("Geld", "1000");
+            if (imAuto != null) J26_Equipment.ImAuto(imAuto);
             GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
             Game.Until(() => Game.Scene == "MainMenuAfterStart", 600, "the hub is loaded");
             var jobs = GameObject.Find("BillyLevelauswahl").GetComponent<BillyJobs>();

@@ -7,9 +7,9 @@ namespace Tests
 {
     public static class Mission
     {
-        public static GameObject Betreten(int typ = 9, System.Action vorher = null, System.Action imHub = null)
+        public static GameObject Betreten(int typ = 9, System.Action vorher = null, System.Action imHub = null, bool web = false)
         {
-            var spieler = J24_PlayerControls.ImHub(vorher);
+            var spieler = J24_PlayerControls.ImHub(vorher, web);
             imHub?.Invoke();
             GameObject.Find("Levelauswahl").GetComponent<ZeitungLevelAuswahl>().AusgewählterTyp = typ;
             GameObject.Find("GeistCreator").GetComponent<GeistCreator>().SchwierigkeitsGrad = 2;

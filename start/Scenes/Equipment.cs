@@ -31,6 +31,7 @@ namespace GameStart
             emf.LampeAn3 = Kinder(inv.Ego_EMF, "LampeAn3_", 2, false); emf.LampeAus3 = Kinder(inv.Ego_EMF, "LampeAus3_", 2);
             emf.LampeAn4 = Kinder(inv.Ego_EMF, "LampeAn4_", 2, false); emf.LampeAus4 = Kinder(inv.Ego_EMF, "LampeAus4_", 2);
             emf.LampeAn5 = Kinder(inv.Ego_EMF, "LampeAn5_", 2, false); emf.LampeAus5 = Kinder(inv.Ego_EMF, "LampeAus5_", 2);
+            inv.EMF_An = Kinder(inv.Ego_EMF, "AnzeigeAn", 1, false); inv.EMF_Aus = Kinder(inv.Ego_EMF, "AnzeigeAus", 1); // the display on or off
 
             var thermo = F(inv.Ego_Thermo);
             thermo.Thermo_Screens_An = Kinder(inv.Ego_Thermo, "BildschirmAn", 1, false); thermo.Thermo_Screens_Aus = Kinder(inv.Ego_Thermo, "BildschirmAus", 1);

@@ -40,6 +40,7 @@ namespace GameStart
             Add<SpielSpeichern>(Obj("SpielSpeichern"));
             Add<Camera>(Obj("ZweiteCam", active: false));
             Add<Camera>(Obj("StatischKamera", active: false));
+            Obj("GeistAttrappe", tag: "Geist"); // the object tagged Geist of every scene (the EMF looks it up; no creature here)
             HubMenus();
             Car();
             Parts("HubPart_");
@@ -63,7 +64,6 @@ namespace GameStart
             var buch = Fenster("Buch");
             View(buch, 10);
             Add<BuchNotizen>(buch, b => { b.TextImBuchObj = Label("Notizen", buch).gameObject; b.Notes = Add<InputField>(Obj("NotizenEingabe", buch)); });
-            Fenster("Kaufen");
             Fenster("KaufenBunkerRaum");
             Fenster("BillyLevelauswahl");
             Add<Fazit>(Fenster("Fazit"));
@@ -94,7 +94,8 @@ namespace GameStart
             }
         }
 
-        /// <summary>The players' car with its trunk (AutoInventar, child 0 of "Auto").</summary>
+        /// <summary>The players' car with its trunk (AutoInventar, child 0 of "Auto") and the equipment shop "Kaufen" that the
+        /// magazine in the trunk opens; both go along to every scene (AutoInventar keeps the car), where the trunk finds the shop's counts.</summary>
         static void Car()
         {
             if (GameObject.Find("Auto") != null) return;
@@ -102,6 +103,7 @@ namespace GameStart
             var inventar = Obj("AutoInventar", auto);
             View(inventar, 13);
             Add<AutoInventar>(inventar);
+            Fenster("Kaufen").transform.SetParent(auto.transform, false);
         }
 
         /// <summary>PhotonNetzwerk (PhotonLobby) and RoomController (PhotonRoom), kept across scenes by themselves.</summary>

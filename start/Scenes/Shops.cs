@@ -60,11 +60,10 @@ namespace GameStart
         static void HubPart_Shops()
         {
             var auto = ShopAuto();
-            var kaufen = ShopAusrüstung(auto);
+            ShopAusrüstung(auto);
             ShopKleidung();
             ShopAutofarbe(auto);
             if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "MainMenuAfterStart") ShopExpertenSkins();
-            auto.GetComponentInChildren<AutoInventar>().Anzahl_Obj = kaufen.Anzahl_Obj;
         }
 
         /// <summary>Completes the car (what no other part of the table gave it yet): lights, engine, the trunk's places, the
@@ -115,12 +114,14 @@ namespace GameStart
             return auto;
         }
 
-        /// <summary>The equipment shop: the magazine "Heft" by the car opens the window "Kaufen" (tag Buch, as AutoInventar
-        /// looks for it); each item shows its picture, its count in the trunk (AnzahlBesitz), its buy button and (child 3) its price.</summary>
-        static Kaufen ShopAusrüstung(GameObject auto)
+        /// <summary>The equipment shop in the car: the magazine "Heft" in the trunk opens the window "Kaufen" (tag Buch, as AutoInventar
+        /// looks for it); each item shows its picture, its count in the trunk (AnzahlBesitz), its buy button and (child 3) its price.
+        /// Made once: the shop came along with the car from the last scene.</summary>
+        static void ShopAusrüstung(GameObject auto)
         {
-            Anklickbar("Heft", null, new Vector3(24, 1.7f, 26));
-            var go = GameObject.Find("Kaufen");
+            var go = auto.transform.Find("Kaufen").gameObject;
+            if (go.GetComponent<Kaufen>() != null) return;
+            Anklickbar("Heft", auto, new Vector3(-6, 1.7f, -4));
             go.tag = "Buch";
             var fenster = go.transform.GetChild(0).gameObject;
             var seiten = fenster.transform.GetChild(1).GetComponent<Demo>().pages;
@@ -144,7 +145,6 @@ namespace GameStart
             });
             Add<KontostandShop>(Label("Kontostand", fenster).gameObject, k => k.Kaufen = go);
             Add<KontostandZuText>(Label("Ersparnisse", fenster).gameObject);
-            return kaufen;
         }
 
         /// <summary>The clothing shop "Kleidung": 24 outfits, each with its picture, price, state text (buy / owned / worn),

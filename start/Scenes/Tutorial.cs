@@ -41,6 +41,7 @@ namespace GameStart
             Add<Tutorial_Collider>(zoneLaden, c => { c.Einzublenden = hinweis; c.Auszublenden = hinweisVorher; c.ZielStufe = 2; });
 
             var fenster = GameObject.Find("Kaufen").transform.GetChild(0).gameObject;
+            if (fenster.transform.Find("Einkaufsliste") != null) return; // the shop came along with the car
             var shop = GameObject.Find("Kaufen").GetComponent<Kaufen>(); // the shop of Shops.cs
             var liste = Obj("Einkaufsliste", fenster);
             var fertig = Obj("ListeFertig", liste, active: false);

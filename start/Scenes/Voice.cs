@@ -99,6 +99,8 @@ namespace GameStart
                 var o = radio.GetComponent<ObjektFunktion>() ?? Add<ObjektFunktion>(radio);
                 o.Player ??= player; o.Audio ??= radio.GetComponent<AudioSource>(); o.RadioExtern_Obj ??= radioExtern;
                 o.Rauschen ??= new AudioClip { name = "Rauschen", length = 1 };
+                o.An = Kinder(radio, "AnzeigeAn", 1, false); o.Aus = Kinder(radio, "AnzeigeAus", 1); // its display on or off, hidden while the screen shows an answer
+                o.RadioScreen = new System.Collections.Generic.List<GameObject> { schirm.GetComponent<RadioErgebnis>().Screen };
                 if (radio.GetComponent<RadioStimmerkennung>() == null) Add<RadioStimmerkennung>(radio);
                 inventar.RadioErgebnis = schirm;
             }
