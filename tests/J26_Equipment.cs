@@ -28,7 +28,7 @@ namespace Tests
             return ((GameObject)typeof(SteuerungInventar).GetField("Ego_" + feld).GetValue(inv)).GetComponent<ObjektFunktion>();
         }
 
-        static void Benutzen(GameObject spieler, Vector3 ziel, int frames = 3)
+        internal static void Benutzen(GameObject spieler, Vector3 ziel, int frames = 3)
         {
             Mission.Zielen(spieler, ziel);
             Input.Tap(KeyCode.Mouse1);
@@ -118,9 +118,9 @@ namespace Tests
         }
 
         [Fact]
-        public void J26_emf_caps_at_4_without_emf5_chalk_needs_room_salt_holds_only_who_fears_it_and_the_open_grave_takes_salt_and_gasoline()
+        public void J26_emf_caps_at_4_without_emf5_chalk_needs_room_salt_holds_only_who_fears_it_and_the_open_grave_takes_salt_and_gasoline_and_burns()
         {
-            var spieler = Mission.Betreten(vorher: () => { ImAuto("EMF", "Salz", "Benzin", "Schaufel"); DataToSave.Save("AnzahlKreide", "2"); });
+            var spieler = Mission.Betreten(vorher: () => { ImAuto("EMF", "Salz", "Benzin", "Schaufel", "FZ"); DataToSave.Save("AnzahlKreide", "2"); });
             var geist = GameObject.FindGameObjectWithTag("Geist").GetComponent<Geist>();
             spieler.transform.position = new Vector3(1.5f, 0, 15);
             GameObject.Find("ZimmerErkennung").transform.Find("Wohnzimmer").SendMessage("OnTriggerEnter", spieler.GetComponent<Collider>());
@@ -152,7 +152,7 @@ namespace Tests
             haufen.SendMessage("OnTriggerEnter", geist.GetComponent<Collider>());
             Assert.True(haufen.Obstacle.activeSelf, "it is held");
 
-            var grab = GameObject.Find("Gräber").GetComponent<NamenSammlung>().Grab_2.GetComponent<Grab>();
+            var grab = Object.FindObjectsOfType<Grab>().Single(g => g.Vorname == geist.Vorname && g.Nachname == geist.Nachname); // the creature's
             var zone = grab.transform.Find("BenzinZone").position;
             spieler.transform.position = grab.transform.position + new Vector3(0, 0, -2);
             var benzin = AusDemAuto(spieler, "Benzin", "Benzin");
@@ -172,6 +172,13 @@ namespace Tests
             Benutzen(spieler, zone, 60);
             Assert.True(grab.BenzinDrauf && benzin.Munition == 0);
             Assert.Equal(grab.Grab_Nass, grab.SargOffen.GetComponent<MeshRenderer>().sharedMaterial);
+
+            // the lighter, lit with the use key and used at the soaked grave, sets it on fire
+            var feuerzeug = AusDemAuto(spieler, "Feuerzeug", "FZ");
+            Benutzen(spieler, zone);
+            Assert.True(feuerzeug.FeuerZeugAn && !geist.GrabAngezündet);
+            Benutzen(spieler, zone);
+            Assert.True(geist.GrabAngezündet && feuerzeug.Audio.isPlaying);
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.Windows.Speech;
 using Xunit;
@@ -86,5 +87,36 @@ namespace Tests
             Game.Until(() => geist.Zerstört, 120, "the spoken amen ends the exorcism");
             Assert.Equal("6", DataToSave.Load("Experte_Demon", "0"));
         }
+
+        [Fact]
+        public void J29_a_wendigo_is_exorcised_only_once_its_grave_is_burnt() => MitMikrofon(() =>
+        {
+            var spieler = Mission.Betreten(40, () => J26_Equipment.ImAuto("ExoBuch", "Schaufel", "Benzin", "FZ"));
+            var geist = GameObject.FindWithTag("Geist").GetComponent<Geist>();
+            var grab = Object.FindObjectsOfType<Grab>().Single(g => g.Vorname == geist.Vorname && g.Nachname == geist.Nachname);
+            J26_Equipment.AusDemAuto(spieler, "ExoBuch", "Exobuch"); // the exorcism book in hand
+            geist.Sync_ImPentaGefangen(true);
+            Sagen("exorcizamus te omnis immundus spiritus");
+            Assert.Equal(0, geist.Exorzismus_Stufe); // its grave still gives it strength
+
+            // its grave dug up, soaked with gasoline and lit
+            spieler.transform.position = grab.transform.position + new Vector3(0, 0, -2);
+            J26_Equipment.AusDemAuto(spieler, "Schaufel", "Schaufel");
+            J26_Equipment.Benutzen(spieler, grab.transform.Find("Erde").position, 150);
+            J26_Equipment.Benutzen(spieler, grab.transform.Find("Erde").position, 150);
+            J26_Equipment.AusDemAuto(spieler, "Benzin", "Benzin");
+            J26_Equipment.Benutzen(spieler, grab.transform.Find("BenzinZone").position, 150);
+            J26_Equipment.AusDemAuto(spieler, "Feuerzeug", "FZ");
+            J26_Equipment.Benutzen(spieler, grab.transform.Find("BenzinZone").position);
+            J26_Equipment.Benutzen(spieler, grab.transform.Find("BenzinZone").position);
+            Assert.True(geist.GrabAngezündet);
+
+            Input.Tap(KeyCode.Alpha1); // the book again
+            Engine.Frames(2);
+            geist.Sync_ImPentaGefangen(true);
+            foreach (var zeile in new[] { "exorcizamus te omnis immundus spiritus", "omnis satanica potestas omnis incursio", "omnis congregatio et secta diabolica", "amen" })
+                Sagen(zeile);
+            Game.Until(() => geist.Zerstört, 120, "the burnt grave's creature is exorcised");
+        });
     }
 }

@@ -143,6 +143,7 @@ namespace GameStart
                 grab.Salz_Normal = new Material { name = "Salz" }; grab.Salz_Vorschau = new Material { name = "SalzVorschau" };
                 grab.Grab_Standard = new Material { name = "Grab" }; grab.Grab_Nass = new Material { name = "GrabNass" };
                 grab.Skelett_Standard = new Material { name = "Skelett" }; grab.Skelett_Nass = new Material { name = "SkelettNass" };
+                grab.AnzündenSound = new AudioClip { name = "Anzuenden" }; grab.FeuerSound = new AudioClip { name = "Feuer" };
             }
             foreach (var x in new[] { -5f, 5f })
                 Box(At(Obj("Wand", tag: "Untagged"), x, 1.5f, 12), new Vector3(0.2f, 3, 14));

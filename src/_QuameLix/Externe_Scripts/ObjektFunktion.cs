@@ -1969,6 +1969,15 @@ public class ObjektFunktion : MonoBehaviour
                 //Anwendung
                 if (Munition != 0 && !Player.transform.GetComponent<Spieler>().VerboteneItems.Contains("FeuerzeugInnen") && SpielerInput_Tasten.IsPressedDown("use_item"))
                 {
+                    if (FeuerZeugAn && Physics.Raycast(Camera.main.ScreenPointToRay(SpielerInput_Tasten.MousePosition()), out RaycastHit hit, distance, ~Triggers) && hit.transform.gameObject.tag == "BenzinZone" && hit.transform.GetComponent<SchaufelZiel>().Grab.transform.GetComponent<Grab>().BenzinDrauf)
+                    {
+                        Audio.PlayOneShot(hit.transform.GetComponent<SchaufelZiel>().Grab.transform.GetComponent<Grab>().AnzündenSound);
+                        Audio.PlayOneShot(hit.transform.GetComponent<SchaufelZiel>().Grab.transform.GetComponent<Grab>().FeuerSound);
+                        if (hit.transform.GetComponent<SchaufelZiel>().Grab.transform.GetComponent<Grab>().Vorname + " " + hit.transform.GetComponent<SchaufelZiel>().Grab.transform.GetComponent<Grab>().Nachname == GameObject.FindGameObjectWithTag("Geist").transform.GetComponent<Geist>().Vorname + " " + GameObject.FindGameObjectWithTag("Geist").transform.GetComponent<Geist>().Nachname)
+                        {
+                            GameObject.FindGameObjectWithTag("Geist").transform.GetComponent<Geist>().SyncWeitereVariablen("GrabAngezündet", 1);
+                        }
+                    }
                     Player.transform.GetComponent<SteuerungInventar>().FZBenutzen(); // Auch drin: Nach Stufe prüfen
                 }
 
