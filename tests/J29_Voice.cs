@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.Windows.Speech;
 using Xunit;
@@ -9,17 +10,19 @@ namespace Tests
         /// <summary>A spoken sentence takes its time (the save system keeps one change per couple of frames).</summary>
         static void Sagen(string satz) { KeywordRecognizer.Hear(satz); Engine.Frames(3); }
 
-        [Fact]
-        public void J29_provoking_asking_the_ghost_box_and_exorcising_by_voice_and_by_the_radial_menu()
+        static void MitMikrofon(System.Action was)
         {
             System.Environment.SetEnvironmentVariable("GAME_MICROPHONES", "Headset");
-            try { Stimme(); }
+            try { was(); }
             finally { System.Environment.SetEnvironmentVariable("GAME_MICROPHONES", null); }
         }
 
+        [Fact]
+        public void J29_provoking_asking_the_ghost_box_and_exorcising_by_voice_and_by_the_radial_menu() => MitMikrofon(Stimme);
+
         static void Stimme()
         {
-            J32_MissionEnd.BillysAuftrag();
+            J32_MissionEnd.BillysAuftrag("Radio");
             var geist = GameObject.FindWithTag("Geist").GetComponent<Geist>();
             var spieler = Klicken.Spieler;
             // the player and the demon are in the living room
@@ -51,14 +54,21 @@ namespace Tests
                 return geist.Macht_Verwendbar >= geist.Macht_Preis_Ghostbox;
             }, 600, "provoked on and on, the creature gathers the power to answer");
             var inventar = spieler.GetComponent<SteuerungInventar>();
-            inventar.Ego_Radio.SetActive(true);
-            inventar.Ego_Radio.GetComponent<ObjektFunktion>().RadioAn = true;
+            var radio = J26_Equipment.AusDemAuto(spieler, "Radio", "Radio"); // from the car, in hand
+            Input.Tap(KeyCode.Mouse1); // switched on with the use key
             Engine.Frame();
-            KeywordRecognizer.Hear("where are you");
-            inventar.InHand_Radio = true;
+            Assert.True(radio.RadioAn && inventar.InHand_Radio);
+            Input.Press(KeyCode.Q); // the ghost-box lines' radial menu: "where are you", the first line
             Engine.Frames(2);
-            Assert.Matches("^Player: where are you\n\\?: (I'm here!|I am right \n in front \n of you!|warm...)$", inventar.RadioErgebnis.GetComponent<RadioErgebnis>().text.text);
-            inventar.Ego_Radio.SetActive(false);
+            Input.mousePosition = new Vector3(Screen.width / 2f + 4, Screen.height / 2f + 9, 0);
+            Input.Tap(KeyCode.Mouse0);
+            Engine.Frame();
+            Input.Release(KeyCode.Q);
+            var schirm = inventar.RadioErgebnis.GetComponent<RadioErgebnis>().text;
+            Game.Until(() => schirm.text.StartsWith("Player") && !schirm.text.EndsWith("..."), 100, "the question is asked and answered");
+            Assert.Matches("^Player: where are you\n\\?: (I'm here!|I am right \n in front \n of you!|warm...)$", schirm.text);
+            Input.Tap(KeyCode.Alpha2); // empty hands
+            Engine.Frame();
 
             // the priest exorcises the demon caught in a pentagram: three lines spoken, "amen" from the radial menu
             geist.Sync_ImPentaGefangen(true);
@@ -77,5 +87,36 @@ namespace Tests
             Game.Until(() => geist.Zerstört, 120, "the spoken amen ends the exorcism");
             Assert.Equal("6", DataToSave.Load("Experte_Demon", "0"));
         }
+
+        [Fact]
+        public void J29_a_wendigo_is_exorcised_only_once_its_grave_is_burnt() => MitMikrofon(() =>
+        {
+            var spieler = Mission.Betreten(40, () => J26_Equipment.ImAuto("ExoBuch", "Schaufel", "Benzin", "FZ"));
+            var geist = GameObject.FindWithTag("Geist").GetComponent<Geist>();
+            var grab = Object.FindObjectsOfType<Grab>().Single(g => g.Vorname == geist.Vorname && g.Nachname == geist.Nachname);
+            J26_Equipment.AusDemAuto(spieler, "ExoBuch", "Exobuch"); // the exorcism book in hand
+            geist.Sync_ImPentaGefangen(true);
+            Sagen("exorcizamus te omnis immundus spiritus");
+            Assert.Equal(0, geist.Exorzismus_Stufe); // its grave still gives it strength
+
+            // its grave dug up, soaked with gasoline and lit
+            spieler.transform.position = grab.transform.position + new Vector3(0, 0, -2);
+            J26_Equipment.AusDemAuto(spieler, "Schaufel", "Schaufel");
+            J26_Equipment.Benutzen(spieler, grab.transform.Find("Erde").position, 150);
+            J26_Equipment.Benutzen(spieler, grab.transform.Find("Erde").position, 150);
+            J26_Equipment.AusDemAuto(spieler, "Benzin", "Benzin");
+            J26_Equipment.Benutzen(spieler, grab.transform.Find("BenzinZone").position, 150);
+            J26_Equipment.AusDemAuto(spieler, "Feuerzeug", "FZ");
+            J26_Equipment.Benutzen(spieler, grab.transform.Find("BenzinZone").position);
+            J26_Equipment.Benutzen(spieler, grab.transform.Find("BenzinZone").position);
+            Assert.True(geist.GrabAngezündet);
+
+            Input.Tap(KeyCode.Alpha1); // the book again
+            Engine.Frames(2);
+            geist.Sync_ImPentaGefangen(true);
+            foreach (var zeile in new[] { "exorcizamus te omnis immundus spiritus", "omnis satanica potestas omnis incursio", "omnis congregatio et secta diabolica", "amen" })
+                Sagen(zeile);
+            Game.Until(() => geist.Zerstört, 120, "the burnt grave's creature is exorcised");
+        });
     }
 }

@@ -31,6 +31,7 @@ namespace GameStart
             emf.LampeAn3 = Kinder(inv.Ego_EMF, "LampeAn3_", 2, false); emf.LampeAus3 = Kinder(inv.Ego_EMF, "LampeAus3_", 2);
             emf.LampeAn4 = Kinder(inv.Ego_EMF, "LampeAn4_", 2, false); emf.LampeAus4 = Kinder(inv.Ego_EMF, "LampeAus4_", 2);
             emf.LampeAn5 = Kinder(inv.Ego_EMF, "LampeAn5_", 2, false); emf.LampeAus5 = Kinder(inv.Ego_EMF, "LampeAus5_", 2);
+            inv.EMF_An = Kinder(inv.Ego_EMF, "AnzeigeAn", 1, false); inv.EMF_Aus = Kinder(inv.Ego_EMF, "AnzeigeAus", 1); // the display on or off
 
             var thermo = F(inv.Ego_Thermo);
             thermo.Thermo_Screens_An = Kinder(inv.Ego_Thermo, "BildschirmAn", 1, false); thermo.Thermo_Screens_Aus = Kinder(inv.Ego_Thermo, "BildschirmAus", 1);
@@ -142,6 +143,7 @@ namespace GameStart
                 grab.Salz_Normal = new Material { name = "Salz" }; grab.Salz_Vorschau = new Material { name = "SalzVorschau" };
                 grab.Grab_Standard = new Material { name = "Grab" }; grab.Grab_Nass = new Material { name = "GrabNass" };
                 grab.Skelett_Standard = new Material { name = "Skelett" }; grab.Skelett_Nass = new Material { name = "SkelettNass" };
+                grab.AnzündenSound = new AudioClip { name = "Anzuenden" }; grab.FeuerSound = new AudioClip { name = "Feuer" };
             }
             foreach (var x in new[] { -5f, 5f })
                 Box(At(Obj("Wand", tag: "Untagged"), x, 1.5f, 12), new Vector3(0.2f, 3, 14));
