@@ -2,7 +2,7 @@
 // Microphone, and AudioMixer/AudioMixerGroup (UnityEngine.Audio). No sound is made: an AudioSource keeps its
 // values and plays in simulated time (isPlaying from Play until Stop, or until the clip's length has passed,
 // or for ever when looping; one-shots count too), and plays on enable when playOnAwake, as Unity does.
-// Microphone.devices come from the setting GAME_MICROPHONES (comma-separated names; default none).
+// Microphone.devices come from the setting GAME_MICROPHONES (comma-separated names; default one, "Microphone").
 // No sound reaches a microphone: Microphone.Hear(level) (not Unity's API) sets the amplitude every recording's samples carry from then on (0, silence, at the start).
 using System;
 using System.Collections.Generic;
@@ -107,8 +107,8 @@ namespace UnityEngine
         /// <summary>The sample a clip carries: what is heard for a recording's clip, silence for any other.</summary>
         internal static float Sample(AudioClip clip) => recording.Values.Any(r => ReferenceEquals(r.clip, clip)) ? heard : 0f;
 
-        /// <summary>The names in the setting GAME_MICROPHONES (comma-separated); none by default.</summary>
-        public static string[] devices => (Settings.Get("GAME_MICROPHONES") ?? "").Split(',').Select(s => s.Trim()).Where(s => s != "").ToArray();
+        /// <summary>The names in the setting GAME_MICROPHONES (comma-separated); one, "Microphone", by default.</summary>
+        public static string[] devices => Settings.Get("GAME_MICROPHONES", "Microphone").Split(',').Select(s => s.Trim()).Where(s => s != "").ToArray();
 
         // null or "" means the first device, as in Unity
         static string Device(string name) => string.IsNullOrEmpty(name) ? devices.FirstOrDefault() : devices.Contains(name) ? name : null;
