@@ -243,7 +243,8 @@ namespace GameStart
 
             var aussen = Obj("Außen", k);
             var sensor = Add<SensorToolkit.RangeSensor>(Obj("Sensor", k), s => s.SensorRange = 6f);
-            var ohren = Add<SensorToolkit.RangeSensor>(Obj("Ohren", k), s => s.SensorRange = 10f);
+            // the ears hear only the players' noise spheres (MicInput puts them on layer 12); the sight sees all layers
+            var ohren = Add<SensorToolkit.RangeSensor>(Obj("Ohren", k), s => { s.SensorRange = 10f; s.DetectsOnLayers = 1 << 12; });
             var orb = Obj("Orb", k, active: false);
             var feuer = Obj("Feuer", k, active: false);
             var schrei = Add<AudioSource>(Obj("Schrei", k));

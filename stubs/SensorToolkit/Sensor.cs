@@ -1,7 +1,7 @@
 // Stand-in for SensorToolkit (asset-store package): Sensor and RangeSensor. A RangeSensor pulses once a frame,
-// when first asked in it: it detects the active GameObjects (not itself or its children) with an enabled
-// Collider within SensorRange of its position, nearest first; the distance is to the collider's bounds when they
-// have a size. Queries in the same frame read that pulse, as SensorToolkit's do between pulses.
+// when first asked in it: it detects the active GameObjects (not itself or its children) on its DetectsOnLayers
+// with an enabled Collider within SensorRange of its position, nearest first; the distance is to the collider's
+// bounds when they have a size. Queries in the same frame read that pulse, as SensorToolkit's do between pulses.
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -21,6 +21,8 @@ namespace SensorToolkit
     public class RangeSensor : Sensor
     {
         public float SensorRange = 10f;
+        /// <summary>The layers whose objects it detects; all unless set.</summary>
+        public LayerMask DetectsOnLayers = ~0;
 
         int pulseFrame = -1, pulseOwner;
         List<GameObject> pulse;
@@ -45,7 +47,7 @@ namespace SensorToolkit
             var nearest = new Dictionary<GameObject, float>();
             foreach (var c in FindObjectsOfType<Collider>())
             {
-                if (!c.enabled || c.transform.IsChildOf(transform)) continue;
+                if (!c.enabled || c.transform.IsChildOf(transform) || (DetectsOnLayers & (1 << c.gameObject.layer)) == 0) continue;
                 var b = c.bounds;
                 var at = b.extents != Vector3.zero ? b.ClosestPoint(here) : c.transform.position;
                 float d = Vector3.Distance(here, at);
