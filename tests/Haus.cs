@@ -28,8 +28,11 @@ namespace Tests
 
         public static GameObject Spieler => GameObject.FindGameObjectsWithTag("Player").Single(p => p.GetComponent<PhotonView>().IsMine);
 
-        /// <summary>The room volume's trigger message, as the physics would send it when the collider enters.</summary>
-        public static void Betritt(GameObject wer, string raum) =>
-            GameObject.Find("ZimmerErkennung").transform.Find(raum).gameObject.SendMessage("OnTriggerEnter", wer.GetComponent<Collider>());
+        /// <summary>Puts the body on the floor in the middle of the room; the physics sends the room volume's trigger messages.</summary>
+        public static void Betritt(GameObject wer, string raum)
+        {
+            var mitte = GameObject.Find("ZimmerErkennung").transform.Find(raum).position;
+            wer.transform.position = new Vector3(mitte.x, 0, mitte.z);
+        }
     }
 }

@@ -17,14 +17,16 @@ namespace Tests
             GameObject.Find("PhotonNetzwerk").GetComponent<PhotonLobby>().OnlineGehen();
             Game.Until(() => Game.Scene == "MainMenuAfterStart" && GameObject.FindWithTag("Player") != null, 600, "online in the hub");
             var spieler = GameObject.FindWithTag("Player");
-            var koerper = spieler.GetComponent<CharacterController>();
 
-            GameObject.Find("GeheZumKofferraum").SendMessage("OnTriggerEnter", koerper);
-            Assert.Equal(2, tutorial.AktuelleAufgabe);
-            Game.Until(() => tutorial.AufgabeAufDisplay.text == "Click on the magazine in the trunk", 100, "the next task is shown");
-            GameObject.Find("TutorialZoneLaden").SendMessage("OnTriggerEnter", koerper);
-            Assert.Equal(2, tutorial.Stufe);
+            // the player walks backwards (S) into the trunk's zone, then on into the zone of the shopping hint
+            Engine.Frames(10);
+            Input.Press(KeyCode.S);
+            Game.Until(() => tutorial.AktuelleAufgabe == 2, 100, "walking into the trunk's zone does the first task");
+            Assert.Equal(0, tutorial.Stufe); // not yet in the next zone
+            Game.Until(() => tutorial.Stufe == 2, 100, "walking on into the shop's zone");
+            Input.Release(KeyCode.S);
             Assert.True(GameObject.Find("HinweisLaden").activeSelf);
+            Game.Until(() => tutorial.AufgabeAufDisplay.text == "Click on the magazine in the trunk", 100, "the next task is shown");
 
             // the shop, opened as the magazine in the trunk opens it; the tutorial's shopping list
             var laden = GameObject.Find("Kaufen");

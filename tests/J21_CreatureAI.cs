@@ -16,7 +16,6 @@ namespace Tests
             Assert.True(geist.Agent.hasPath);
             Assert.NotEqual(GameObject.Find("SpawnGhost").transform.position, geist.transform.position);
 
-            spieler.transform.position = new Vector3(3, 0, 0);
             Haus.Betritt(spieler.gameObject, "Foyer");
             Game.Until(() => geist.SpielerImHaus, 20, "the creature counts the player in the house");
             float aggro = geist.AggroLevel, macht = geist.Macht;
@@ -28,11 +27,18 @@ namespace Tests
             Assert.True(geist.ZeigtBeweise);
             Assert.True(GameObject.Find("Eingangstür").GetComponentInChildren<door>().verschlossen, "the entrance locks during the hunt");
 
-            // the player steps up to the hunting creature, in its sight (2 m beside it, well within the sensor's 6 m)
-            spieler.transform.position = geist.transform.position + new Vector3(geist.transform.position.x > 0 ? -2 : 2, 0, 0);
-            Haus.Betritt(spieler.gameObject, spieler.transform.position.z < 5 ? "Foyer" : "Wohnzimmer");
+            // 8 m from the hunting creature, out of its sight (6 m) and within its ears' range (10 m), the player shouts
+            var laut = spieler.GetComponent<MicInput>().LautheitOBJ;
+            spieler.transform.position = geist.transform.position + new Vector3(0, 0, geist.transform.position.z > 9 ? -8 : 8);
+            Engine.Frames(2);
+            Microphone.Hear(0.5f);
+            Game.Until(() => geist.Jobs.Contains("UntersucheGeräuschEingeleitet"), 30, "the creature hears the shout");
+            Microphone.Hear(0);
+            Assert.False(geist.GeistSiehtSpieler);
+            Assert.Equal(laut.transform.position, geist.QuelleGeräusch);
+            Assert.Equal(geist.QuelleGeräusch, geist.Agent.destination); // it goes to the noise
             var anim = geist.Anim;
-            Game.Until(() => anim.GetBool("Attack"), 1000, "the creature reaches the player and attacks");
+            Game.Until(() => anim.GetBool("Attack"), 1000, "at the noise the creature finds the player and attacks");
             Assert.Equal(spieler.gameObject, geist.Opfer);
             Engine.Frames(10); // the swing lands a moment later (the creature thinks every 10 frames)
             anim.gameObject.SendMessage("KreaturAttack"); // the attack animation's event

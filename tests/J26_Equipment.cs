@@ -48,13 +48,15 @@ namespace Tests
                 Assert.Equal((stufe, stufe), (emf.EMF_LampenStufe, inv.EMF_Stufe));
             }
 
-            // thermometer: room temperature, freezing once a creature that shows cold is in the room
+            // thermometer: room temperature, freezing once a creature that shows cold comes into the room
+            Haus.Betritt(geist.gameObject, "Küche");
             var thermo = InHand(spieler, "Thermo", "Thermo", 666);
             Benutzen(spieler, spieler.transform.position + Vector3.forward);
             Assert.InRange(thermo.Temperatur, 15, 17);
             Assert.Equal(thermo.Temperatur.ToString(), thermo.TemperaturText[0].GetComponent<TextMesh>().text);
             geist.ReagiertAufTemp = geist.MinusGrade = true; // a creature that shows cold
-            wohnzimmer.SendMessage("OnTriggerEnter", geist.GetComponent<Collider>());
+            spieler.transform.position = new Vector3(1.5f, 0, 15);
+            Haus.Betritt(geist.gameObject, "Wohnzimmer");
             for (int i = 0; i < 2; i++) { geist.ZeigtBeweise = true; Engine.Frame(); } // while it shows evidence
             Assert.InRange(thermo.Temperatur, -10, 4);
 

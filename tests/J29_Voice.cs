@@ -23,9 +23,8 @@ namespace Tests
             var geist = GameObject.FindWithTag("Geist").GetComponent<Geist>();
             var spieler = Klicken.Spieler;
             // the player and the demon are in the living room
-            var wohnzimmer = GameObject.Find("Wohnzimmer");
-            wohnzimmer.SendMessage("OnTriggerEnter", spieler.GetComponent<CharacterController>());
-            wohnzimmer.SendMessage("OnTriggerEnter", geist.GetComponent<Collider>());
+            spieler.transform.position = new Vector3(1.5f, 0, 15);
+            Haus.Betritt(geist.gameObject, "Wohnzimmer");
             string id = spieler.GetComponent<Photon.Pun.PhotonView>().ViewID.ToString();
             Game.Until(() => spieler.GetComponent<Spieler>().GeistInDeinemZimmer && geist.AlleSpielerImHaus.Contains(id), 60, "the player is in the creature's room");
 

@@ -88,9 +88,9 @@ namespace Tests
                 GameObject.Find("GeistCreator").GetComponent<GeistCreator>().SchwierigkeitsGrad = 2;
             }, (g, warten) => PhotonNetwork.StandIn.RemoteRpc(anderer, warten.GetComponent<PhotonView>().ViewID, "RPC_SpielerReady", RpcTarget.AllViaServer, "Bob"));
 
-            // Bob stands 2 m in front of the creature, in its sight
+            // Bob stands 2 m in front of the creature, in its sight; his game tells the room he is in
             bob.transform.position = geist.transform.position + geist.transform.forward * 2;
-            Haus.Betritt(bob, "Küche");
+            PhotonNetwork.StandIn.RemoteRpc(anderer, bob.GetComponent<PhotonView>().ViewID, "RPC_SpielerBetrittRaum", RpcTarget.AllBufferedViaServer, "Wohnzimmer");
             Assert.Same(bob, Geist.FindNearestPlayer(geist.gameObject));
 
             // the creature takes the power-up that starts a hunt and uses it

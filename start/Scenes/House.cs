@@ -231,13 +231,14 @@ namespace GameStart
             return look;
         }
 
-        /// <summary>The creature: Geist (all partials) with its agent, sensors (Sensor, Ohren), looks under "Außen"
-        /// (child 0), and the scream source as child 5; GeistStimmErkennung hears the players provoke it.</summary>
+        /// <summary>The creature: Geist (all partials) with its agent, kinematic body, sensors (Sensor, Ohren), looks under
+        /// "Außen" (child 0), and the scream source as child 5; GeistStimmErkennung hears the players provoke it.</summary>
         static GameObject KreaturPrefab()
         {
             var k = Obj("Kreatur", tag: "Geist");
             Add<PhotonView>(k, v => v.OwnershipTransfer = OwnershipOption.Takeover);
             Add<CapsuleCollider>(k, c => { c.height = 2f; c.radius = 0.4f; c.center = new Vector3(0, 1, 0); c.isTrigger = true; });
+            Add<Rigidbody>(k, r => { r.isKinematic = true; r.useGravity = false; }); // the agent moves it; the room volumes feel it
             var agent = Add<NavMeshAgent>(k, a => { a.stoppingDistance = 1f; a.speed = 3f; });
             Add<AudioSource>(k, a => a.playOnAwake = false);
 

@@ -37,7 +37,8 @@ namespace GameStart
             var hinweis = Obj("HinweisLaden", active: false);
             var hinweisVorher = Obj("HinweisKofferraum");
             var zoneLaden = Obj("TutorialZoneLaden");
-            Add<BoxCollider>(zoneLaden, b => b.isTrigger = true);
+            zoneLaden.transform.position = new Vector3(0, 1, -6); // past the trunk, seen from the spawn point
+            Add<BoxCollider>(zoneLaden, b => { b.isTrigger = true; b.size = new Vector3(2, 2, 2); });
             Add<Tutorial_Collider>(zoneLaden, c => { c.Einzublenden = hinweis; c.Auszublenden = hinweisVorher; c.ZielStufe = 2; });
 
             var fenster = GameObject.Find("Kaufen").transform.GetChild(0).gameObject;

@@ -1,7 +1,8 @@
 // Stand-in for the Unity player loop (not part of Unity's API): the in-process world of objects, the life
-// cycle in Unity's order (Awake, OnEnable, Start, FixedUpdate, Update, coroutines, LateUpdate, OnDisable,
-// OnDestroy), coroutines, Invoke, SendMessage, Destroy at the end of the frame, Instantiate's deep copy,
-// and the scene and prefab table that the start registers. The start and the tests drive it: Frame().
+// cycle in Unity's order (Awake, OnEnable, Start, FixedUpdate, the physics step's trigger messages, Update,
+// coroutines, LateUpdate, OnDisable, OnDestroy), coroutines, Invoke, SendMessage, Destroy at the end of the
+// frame, Instantiate's deep copy, and the scene and prefab table that the start registers.
+// The start and the tests drive it: Frame().
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -158,7 +159,7 @@ namespace UnityEngine
 
         static bool Runs(MonoBehaviour b) => !b.destroyed && b.enabledFlag && b.go != null && !b.go.isAsset && b.go.activeInHierarchy;
 
-        /// <summary>Runs one frame: Start, FixedUpdate, Update, coroutines and invokes, LateUpdate, end of frame.</summary>
+        /// <summary>Runs one frame: Start, FixedUpdate, trigger messages, Update, coroutines and invokes, LateUpdate, end of frame.</summary>
         public static void Frame()
         {
             Time.BeginFrame();
@@ -166,6 +167,7 @@ namespace UnityEngine
             foreach (var b in behaviours.ToArray())
                 if (Runs(b) && !b.started) { b.started = true; Call(b, "Start"); }
             foreach (var b in behaviours.ToArray()) if (Runs(b) && b.started) Call(b, "FixedUpdate");
+            Physics.SendTriggers();
             RunRoutines(Wait.FixedUpdate);
             foreach (var b in behaviours.ToArray()) if (Runs(b) && b.started) Call(b, "Update");
             RunInvokes();

@@ -2,8 +2,8 @@
 // IgnoreLayerCollision, gravity), RaycastHit, the colliders (Box, Sphere, Capsule, Mesh), Rigidbody and
 // CharacterController. Plain but working: every collider is its world-space box (the shape's box put
 // through the transform), rays test those boxes nearest first, and Rigidbody and CharacterController
-// move by sweeping their box against the solid ones, one axis at a time. Trigger and collision messages
-// are not sent from here: the start or a test sends them.
+// move by sweeping their box against the solid ones, one axis at a time. Once a physics step the frame loop
+// sends the trigger messages of the boxes that overlap (collision messages are not sent).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -33,7 +33,7 @@ namespace UnityEngine
         public const int AllLayers = -1;
         static readonly HashSet<(int, int)> ignoredLayers = new HashSet<(int, int)>();
 
-        static Physics() => Engine.Resetting += () => { ignoredLayers.Clear(); gravity = new Vector3(0, -9.81f, 0); queriesHitTriggers = true; };
+        static Physics() => Engine.Resetting += () => { ignoredLayers.Clear(); touching.Clear(); gravity = new Vector3(0, -9.81f, 0); queriesHitTriggers = true; };
 
         public static Vector3 gravity { get; set; } = new Vector3(0, -9.81f, 0);
         public static bool queriesHitTriggers { get; set; } = true;
@@ -50,6 +50,53 @@ namespace UnityEngine
             Engine.AllObjects().Where(g => g.activeInHierarchy && (layerMask & (1 << g.layer)) != 0)
                   .SelectMany(g => g.components.OfType<Collider>())
                   .Where(c => !c.destroyed && c.enabled && (withTriggers || !c.isTrigger));
+
+        // The pairs (trigger, other collider) whose boxes overlapped at the last physics step.
+        static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
+
+        /// <summary>The physics step's trigger messages, sent by the frame loop after FixedUpdate as Unity does: a trigger
+        /// collider and another collider whose boxes overlap, one of them a CharacterController or a Rigidbody's collider
+        /// (not both of the same Rigidbody), on layers that collide, get OnTriggerEnter when they begin to overlap,
+        /// OnTriggerStay at each later step and OnTriggerExit when they part; each message goes to the scripts of both
+        /// objects (and of the collider's Rigidbody), with the other collider. A collider that is disabled, deactivated
+        /// or destroyed leaves without OnTriggerExit, as in Unity.</summary>
+        internal static void SendTriggers()
+        {
+            var all = Colliders(AllLayers, true).Select(c => (c, box: c.bounds, rb: c.attachedRigidbody)).ToList();
+            var now = new HashSet<(Collider, Collider)>();
+            foreach (var a in all)
+            {
+                if (!(a.c is CharacterController) && a.rb == null) continue; // one of each pair moves with the physics
+                foreach (var b in all)
+                {
+                    if (a.c == b.c || !a.c.isTrigger && !b.c.isTrigger || a.rb != null && a.rb == b.rb) continue;
+                    if (GetIgnoreLayerCollision(a.c.gameObject.layer, b.c.gameObject.layer) || !a.box.Intersects(b.box)) continue;
+                    // the trigger first; of two triggers, the older
+                    bool ab = a.c.isTrigger && (!b.c.isTrigger || a.c.GetInstanceID() < b.c.GetInstanceID());
+                    now.Add(ab ? (a.c, b.c) : (b.c, a.c));
+                }
+            }
+            var live = new HashSet<Collider>(all.Select(x => x.c));
+            var before = touching;
+            touching = now;
+            foreach (var pair in now) Send(before.Contains(pair) ? "OnTriggerStay" : "OnTriggerEnter", pair);
+            foreach (var pair in before)
+                if (!now.Contains(pair) && live.Contains(pair.Item1) && live.Contains(pair.Item2)) Send("OnTriggerExit", pair);
+        }
+
+        static void Send(string message, (Collider, Collider) pair)
+        {
+            Tell(pair.Item1, message, pair.Item2);
+            Tell(pair.Item2, message, pair.Item1);
+        }
+
+        static void Tell(Collider c, string message, Collider other)
+        {
+            if (c.destroyed || other.destroyed) return;
+            Engine.SendMessage(c.gameObject, message, other);
+            var rb = c.attachedRigidbody;
+            if (rb != null && rb.gameObject != c.gameObject) Engine.SendMessage(rb.gameObject, message, other);
+        }
 
         static bool HitTriggers(QueryTriggerInteraction q) => q == QueryTriggerInteraction.Collide || q == QueryTriggerInteraction.UseGlobal && queriesHitTriggers;
 
