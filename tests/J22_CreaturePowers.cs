@@ -16,20 +16,24 @@ namespace Tests
             Haus.Betritt(spieler, "Foyer");
             Game.Until(() => geist.SpielerImHaus && Time.frameCount % 10 == 0, 30);
             var vase = GameObject.Find("Vase").transform.position;
+            Game.Until(() => geist.transform.position.z > 22 && Time.frameCount % 10 == 0, 1500, "roaming, it heads for the kitchen");
             float verwendbar = geist.Macht_Verwendbar;
 
             geist.GeistKriegtMacht(100); // as a player's fear or a ghost-box answer gives it
-            geist.Agent.Warp(GameObject.Find("Küche").transform.position); // it comes into the kitchen
-            Random.InitState(66);
-            Engine.Frame(); // the creature's next look around spends the power on what its sensor finds
-            Assert.True(geist.ZeigtBeweise && geist.ZeigtEMF);
-            Assert.True(Object.FindObjectOfType<Kruzefix>().BereitsBenutzt);
+            Random.InitState(20577);
+            // as it comes into the kitchen, its looks around spend the power on what its sensor finds
+            var gegenstand = Object.FindObjectOfType<Gegenstand_Geist>();
+            var klopfen = Object.FindObjectOfType<Klopfen>();
+            bool emf = false, wurf = false, klopft = false;
+            Game.Until(() => { emf |= geist.ZeigtEMF; wurf |= gegenstand.Wurf; klopft |= klopfen.Audio.isPlaying; return geist.AktuellesZiel == null; }, 300, "it stops in the kitchen");
+            Assert.True(geist.ZeigtBeweise && emf, "the EMF shows");
+            Assert.True(Object.FindObjectOfType<Kruzefix>().BereitsBenutzt, "the crucifix turns");
             Assert.Equal(180f, GameObject.Find("Kruzefix").transform.eulerAngles.z, 1);
-            Assert.True(Object.FindObjectOfType<Gegenstand_Geist>().Wurf);
+            Assert.True(wurf, "it throws the vase");
             var schalter = Object.FindObjectOfType<Lichtschalter>();
             Assert.True(schalter.SchalterOben.activeSelf, "the light switch is flipped");
             Assert.False(Object.FindObjectOfType<Sicherung>().SicherungAn, "the fuse is tripped");
-            Assert.True(Object.FindObjectOfType<Klopfen>().Audio.isPlaying, "it knocks");
+            Assert.True(klopft, "it knocks");
             Assert.Equal(verwendbar + 100 - 20 - 10 - 10 - 10 - 15 - 20, geist.Macht_Verwendbar, 3);
 
             var tuer = GameObject.Find("Wohnzimmertür").GetComponentInChildren<door>();

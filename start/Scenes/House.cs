@@ -2,9 +2,9 @@
 // the spawn points, rooms, graves, notes, doors, fuse and crucifix that the creature's and the mission's
 // scripts look up. Other parts add to the house through HousePart_*.
 // Layout (x, z): the player spawns outside at (0, -6); the entrance door is at (0, -1); the foyer runs to
-// z = 5, the living room from z = 5 to 19 holds the creature's spawn at (0, 12) and the places it roams to;
-// the kitchen from z = 26 to 38 holds the objects it haunts around (0, 32); the dream worlds (TP_Ort) are far
-// away at (100, 100).
+// z = 5, the living room from z = 5 to 19 holds the creature's spawn at (0, 12); the kitchen from z = 26 to 38
+// holds the objects it haunts around (0, 32); each of these rooms holds places it roams to; the dream worlds
+// (TP_Ort) are far away at (100, 100).
 using System.Collections.Generic;
 using Photon.Pun;
 using TMPro;
@@ -48,7 +48,9 @@ namespace GameStart
             foreach (var welt in new[] { "Dschinn", "Nonne", "BabaYaga", "Arachne", "Wendigo" }) Obj("Traumwelt_" + welt, tpOrt, active: false);
             Add<PlayerPositionCorrector>(At(Obj("SpielerStartPunkt", tag: "Respawn"), 0, 0, -6));
             Add<AutoSpawnTeleport>(At(Obj("CarSpawner"), -6, 0, -8)); // the car parks here (AutoSpawnTeleport, AutoInventar)
-            foreach (var (x, z) in new[] { (0f, 2f), (-4f, 8f), (4f, 16f), (-4f, 17f) }) At(Obj("Ziel", tag: "Ziel"), x, 0, z);
+            // the places the creature roams to (six, which also hold the power-ups' places), in each room it haunts something:
+            // foyer, living room (clock, stairs), kitchen (around its middle, where its sensor reaches all the kitchen's objects)
+            foreach (var (x, z) in new[] { (0f, 2f), (-4f, 8f), (4f, 16f), (-4f, 17f), (0f, 31f), (1f, 33f) }) At(Obj("Ziel", tag: "Ziel"), x, 0, z);
 
             var schalter = Lichtschalter(3, 32);
             var zimmer = Obj("ZimmerErkennung");

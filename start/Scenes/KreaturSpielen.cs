@@ -76,12 +76,5 @@ namespace GameStart
             });
             return p;
         }
-
-        static void HousePart_KreaturSpielen()
-        {
-            // the creature's targets hold the power-ups' places: six of them
-            var ziele = GameObject.FindGameObjectsWithTag("Ziel");
-            for (int i = ziele.Length; i < 6; i++) Obj("Ziel", tag: "Ziel").transform.position = new Vector3(4 - 8 * (i % 2), 0, 8 + i);
-        }
     }
 }
