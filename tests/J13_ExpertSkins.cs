@@ -31,6 +31,14 @@ namespace Tests
             inventar.Ego_EMF.SetActive(true);
             Assert.Equal("0", DataToSave.Load("Experte_EMF", "0"));
             Assert.False(Experte(inventar.Ego_EMF));
+
+            GameObject.Find("Experte_Flinte_2").GetComponent<Button>().onClick.Invoke();   // the shotgun's second expert skin
+            Assert.Equal("2", DataToSave.Load("Experte_Flinte", "0"));
+            Assert.Equal((status.Inaktiv, status.Aktiv), (status.Bild_Aktiv_Journal_Flinte.GetComponent<RawImage>().color, status.Bild_Aktiv_Journal_Flinte_2.GetComponent<RawImage>().color));
+            inventar.Ego_Flinte.SetActive(true);
+            foreach (var flinte in new[] { inventar.Ego_Flinte, inventar.Außen_Flinte })
+                Assert.True(flinte.transform.Find("Experte_2").gameObject.activeSelf && !flinte.transform.Find("Experte").gameObject.activeSelf
+                    && !flinte.transform.Find("Standard").gameObject.activeSelf, flinte.name + " shows the second expert skin");
         }
     }
 }

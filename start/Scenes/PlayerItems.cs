@@ -3,6 +3,7 @@
 // ObjektFunktion); the drops ("Drops/…") that a dropped item or dropped money becomes; the car's trunk slots
 // (AutoInventar's Obj_Inventar, clicked to take an item) and the trunk that takes full items back.
 using System.Collections.Generic;
+using System.Linq;
 using Photon.Pun;
 using UnityEngine;
 using UnityEngine.UI;
@@ -74,7 +75,11 @@ namespace GameStart
                 foreach (var o in new[] { a, e })
                 {
                     var x = Add<ExpertenSkinChangeObjekt>(o, k => { k.Innen_Obj = o == e; k.Außen_Obj = a; k.Standard_Skin = Obj("Standard", o); k.Experte_Skin = Obj("Experte", o, active: false); });
-                    if (Skinart.TryGetValue(g.inventar, out var art)) typeof(ExpertenSkinChangeObjekt).GetField(art).SetValue(x, true);
+                    if (!Skinart.TryGetValue(g.inventar, out var art)) continue;
+                    typeof(ExpertenSkinChangeObjekt).GetField(art).SetValue(x, true);
+                    // the further tiers the journal offers for this item (Experten: "Flinte_2", "Flinte_3")
+                    if (Experten.Contains(art + "_2")) x.Experte_Skin_2 = Obj("Experte_2", o, active: false);
+                    if (Experten.Contains(art + "_3")) x.Experte_Skin_3 = Obj("Experte_3", o, active: false);
                 }
                 Add<ObjektFunktion>(e, f => { f.Player = p; f.Ego_Objekt = e; f.Ego_cam = egoCam; });
                 t.GetField("Außen_" + g.feld).SetValue(inv, a);

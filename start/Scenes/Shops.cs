@@ -1,7 +1,7 @@
 // The hub's shops: the equipment magazine "Heft" (Kaufen) that fills the car's trunk (AutoInventar), the
 // clothing magazine "ModeHeft" (KleidungKaufen) and the spray cans "Dosen" (AutoFarbe), which lie in the trunk
 // once bought, and the expert skins in the journal (ExpertenSkinButton, ExpertenStatusObserver); on the player
-// the outfit pieces (Steuerrung) and the EMF that shows the chosen skin (ExpertenSkinChangeObjekt).
+// the outfit pieces (Steuerrung). The items' skins (ExpertenSkinChangeObjekt) are in PlayerItems.cs.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -207,7 +207,7 @@ namespace GameStart
 
         /// <summary>The expert skins, in the hub after going online: ExpertenStatus keeps the chosen tier of each item (and saves
         /// every tier when it starts, so it stays out of the main menu, whose first frame comes before the save file is read when
-        /// the table starts there); the journal shows a picture per skin and, for the EMF, the button that switches its expert skin.</summary>
+        /// the table starts there); the journal shows a picture per skin and tier ("Flinte_2") and its button "Experte_Flinte_2".</summary>
         static void ShopExpertenSkins()
         {
             var seite = GameObject.Find("Buch").transform.GetChild(0).GetChild(1).GetComponent<Demo>().pages[0];
@@ -217,16 +217,21 @@ namespace GameStart
             foreach (var name in Experten)
                 Setze(observer, "Bild_Aktiv_Journal_" + name, Add<RawImage>(Obj("Bild_Aktiv_Journal_" + name, seite)).gameObject);
             status.SetActive(true);
-            Add<ExpertenSkinButton>(Add<Button>(Obj("Experte_EMF_1", seite)).gameObject, b =>
+            GameObject Bild(string name) => (GameObject)typeof(ExpertenStatusObserver).GetField("Bild_Aktiv_Journal_" + name)?.GetValue(observer);
+            foreach (var name in Experten)
             {
-                b.Experte_String = "Experte_EMF"; b.IntOfButton = 1;
-                b.GO_1 = observer.Bild_Aktiv_Journal_EMF; b.ExpertenStatusObserverObject = status;
-            });
+                var item = name.Split('_')[0];
+                int stufe = name.Contains('_') ? int.Parse(name.Split('_')[1]) : 1;
+                Add<ExpertenSkinButton>(Add<Button>(Obj("Experte_" + item + "_" + stufe, seite)).gameObject, b =>
+                {
+                    b.Experte_String = "Experte_" + item; b.IntOfButton = stufe;
+                    b.GO_1 = Bild(item); b.GO_2 = Bild(item + "_2"); b.GO_3 = Bild(item + "_3"); b.ExpertenStatusObserverObject = status;
+                });
+            }
         }
 
         /// <summary>What the shops reach on the player: the camera Klick looks through (the main camera), the hover text it
-        /// clears, the crosshair it hides (camera/hand child 6), the windows Steuerrung checks and the outfit pieces it wears,
-        /// and the EMF in hand and on the body with its standard and expert skin.</summary>
+        /// clears, the crosshair it hides (camera/hand child 6), the windows Steuerrung checks and the outfit pieces it wears.</summary>
         static void PlayerPart_Shops(GameObject p)
         {
             var charakter = p.transform.GetChild(0).gameObject;
@@ -252,27 +257,6 @@ namespace GameStart
                 for (int i = 0; i < (feld.StartsWith("Outfit_Dev") ? 1 : 4); i++) Obj(feld + "_" + i, satz, active: false);
                 Setze(st, feld, satz);
             }
-
-            var inventar = p.GetComponent<SteuerungInventar>();
-            inventar.Ego_EMF ??= Obj("Ego_EMF", hand, active: false);
-            if (inventar.Außen_EMF == null) { inventar.Außen_EMF = Obj("Außen_EMF", p, active: false); Add<PhotonView>(inventar.Außen_EMF); }
-            var außen = Skins(inventar.Außen_EMF, null);
-            Skins(inventar.Ego_EMF, außen);
-        }
-
-        /// <summary>An item's standard and expert skin (children) and the ExpertenSkinChangeObjekt that switches them; the item
-        /// in hand (with its body counterpart) reads the tier from ExpertenStatus when it is drawn.</summary>
-        static GameObject Skins(GameObject item, GameObject außen)
-        {
-            if (item.GetComponent<ExpertenSkinChangeObjekt>() != null) return item;
-            var standard = Obj("Standard", item);
-            var experte = Obj("Experte", item, active: false);
-            Add<ExpertenSkinChangeObjekt>(item, s =>
-            {
-                s.EMF = true; s.Standard_Skin = standard; s.Experte_Skin = experte;
-                s.Innen_Obj = außen != null; s.Außen_Obj = außen;
-            });
-            return item;
         }
     }
 }
