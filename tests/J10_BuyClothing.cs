@@ -24,6 +24,11 @@ namespace Tests
             Laden.Anklicken(spieler, modeheft);
             var laden = GameObject.Find("Kleidung").GetComponent<KleidungKaufen>();
             Assert.True(laden.KaufenBuchUI.activeSelf, "the magazine opens the clothing shop");
+            Engine.Frame();
+            var symbol = laden.KaufenBuchUI.GetComponentInChildren<GeschlechtUI>();
+            Assert.True(symbol.W_aktiv.activeSelf && !symbol.W_passiv.activeSelf && symbol.M_passiv.activeSelf && !symbol.M_aktiv.activeSelf,
+                "the gender symbol shows the woman of the default top, the man faded");
+            Assert.Equal(0.2f, symbol.M_passiv.GetComponent<RawImage>().color.a, 3);
 
             Kleid(laden, 3);   // the jacket, 130
             var steuerung = spieler.GetComponent<Steuerrung>();

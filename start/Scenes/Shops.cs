@@ -148,7 +148,8 @@ namespace GameStart
         }
 
         /// <summary>The clothing shop "Kleidung": 24 outfits, each with its picture, price, state text (buy / owned / worn),
-        /// buy button and overlay; the buy text comes through deepl_integration; the coats (21 to 24) are sold from level 5 on.</summary>
+        /// buy button and overlay; the buy text comes through deepl_integration; the coats (21 to 24) are sold from level 5 on;
+        /// the gender symbol (GeschlechtUI) shows the worn outfit's face for its gender, the other one faded.</summary>
         static void ShopKleidung()
         {
             var go = GameObject.Find("Kleidung");
@@ -174,6 +175,12 @@ namespace GameStart
             }
             Add<KontostandShop>(Label("Kontostand", fenster).gameObject, k => k.Kaufen = go);
             Add<KontostandAnzeigeNeu>(Label("Ersparnisse", fenster).gameObject);
+            var geschlecht = Obj("Geschlecht", fenster);
+            Add<GeschlechtUI>(geschlecht, g =>
+            {
+                foreach (var feld in new[] { "M_aktiv", "M_passiv", "W_aktiv", "W_passiv" }) Setze(g, feld, Add<RawImage>(Obj(feld, geschlecht)).gameObject);
+                for (int i = 1; i <= 8; i++) Setze(g, "Outift_" + i, new Texture2D { name = "Outfit_" + i });
+            });
             go.SetActive(true);
         }
 
