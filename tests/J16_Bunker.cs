@@ -7,11 +7,11 @@ namespace Tests
 {
     public class J16_Bunker
     {
-        static Spieler ImHub(string geld)
+        static Spieler ImHub(string geld, string xp = "1350") // level 10
         {
             Game.Boot("MainMenu", web: true);
             Engine.Frames(3);
-            DataToSave.Save("XP", "1350"); // level 10
+            DataToSave.Save("XP", xp);
             DataToSave.Save("Geld", geld);
             DataToSave.Save("Experte_Geist", "30");
             Engine.Frames(300); // the main menu settles (the role names translated, the role list reset)
@@ -72,8 +72,13 @@ namespace Tests
         }
 
         [Fact]
-        public void Too_little_money_buys_neither_the_bunker_nor_furniture()
+        public void Too_little_money_or_a_level_below_10_buys_neither_the_bunker_nor_furniture()
         {
+            var neuling = ImHub(geld: "2600", xp: "400"); // level 3
+            Klicken.Auf(GameObject.Find("BillyBunkerKaufAlles").transform.Find("Billy_Bunkerkauf").gameObject);
+            Assert.Equal((2600, "0"), (neuling.Kontostand, DataToSave.Load("BunkerGekauft", "0")));
+            Assert.Contains("Level 10", GameObject.Find("BillyBunkerSchild").GetComponent<Text>().text); // Billy's sign says from when
+
             var spieler = ImHub(geld: "1999");
             Klicken.Auf(GameObject.Find("Billy_Bunkerkauf"));
             Assert.Equal((1999, "1999", "0"), (spieler.Kontostand, DataToSave.Load("Geld", ""), DataToSave.Load("BunkerGekauft", "0")));
