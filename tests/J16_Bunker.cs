@@ -74,10 +74,8 @@ namespace Tests
         [Fact]
         public void Too_little_money_or_a_level_below_10_buys_neither_the_bunker_nor_furniture()
         {
-            var neuling = ImHub(geld: "2600", xp: "400"); // level 3
-            Klicken.Auf(GameObject.Find("BillyBunkerKaufAlles").transform.Find("Billy_Bunkerkauf").gameObject);
-            Assert.Equal((2600, "0"), (neuling.Kontostand, DataToSave.Load("BunkerGekauft", "0")));
-            Assert.Contains("Level 10", GameObject.Find("BillyBunkerSchild").GetComponent<Text>().text); // Billy's sign says from when
+            ImHub(geld: "2600", xp: "400"); // level 3
+            Assert.Null(GameObject.Find("BillyBunkerKaufAlles")); // Billy offers no bunker below level 10
 
             var spieler = ImHub(geld: "1999");
             Klicken.Auf(GameObject.Find("Billy_Bunkerkauf"));

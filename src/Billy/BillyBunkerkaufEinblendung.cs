@@ -16,6 +16,8 @@ public class BillyBunkerkaufEinblendung : MonoBehaviour
                 else
                 { GetComponent<PhotonView>().RPC("RPC_BillyBunkerKaufEinblendung", RpcTarget.AllBufferedViaServer, false); }
             }
+            else
+            { GetComponent<PhotonView>().RPC("RPC_BillyBunkerKaufEinblendung", RpcTarget.AllBufferedViaServer, false); }
         }
     }
 

@@ -2,8 +2,7 @@
 // LvLStartBunker (BunkerParentScript) holds the players' rooms (tag Bunkerraum: furniture, pinboard, door, the
 // room magazine that opens the furniture shop KaufenBunkerRaum), the alarm with its safety catch, the artifacts
 // room lamp, the prayer corner, the interview corner and the artifact collection. Billy's bunker offer stands in
-// the hub (BillyBunkerKaufAlles) until the bunker is bought; it can be clicked from level 10 on. It stands there
-// from the start: BillyBunkerkaufEinblendung finds it by name (GameObject.Find, active objects only) to show or hide it.
+// the hub (BillyBunkerKaufAlles), shown from level 10 until the bunker is bought.
 using System.Collections.Generic;
 using System.Linq;
 using TMPro;
@@ -85,18 +84,12 @@ namespace GameStart
             var billy = GameObject.Find("Billy");
             if (billy != null) billy.GetComponent<BillyScript>().BunkerParent = bunker;
 
-            // Billy's bunker offer; its sign (Kauf_ab_Spielerlevel) lets the offer be clicked from level 10 on.
+            // Billy's bunker offer.
             var angebot = Obj("BillyBunkerKaufAlles");
             var verkaeufer = BillyFigur("BillyBunkerK", null);
             verkaeufer.BunkerParent = bunker;
             verkaeufer.transform.SetParent(angebot.transform, false);
-            var ziel = KlickZiel("Billy_Bunkerkauf", angebot, new Vector3(10, 1.7f, 10));
-            Add<BillyBunkerkaufMausZiel>(ziel);
-            var schild = Label("BillyBunkerSchild", angebot);
-            schild.gameObject.SetActive(false);
-            Add<deepl_integration>(schild.gameObject);
-            Add<Kauf_ab_Spielerlevel>(schild.gameObject, k => { k.Frei_ab_Spielerlevel = 10; k.Kaufen_Overlay = ziel; k.BildVomObjekt = Add<RawImage>(Obj("Bild", angebot)); });
-            schild.gameObject.SetActive(true);
+            Add<BillyBunkerkaufMausZiel>(KlickZiel("Billy_Bunkerkauf", angebot, new Vector3(10, 1.7f, 10)));
             var einblendung = Obj("BillyBunkerEinblendung");
             View(einblendung, 301);
             Add<BillyBunkerkaufEinblendung>(einblendung);
