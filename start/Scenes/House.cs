@@ -38,7 +38,7 @@ namespace GameStart
             var boden = GameObject.CreatePrimitive(PrimitiveType.Plane);
             boden.name = "Boden"; boden.tag = "SetupGround";
             boden.transform.localScale = new Vector3(100, 1, 100);
-            if (GameObject.Find("Spracheinstellungen") == null) Add<spracheinstellungen>(Obj("Spracheinstellungen"));
+            OptionenBufferObjekte();
 
             At(Obj("PlayerSpawner"), 0, 0, -6);
             At(Obj("SpawnGhost"), 0, 0, 12);

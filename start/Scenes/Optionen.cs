@@ -80,6 +80,18 @@ namespace GameStart
             }
         }
 
+        /// <summary>"Spracheinstellungen" with the options buffer, which the graphics options (kept across scenes) and the lights
+        /// read in every scene, and the ASO and music player its Start reads: for the scenes without the hub's part.</summary>
+        internal static void OptionenBufferObjekte()
+        {
+            var optionen = GameObject.Find("Spracheinstellungen") ?? Obj("Spracheinstellungen");
+            if (optionen.GetComponent<spracheinstellungen>() == null) Add<spracheinstellungen>(optionen);
+            var aso = Obj("ASO");
+            Add<ASO>(aso);
+            Add<OptionenBuffer>(optionen, b => b.aso = Add<ASO2Api.ASOApi>(aso));
+            Add<AudioSource>(Obj("MusikPlayer"));
+        }
+
         /// <summary>The options window (kept with the pause menu across scenes): pages Grafik, Steuerung, Sprachchat, Sprache.</summary>
         static void OptionenFenster(GameObject fenster, GameObject pauseHud)
         {

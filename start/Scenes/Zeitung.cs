@@ -34,6 +34,7 @@ namespace GameStart
             Label("Text", Obj("Beschreibung", level));
             Add<MeshRenderer>(Obj("Foto", level));
             Label("TippText");
+            OptionenBufferObjekte();
             Obj("PlayerSpawner");
             Add<AudioListener>(Obj("Main Camera", tag: "MainCamera"));
         }
