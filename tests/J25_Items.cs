@@ -49,7 +49,6 @@ namespace Tests
             // put into the trunk, it goes back into the car
             var kofferraum = GameObject.Find("KofferraumZone");
             drop.transform.position = kofferraum.transform.position;
-            kofferraum.SendMessage("OnTriggerEnter", drop.GetComponent<Collider>());
             Engine.Frames(5);
             Assert.Single(auto.Liste_Inventar_Auto_TL);
             Assert.True(drop == null, "the drop is gone");
@@ -88,8 +87,6 @@ namespace Tests
             Assert.Equal((2, 3), (salz.GetComponent<Drop>().Munition, salz.GetComponent<Drop>().Maxmunition));
 
             salz.transform.position = kofferraum.transform.position;
-            kofferraum.SendMessage("OnTriggerEnter", salz.GetComponent<Collider>());
-            kofferraum.SendMessage("OnTriggerStay", salz.GetComponent<Collider>());
             Engine.Frames(60);
             Assert.Single(auto.Liste_Inventar_Auto_Salz);
             Assert.True(salz != null, "a used salt stays in the trunk");

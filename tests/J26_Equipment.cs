@@ -41,9 +41,7 @@ namespace Tests
             var spieler = Mission.Betreten(vorher: () => ImAuto("EMF", "Thermo", "Flinten", "Salz", "Kreide", "BMelder", "Alk", "Schaufel"));
             var inv = spieler.GetComponent<SteuerungInventar>();
             var geist = GameObject.FindGameObjectWithTag("Geist").GetComponent<Geist>();
-            var wohnzimmer = GameObject.Find("ZimmerErkennung").transform.Find("Wohnzimmer").gameObject;
             spieler.transform.position = new Vector3(1.5f, 0, 15);
-            wohnzimmer.SendMessage("OnTriggerEnter", spieler.GetComponent<Collider>());
 
             // EMF: on with the use key; while the creature shows EMF the level rises as the player comes closer
             var emf = AusDemAuto(spieler, "EMF", "EMF");
@@ -99,7 +97,8 @@ namespace Tests
             Game.Until(() => melder.ColliderErstellt, 500, "the beam spans the room to the wall opposite");
             Assert.DoesNotContain("BMelder", inv.Inventar);
             Engine.Frames(250);
-            melder.SendMessage("OnTriggerEnter", geist.GetComponent<Collider>());
+            geist.transform.position = new Vector3(0, 0, 15.5f); // the creature crosses the beam
+            Engine.Frame();
             Assert.True(melder.Audio.isPlaying && melder.InfraLicht[0].GetComponent<Light>().enabled, "the alarm sounds");
 
             // sake: the screen sways while no window is open
@@ -125,7 +124,6 @@ namespace Tests
             var spieler = Mission.Betreten(vorher: () => { ImAuto("EMF", "Salz", "Benzin", "Schaufel", "FZ"); DataToSave.Save("AnzahlKreide", "2"); });
             var geist = GameObject.FindGameObjectWithTag("Geist").GetComponent<Geist>();
             spieler.transform.position = new Vector3(1.5f, 0, 15);
-            GameObject.Find("ZimmerErkennung").transform.Find("Wohnzimmer").SendMessage("OnTriggerEnter", spieler.GetComponent<Collider>());
 
             var emf = AusDemAuto(spieler, "EMF", "EMF");
             Benutzen(spieler, spieler.transform.position + Vector3.forward);
@@ -148,10 +146,14 @@ namespace Tests
             Benutzen(spieler, new Vector3(1.5f, 0, 16.5f), 60);
             var haufen = GameObject.Find("Salzhaufen").GetComponent<SalzHaufenCollision>();
             geist.ReagiertAufSalz = false;
-            haufen.SendMessage("OnTriggerEnter", geist.GetComponent<Collider>());
+            geist.transform.position = haufen.transform.position; // the creature steps into the pile
+            Engine.Frame();
             Assert.True(haufen.Betreten.activeSelf && !haufen.Obstacle.activeSelf, "it walks through and leaves tracks");
             geist.ReagiertAufSalz = true;
-            haufen.SendMessage("OnTriggerEnter", geist.GetComponent<Collider>());
+            geist.transform.position = haufen.transform.position + new Vector3(0, 0, 2); // out and in again
+            Engine.Frame();
+            geist.transform.position = haufen.transform.position;
+            Engine.Frame();
             Assert.True(haufen.Obstacle.activeSelf, "it is held");
 
             var grab = Object.FindObjectsOfType<Grab>().Single(g => g.Vorname == geist.Vorname && g.Nachname == geist.Nachname); // the creature's

@@ -18,7 +18,6 @@ namespace Tests
 
             // in the dark living room fear creeps up; the creature's spook drives it to 100: hallucinations, frozen
             spieler.transform.position = new Vector3(0, 0, 10);
-            GameObject.Find("ZimmerErkennung").transform.Find("Wohnzimmer").gameObject.SendMessage("OnTriggerEnter", spieler.GetComponent<Collider>());
             Engine.Frames(50);
             Assert.Equal("Wohnzimmer", s.Raum);
             Assert.InRange(s.Angst, 0.2f, 0.5f); // a third per second
