@@ -37,7 +37,7 @@ namespace Tests
             Assert.Equal(verwendbar + 100 - 20 - 10 - 10 - 10 - 15 - 20, geist.Macht_Verwendbar, 3);
 
             var tuer = GameObject.Find("Wohnzimmertür").GetComponentInChildren<door>();
-            tuer.gameObject.SendMessage("OnTriggerEnter", kreatur.GetComponent<Collider>());
+            kreatur.transform.position = tuer.transform.position; // it walks to the living room door
             Engine.Frames(300);
             Assert.False(schalter.Lichtan || schalter.Beleuchtung.activeSelf, "without the fuse the light is out");
             Assert.NotEqual(vase, GameObject.Find("Vase").transform.position);

@@ -57,7 +57,8 @@ namespace Tests
 
             // the creature walks into the power-up that gives power, takes it and uses it with the first power-up key
             var machtPowerUp = geist.AllePowerUps.First(p => p.GetComponent<KreaturPowerUp>().PowerUpArt == 4);
-            machtPowerUp.SendMessage("OnTriggerEnter", geist.GetComponent<Collider>());
+            var ort = machtPowerUp.transform.position; // it floats 1 m above the floor
+            geist.transform.position = new Vector3(ort.x, 0, ort.z);
             Engine.Frame();
             Assert.Equal((true, "Gain power"), (steuerung.PowerUp1_vorhanden, steuerung.PowerUp1.transform.GetChild(2).GetComponent<Text>().text));
             Input.Tap(KeyCode.Q);
@@ -88,16 +89,17 @@ namespace Tests
                 GameObject.Find("GeistCreator").GetComponent<GeistCreator>().SchwierigkeitsGrad = 2;
             }, (g, warten) => PhotonNetwork.StandIn.RemoteRpc(anderer, warten.GetComponent<PhotonView>().ViewID, "RPC_SpielerReady", RpcTarget.AllViaServer, "Bob"));
 
+            // the creature takes the power-up that starts a hunt
+            var jagdPowerUp = geist.AllePowerUps.First(p => p.GetComponent<KreaturPowerUp>().PowerUpArt == 1);
+            var ort = jagdPowerUp.transform.position; // it floats 1 m above the floor
+            geist.transform.position = new Vector3(ort.x, 0, ort.z);
+            Engine.Frame();
+
             // Bob stands 2 m in front of the creature, in its sight; his game tells the room he is in
             bob.transform.position = geist.transform.position + geist.transform.forward * 2;
             PhotonNetwork.StandIn.RemoteRpc(anderer, bob.GetComponent<PhotonView>().ViewID, "RPC_SpielerBetrittRaum", RpcTarget.AllBufferedViaServer, "Wohnzimmer");
             Assert.Same(bob, Geist.FindNearestPlayer(geist.gameObject));
-
-            // the creature takes the power-up that starts a hunt and uses it
-            var jagdPowerUp = geist.AllePowerUps.First(p => p.GetComponent<KreaturPowerUp>().PowerUpArt == 1);
-            jagdPowerUp.SendMessage("OnTriggerEnter", geist.GetComponent<Collider>());
-            Engine.Frame();
-            Input.Tap(KeyCode.Q);
+            Input.Tap(KeyCode.Q); // the power-up used
             Game.Until(() => geist.JagdModus, 100, "the creature hunts");
 
             Assert.Null(geist.Opfer);
