@@ -19,9 +19,14 @@ namespace Tests
             var netz = geist.Arachne_Spinnennetze[0];
             Assert.Equal(geist.transform.position, netz.transform.position);
 
-            spieler.transform.position = netz.transform.position; // the player walks into it
-            netz.SendMessage("OnTriggerEnter", spieler.GetComponent<Collider>());
             var bewegung = spieler.GetComponent<movementplayer>();
+            Input.Tap(KeyCode.Space); // past the waiting screen, the player walks into it
+            Engine.Frames(3);
+            spieler.transform.position = netz.transform.position + new Vector3(2.5f, 0, 0);
+            Mission.Zielen(spieler, netz.transform.position);
+            Input.Press(KeyCode.W);
+            Game.Until(() => bewegung.SpinnenNetz, 100, "caught in the web");
+            Input.Release(KeyCode.W);
             Assert.True(bewegung.SpinnenNetz && bewegung.speed == 0 && geist.SpielerImNetz);
             Assert.Equal(1f, spieler.GetComponent<Spieler>().SpinnenNetzVolume.weight);
 
