@@ -38,6 +38,8 @@ namespace Tests
             Assert.Equal("1", DataToSave.Load("Outfit_Gekauft_3", "0"));
             Assert.Equal("Jacke", DataToSave.Load("Outfit", ""));
             Assert.Equal(370, spieler.GetComponent<Spieler>().Kontostand);
+            Assert.True(symbol.M_aktiv.activeSelf && !symbol.W_aktiv.activeSelf, "the open window's symbol turns to the man");
+            Assert.Equal("Outfit_3", symbol.M_aktiv.GetComponent<RawImage>().texture.name);
 
             Kleid(laden, 1);   // the blue shirt, 110
             Kleid(laden, 3);   // the jacket again: owned

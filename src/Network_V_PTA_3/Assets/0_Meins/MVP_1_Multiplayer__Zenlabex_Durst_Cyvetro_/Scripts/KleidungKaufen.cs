@@ -505,6 +505,10 @@ public partial class KleidungKaufen : MonoBehaviour
                 OL_Kaufen[i].SetActive(true);
             }
         }
+
+        //Das Geschlechtssymbol im Heft zeigt das getragene Outfit
+        KaufenBuchUI.GetComponentInChildren<GeschlechtUI>(true).Outfit_Geladen = Kleidung;
+        KaufenBuchUI.GetComponentInChildren<GeschlechtUI>(true).SymbolAnpassen();
     }
 
     public void SpracheAnpassen()
