@@ -61,8 +61,11 @@ namespace Tests
             lobby.FreundeLobbiesButton.GetComponent<Button>().onClick.Invoke();
             Engine.Frames(2);
             Assert.Equal("111111+", Liste());
+            Color Farbe(GameObject knopf) => knopf.GetComponent<Image>().color;
+            Assert.Equal((Color.white, Color.gray), (Farbe(lobby.FreundeLobbiesButton), Farbe(lobby.AlleLobbiesButton)));
             lobby.AlleLobbiesButton.GetComponent<Button>().onClick.Invoke();
             Engine.Frames(2);
+            Assert.Equal((Color.gray, Color.white), (Farbe(lobby.FreundeLobbiesButton), Farbe(lobby.AlleLobbiesButton)));
             var eintrag = lobby.UI_RoomList.GetComponentsInChildren<SteamJoinButton>().Single(b => b.RaumNameButton == "111111");
             eintrag.GetComponent<Button>().onClick.Invoke();
             Game.Until(() => PhotonNetwork.CurrentRoom?.Name == "111111" && J07_GoOnline.Own != null, 600, "the friend's room is joined via Steam");

@@ -140,6 +140,7 @@ namespace GameStart
                 l.KaufMenu = Menu("KaufMenu", netz); l.JournalMenu = Menu("JournalMenu", netz);
                 l.AutofabreMenu = Menu("AutofarbeMenu", netz); l.KleidungMenu = Menu("KleidungMenu", netz);
                 l.SichtbarObj = sichtbar; l.OffenObj = offen;
+                l.ButtonFarbeAusgewählt = Color.white; l.ButtonFarbeNichtGewählt = Color.gray;
                 l.Steam_Netzwerk_Obj = Obj("SteamNetzwerk", netz);
                 Add<SteamNetwork>(l.Steam_Netzwerk_Obj);
                 l.AlleLobbiesButton = Obj("AlleLobbies", join); Add<Image>(l.AlleLobbiesButton);
