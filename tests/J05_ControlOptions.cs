@@ -59,12 +59,16 @@ namespace Tests
             var fadenkreuz = spieler.transform.GetChild(1).GetChild(0).GetChild(6).GetChild(0);
             Assert.Equal(0.8f, fadenkreuz.localScale.x);
             Assert.Equal("Fadenkreuz2", fadenkreuz.GetComponent<RawImage>().texture.name);
-            seite.Find("MausEmpfindlichkeit").GetComponent<Slider>().value = 150;
+            seite.Find("MausEmpfindlichkeit").GetComponent<Slider>().value = 220;
             Engine.Frames(2);
-            Assert.Equal(150, spieler.transform.GetChild(1).GetComponent<Mausblick>().mouseSensitivity); // taken while the pause menu is open
+            Assert.Equal(220, spieler.transform.GetChild(1).GetComponent<Mausblick>().mouseSensitivity); // taken while the pause menu is open
 
-            foreach (var (key, wert) in new[] { ("UseController", "1"), ("InvertedY", "1"), ("HeadBobbing", "0"), ("OneClickDoors", "1"), ("Hover_Text", "0"), ("Fadenkreuz_Size", "0.8"), ("Fadenkreuz_Symbol", "1"), ("MausEmpfindlichkeit", "150") })
+            foreach (var (key, wert) in new[] { ("UseController", "1"), ("InvertedY", "1"), ("HeadBobbing", "0"), ("OneClickDoors", "1"), ("Hover_Text", "0"), ("Fadenkreuz_Size", "0.8"), ("Fadenkreuz_Symbol", "1"), ("MausEmpfindlichkeit", "220") })
                 Assert.Equal(wert, DataToSave.Load(key, null));
+
+            Game.Boot("MainMenu", sameFolder: true); // a restart: the mouse slider opens on the saved sensitivity
+            Engine.Frames(3);
+            Assert.Equal(220, J04_GraphicsAndAudioOptions.Optionen("ReiterSteuerung").Find("Steuerung/MausEmpfindlichkeit").GetComponent<Slider>().value);
         }
 
         [Fact]

@@ -168,7 +168,8 @@ namespace GameStart
                 toggle.onValueChanged.AddListener(_ => { if (text) hover.Button_HoverText(); else hover.Button_HoverSymbol(); });
             }
             Fadenkreuz(steuerung);
-            var maus = Add<Slider>(Obj("MausEmpfindlichkeit", steuerung), m => { m.minValue = 10; m.maxValue = 300; m.value = 100; });
+            // no script of the game sets the mouse slider: it opens on the saved sensitivity (the window is built once, in the first hub)
+            var maus = Add<Slider>(Obj("MausEmpfindlichkeit", steuerung), m => { m.minValue = 10; m.maxValue = 300; m.value = float.Parse(DataToSave.Load("MausEmpfindlichkeit", "100")); });
             maus.onValueChanged.AddListener(Komp<Optionen_Steuerung>(pauseHud).MausEmpfindlichkeitAnpassen);
 
             // voice chat: SprachChatOptionen sits on PauseHUD
