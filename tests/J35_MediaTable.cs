@@ -1,5 +1,6 @@
 using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 namespace Tests
@@ -11,25 +12,32 @@ namespace Tests
         [Fact]
         public void J35_the_case_is_put_on_the_media_table_and_video_cameras_put_down_render_onto_its_screens()
         {
-            var spieler = J24_PlayerControls.ImHub(() => DataToSave.Save("AnzahlKoffer", "3"));
+            var spieler = J24_PlayerControls.ImHub(() => { DataToSave.Save("AnzahlKoffer", "3"); DataToSave.Save("Geld", "100"); });
             var inv = spieler.GetComponent<SteuerungInventar>();
             var auto = GameObject.Find("AutoInventar").GetComponent<AutoInventar>();
             var tisch = GameObject.Find("Medientisch").GetComponent<MediaMother>();
             Game.Until(() => auto.Obj_Inventar[auto.StartPos_Koffer + 2].gameObject.activeSelf, 200, "the media kit lies in the trunk");
             void Nehmen(int stelle) { Mission.Klicken(spieler, auto.Obj_Inventar[auto.StartPos_Koffer + stelle].position, new Vector3(0, 0, -1.5f)); Input.Tap(KeyCode.Alpha1); Engine.Frames(2); }
 
-            // the two video cameras, each taken in hand and put down with G, take the first free screens
-            foreach (var stelle in new[] { 2, 1 })
+            // three video cameras, each taken in hand and put down with G, take the first free screens; with two taken only
+            // the case is left in the trunk, and a further kit bought with the magazine lays the third camera beside it
+            foreach (var stelle in new[] { 2, 1, 1 })
             {
+                if (tisch.Kamera2 != null)
+                {
+                    Mission.Klicken(spieler, GameObject.Find("Heft").transform.position, new Vector3(0, 0, -1.5f));
+                    GameObject.Find("Kaufen").GetComponent<Kaufen>().Koffer.transform.Find("Knopf").GetComponent<Button>().onClick.Invoke();
+                    Input.Tap(KeyCode.Escape);
+                    Engine.Frames(2);
+                }
                 Nehmen(stelle);
                 Assert.True(inv.VideoKamCam.activeSelf, "the held camera's view is on");
                 Input.Tap(KeyCode.G);
                 Engine.Frames(2);
             }
             Assert.Empty(inv.Inventar);
-            var kameras = new[] { tisch.Kamera1, tisch.Kamera2 }.Select(k => k.GetComponent<Camera>()).ToArray();
-            Assert.Equal(new[] { 0, 1 }, kameras.Select(k => k.transform.parent.GetComponent<Drop>().RenderTextureNummer));
-            Assert.Null(tisch.Kamera3);
+            var kameras = new[] { tisch.Kamera1, tisch.Kamera2, tisch.Kamera3 }.Select(k => k.GetComponent<Camera>()).ToArray();
+            Assert.Equal(new[] { 0, 1, 2 }, kameras.Select(k => k.transform.parent.GetComponent<Drop>().RenderTextureNummer));
 
             // the case taken in hand shows the table's places; the use key on the second place puts it down there
             Nehmen(0);
@@ -45,9 +53,10 @@ namespace Tests
             var platz = tisch.StellPlaetze[1].transform;
             Assert.True(platz.GetChild(0).gameObject.activeSelf && !platz.GetChild(1).gameObject.activeSelf, "the table stands, the preview is gone");
             var bildschirme = platz.GetChild(0).GetComponent<MediaTischContainer>();
-            Assert.Equal(tisch.RenderTextrues.Take(2), kameras.Select(k => k.targetTexture));
-            Assert.Equal(tisch.RenderTextrues.Take(2), new[] { bildschirme.Bildschirm1, bildschirme.Bildschirm2 }.Select(b => Bild(b).mainTexture));
-            Assert.Equal("KeinSignal", Bild(bildschirme.Bildschirm3).name.Replace(" (Instance)", ""));
+            Assert.Equal(tisch.RenderTextrues, kameras.Select(k => k.targetTexture));
+            Assert.Equal(tisch.RenderTextrues, new[] { bildschirme.Bildschirm1, bildschirme.Bildschirm2, bildschirme.Bildschirm3 }.Select(b => Bild(b).mainTexture));
+            // with all three out, each camera's own little screen shows its picture too
+            Assert.Equal(tisch.RenderTextrues, kameras.Select(k => Bild(k.transform.parent.Find("Gehaeuse/Bildschirm").gameObject).mainTexture));
 
             // the second one taken up again keeps its screen's number, and its screen shows no signal
             Klicken.Auf(kameras[1].transform.parent.gameObject);
