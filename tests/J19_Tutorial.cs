@@ -28,16 +28,20 @@ namespace Tests
             Assert.True(GameObject.Find("HinweisLaden").activeSelf);
             Game.Until(() => tutorial.AufgabeAufDisplay.text == "Click on the magazine in the trunk", 100, "the next task is shown");
 
-            // the shop, opened as the magazine in the trunk opens it; the tutorial's shopping list
+            // the player clicks the magazine in the trunk and in the shop the buy buttons of the tutorial's shopping list
+            Laden.Anklicken(spieler, GameObject.Find("Heft"));
             var laden = GameObject.Find("Kaufen");
             var kaufen = laden.GetComponent<Kaufen>();
-            kaufen.Benutzer = spieler;
-            laden.transform.GetChild(0).gameObject.SetActive(true);
-            kaufen.Kaufe_TL(); kaufen.Kaufe_EMF(); kaufen.Kaufe_Thermo(); kaufen.Kaufe_Benzin(); kaufen.Kaufe_FZ();
-            Engine.Frames(3);
-            Assert.Equal(new[] { 1, 3, 8, 9, 6, 7 }, tutorial.Aufgaben_Erledigt);
-            Assert.Equal(7, tutorial.AktuelleAufgabe);
-            Game.Until(() => tutorial.AufgabeAufDisplay.text == "Buy a lighter", 100, "the task display follows");
+            Assert.True(laden.transform.GetChild(0).gameObject.activeSelf, "the magazine opens the shop");
+            foreach (var ware in new[] { kaufen.TL, kaufen.EMF, kaufen.Thermo, kaufen.Benzin, kaufen.FZ })
+            {
+                ware.transform.Find("Knopf").GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
+                Engine.Frame();
+            }
+            Engine.Frames(2);
+            Assert.Equal(new[] { 1, 2, 3, 8, 9, 6, 7 }, tutorial.Aufgaben_Erledigt);
+            Assert.Equal(8, tutorial.AktuelleAufgabe); // one further per task done
+            Game.Until(() => tutorial.AufgabeAufDisplay.text == "Buy an EMF device", 100, "the task display follows");
             var liste = laden.transform.Find("KaufenFenster/Einkaufsliste");
             Assert.Equal(FontStyles.Strikethrough, liste.Find("Zeilen/Taschenlampe").GetComponent<TextMeshPro>().fontStyle);
             Assert.True(liste.Find("ListeFertig").gameObject.activeSelf, "all five bought");
