@@ -1,7 +1,8 @@
 // Stand-in for Unity's navigation module (UnityEngine.AI): NavMeshAgent, NavMesh, NavMeshHit. There is no
 // navigation mesh: everywhere is on it. An enabled agent with a path moves its transform each frame in a
-// straight line toward its destination at its speed until it is within stoppingDistance, facing where it
-// goes (updateRotation); NavMesh.SamplePosition finds the point asked for.
+// straight line toward its destination at its speed until it is just inside stoppingDistance (so that, as with
+// Unity's agent, remainingDistance <= stoppingDistance once it arrives), facing where it goes (updateRotation);
+// NavMesh.SamplePosition finds the point asked for.
 using System;
 
 namespace UnityEngine.AI
@@ -82,7 +83,7 @@ namespace UnityEngine.AI
             var to = target - t.position;
             float dist = to.magnitude;
             if (!hasPath || isStopped || dt <= 0 || dist <= stoppingDistance || dist < 1e-5f) { velocity = Vector3.zero; return; }
-            var step = to / dist * Math.Min(speed * dt, dist - stoppingDistance);
+            var step = to / dist * Math.Min(speed * dt, dist - stoppingDistance * 0.999f);
             t.position += step;
             velocity = step / dt;
             var flat = new Vector3(step.x, 0, step.z);
