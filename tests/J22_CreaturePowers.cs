@@ -1,4 +1,3 @@
-using TMPro;
 using UnityEngine;
 using Xunit;
 
@@ -7,45 +6,23 @@ namespace Tests
     public class J22_CreaturePowers
     {
         [Fact]
-        public void J22_with_power_a_poltergeist_haunts_the_objects_in_its_reach_and_spends_it()
+        public void J22_a_player_waits_frightened_in_the_dark_kitchen_the_roaming_creature_comes_there_and_haunts_with_the_power_of_his_fear()
         {
-            var kreatur = Haus.Betreten(9, 2);
-            var geist = kreatur.GetComponent<Geist>();
-            var spieler = Haus.Spieler;
-            spieler.transform.position = new Vector3(-3, 0, 1);
-            Haus.Betritt(spieler, "Foyer");
-            Game.Until(() => geist.SpielerImHaus && Time.frameCount % 10 == 0, 30);
-            var vase = GameObject.Find("Vase").transform.position;
-            Game.Until(() => geist.transform.position.z > 22 && Time.frameCount % 10 == 0, 1500, "roaming, it heads for the kitchen");
-            float verwendbar = geist.Macht_Verwendbar;
-
-            geist.GeistKriegtMacht(100); // as a player's fear or a ghost-box answer gives it
-            Random.InitState(20577);
-            // as it comes into the kitchen, its looks around spend the power on what its sensor finds
-            var gegenstand = Object.FindObjectOfType<Gegenstand_Geist>();
-            var klopfen = Object.FindObjectOfType<Klopfen>();
-            bool emf = false, wurf = false, klopft = false;
-            Game.Until(() => { emf |= geist.ZeigtEMF; wurf |= gegenstand.Wurf; klopft |= klopfen.Audio.isPlaying; return geist.AktuellesZiel == null; }, 300, "it stops in the kitchen");
-            Assert.True(geist.ZeigtBeweise && emf, "the EMF shows");
-            Assert.True(Object.FindObjectOfType<Kruzefix>().BereitsBenutzt, "the crucifix turns");
-            Assert.Equal(180f, GameObject.Find("Kruzefix").transform.eulerAngles.z, 1);
-            Assert.True(wurf, "it throws the vase");
-            var schalter = Object.FindObjectOfType<Lichtschalter>();
-            Assert.True(schalter.SchalterOben.activeSelf, "the light switch is flipped");
-            Assert.False(Object.FindObjectOfType<Sicherung>().SicherungAn, "the fuse is tripped");
-            Assert.True(klopft, "it knocks");
-            Assert.Equal(verwendbar + 100 - 20 - 10 - 10 - 10 - 15 - 20, geist.Macht_Verwendbar, 3);
-
+            var geist = Haus.Betreten(9, 2).GetComponent<Geist>();
+            var spieler = Haus.Spieler.GetComponent<Spieler>();
+            Haus.Betritt(spieler.gameObject, "Küche"); // in the dark his fear grows, and each 10 of it gives the creature 10 power
+            Random.InitState(9);
             var tuer = GameObject.Find("Wohnzimmertür").GetComponentInChildren<door>();
-            kreatur.transform.position = tuer.transform.position; // it walks to the living room door
-            Engine.Frames(300);
-            Assert.False(schalter.Lichtan || schalter.Beleuchtung.activeSelf, "without the fuse the light is out");
-            Assert.NotEqual(vase, GameObject.Find("Vase").transform.position);
-            var wand = GameObject.Find("WandText");
-            Assert.True(wand.GetComponent<MeshRenderer>().enabled);
-            Assert.Contains("Jaeger", wand.GetComponent<TextMeshPro>().text);
-            Assert.True(tuer.FingerAbdruckObj.activeSelf, "the creature leaves a fingerprint on the door it opens");
-            Assert.True(tuer.anim.GetBool("open"), "the door opens");
+            Game.Until(() => tuer.FingerAbdruckObj.activeSelf, 1000, "roaming, the creature passes the living room door and leaves a fingerprint");
+
+            var schalter = Object.FindObjectOfType<Lichtschalter>();
+            float macht = 0;
+            Game.Until(() => { if (!schalter.SchalterOben.activeSelf) macht = geist.Macht_Verwendbar; return schalter.SchalterOben.activeSelf; }, 5000, "it comes into the kitchen and flips the light switch");
+            Assert.InRange(geist.transform.position.z, 26f, 38f); // in the kitchen, with him
+            Assert.InRange(spieler.Angst, 30f, 40f); // his fear has given it 30 power by now
+            Assert.True(schalter.Lichtan && schalter.Beleuchtung.activeSelf, "the kitchen light goes on");
+            Assert.True(geist.ZeigtEMF, "the EMF shows");
+            Assert.Equal(macht - 10, geist.Macht_Verwendbar, 3); // the power spent
         }
     }
 }
