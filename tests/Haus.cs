@@ -22,6 +22,8 @@ namespace Tests
             Engine.Frames(20);
             PhotonNetwork.LoadLevel(haus);
             Game.Until(() => Game.Scene == haus && GameObject.FindGameObjectWithTag("Geist") != null, 300, "the creature is spawned");
+            var geist = GameObject.FindGameObjectWithTag("Geist").GetComponent<Geist>();
+            Game.Until(() => geist.HP_Voll > 0, 20, "its type and properties come back from the server, one RPC after the other");
             Random.InitState(typ * 100 + schwierigkeit); // the mission's own course, whatever the table drew before
             return GameObject.FindGameObjectWithTag("Geist");
         }

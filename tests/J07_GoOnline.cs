@@ -18,6 +18,7 @@ namespace Tests
             Engine.Frames(3);
             Laden.OnlineKlicken();
             Game.Until(() => Game.Scene == "MainMenuAfterStart" && Own != null, 600, "the hub is loaded with the own player");
+            Engine.Frame(); // its name comes back from the server
         }
 
         [Fact]

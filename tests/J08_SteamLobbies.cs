@@ -30,6 +30,7 @@ namespace Tests
             var entwickler = Object.FindObjectsOfType<GameObject>(true).Single(g => g.name == "EntwicklerMenu");
             Assert.False(entwickler.activeSelf, "the local Steam id is not on the allow-list");
             Object.FindObjectOfType<SteamIDChecker>().CheckIDs("76561198000000042");
+            Engine.Frame(); // back from the server
             Assert.True(entwickler.activeSelf);
 
             ulong freund = 76561198000000101, fremd = 76561198000000102;

@@ -23,6 +23,7 @@ namespace Tests
             Assert.Equal(status.Aktiv, status.Bild_Aktiv_Journal_EMF.GetComponent<RawImage>().color);
 
             inventar.Ego_EMF.SetActive(true);   // the player draws the EMF (as SteuerungInventar does)
+            Engine.Frame(); // what the others see comes back from the server
             Assert.True(Experte(inventar.Ego_EMF), "the EMF in hand shows the expert skin");
             Assert.True(Experte(inventar.Außen_EMF), "and so does the EMF the others see");
 
@@ -36,6 +37,7 @@ namespace Tests
             Assert.Equal("2", DataToSave.Load("Experte_Flinte", "0"));
             Assert.Equal((status.Inaktiv, status.Aktiv), (status.Bild_Aktiv_Journal_Flinte.GetComponent<RawImage>().color, status.Bild_Aktiv_Journal_Flinte_2.GetComponent<RawImage>().color));
             inventar.Ego_Flinte.SetActive(true);
+            Engine.Frame();
             foreach (var flinte in new[] { inventar.Ego_Flinte, inventar.Außen_Flinte })
                 Assert.True(flinte.transform.Find("Experte_2").gameObject.activeSelf && !flinte.transform.Find("Experte").gameObject.activeSelf
                     && !flinte.transform.Find("Standard").gameObject.activeSelf, flinte.name + " shows the second expert skin");

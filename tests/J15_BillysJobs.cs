@@ -31,7 +31,7 @@ namespace Tests
             Assert.Equal("Flashlight", jobs.Verbotenes_Item_Obj.text);
 
             Input.Tap(KeyCode.Return);
-            Engine.Frame();
+            Engine.Frames(2); // the start comes back from the server
             Assert.True(GameObject.Find("Billy").GetComponent<AudioSource>().isPlaying, "Billy says the job starts");
             Assert.Contains("FlashlightInnen", Klicken.Spieler.GetComponent<Spieler>().VerboteneItems);
             Game.Until(() => Game.Scene == "Loading", 120, "the loading screen comes first");

@@ -28,6 +28,8 @@ namespace Tests
             Assert.True(GameObject.Find("Eingangstür").GetComponentInChildren<door>().verschlossen, "the entrance locks during the hunt");
 
             // 8 m from the hunting creature, out of its sight (6 m) and within its ears' range (10 m), the player shouts
+            // while it waits somewhere where nothing else is heard nearer (such as a throwable)
+            Game.Until(() => !geist.Agent.hasPath && geist.Ohren.GetNearest() == null, 1000, "the creature waits where nothing else is heard");
             var laut = spieler.GetComponent<MicInput>().LautheitOBJ;
             spieler.transform.position = geist.transform.position + new Vector3(0, 0, geist.transform.position.z > 9 ? -8 : 8);
             Engine.Frames(2);

@@ -67,7 +67,7 @@ namespace Tests
             Assert.False(geist.JagdModus); // it stays in the house, its hunt over
             Assert.InRange(geist.transform.position.z, 0, 20);
             geist.Angezündet(); // the wendigo is destroyed: its captive comes back to the house
-            Engine.Frame();
+            Game.Until(() => !spieler.GetComponent<Teleport>().teleportiert, 10, "the news comes back from the server");
             Assert.Equal(GameObject.Find("PlayerSpawner").transform.position, spieler.transform.position);
             Assert.False(spieler.GetComponent<Teleport>().teleportiert || spieler.GetComponent<Spieler>().BereitsTeleportiertTraumland);
 
@@ -76,6 +76,7 @@ namespace Tests
             Haus.Betritt(spieler, "Foyer");
             var ort = spieler.transform.position;
             geist.SonstigeGeistSync("Werwolf", false, 0, ort.x, ort.y, ort.z); // as the werewolf's victim dies
+            Engine.Frame(); // back from the server
             var zusatz = GameObject.Find("Werewolf_ZusatzKreatur(Clone)").GetComponent<Geist_ZusatzKreatur>();
             Assert.Equal(ort, zusatz.transform.position);
             Engine.Frame();

@@ -98,7 +98,7 @@ namespace Tests
             Assert.DoesNotContain("BMelder", inv.Inventar);
             Engine.Frames(250);
             geist.transform.position = new Vector3(0, 0, 15.5f); // the creature crosses the beam
-            Engine.Frame();
+            Engine.Frames(2); // the alarm comes back from the server
             Assert.True(melder.Audio.isPlaying && melder.InfraLicht[0].GetComponent<Light>().enabled, "the alarm sounds");
 
             // sake: the screen sways while no window is open

@@ -36,7 +36,7 @@ namespace Tests
 
             // the second hit kills: no medic, so the corpse lies there and the items fall beside it
             s.startwartedannTakeDamage(50, 9);
-            Engine.Frames(3);
+            Engine.Frames(4); // the death comes back from the server
             Assert.True(s.gestorben);
             Assert.NotNull(s.Tot);
             Assert.Equal(spieler.transform.position, s.Tot.transform.position);
@@ -70,7 +70,7 @@ namespace Tests
             var s = spieler.GetComponent<Spieler>();
 
             s.startwartedannTakeDamage(100, 9);
-            Engine.Frames(3);
+            Engine.Frames(5); // the fall comes back from the server
             var countdown = s.HeilbarObj.GetComponent<ToterSpielerEinblendungSkript>();
             Assert.True(s.HeilbarObj.activeSelf && countdown.ArztAnwesend, "the countdown runs while a medic is there");
             Assert.False(s.gestorben);

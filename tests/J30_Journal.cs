@@ -17,7 +17,7 @@ namespace Tests
             Engine.Frames(2); // the hub's first frame: its controller cursor's Start resets the input (Input.ResetInputAxes)
         }
 
-        static void Klick(Transform t, string pfad) => t.Find(pfad).GetComponent<Button>().onClick.Invoke();
+        static void Klick(Transform t, string pfad) { t.Find(pfad).GetComponent<Button>().onClick.Invoke(); Engine.Frame(); } // its RPC comes back from the server
 
         [Fact]
         public void J30_the_journal_opens_turns_pages_and_narrows_the_creatures_by_evidence_and_crosses()
@@ -49,6 +49,7 @@ namespace Tests
             Assert.Equal(new[] { "not selected", "Poltergeist" }, Kreaturen());
 
             auswahl.value = 1;
+            Engine.Frame();
             Assert.Equal("Poltergeist", buch.GewählterGeist);
             Assert.Equal("Poltergeist", fenster.Find("Beweise/AuswahlAufSeite").GetComponent<Text>().text);
 

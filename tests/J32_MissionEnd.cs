@@ -41,9 +41,10 @@ namespace Tests
             var f = fortschritt;
             foreach (var (hat, zeile) in new[] { (f.Geist_EMF, "EMF"), (f.Geist_EMF5, "EMF5"), (f.Geist_Temp, "Temp"), (f.Geist_Minus, "Minus"),
                          (f.Geist_BMelder, "BMelder"), (f.Geist_Ghostbox, "Ghostbox"), (f.Geist_Fingerprint, "Fingerprint"), (f.Geist_Orb, "Orb") })
-                if (hat) fenster.Find("Beweise/" + zeile).GetComponent<Button>().onClick.Invoke();
+                if (hat) { fenster.Find("Beweise/" + zeile).GetComponent<Button>().onClick.Invoke(); Engine.Frame(); }
             var auswahl = buch.AuswahlGeist.GetComponent<Dropdown>();
             auswahl.value = auswahl.options.FindIndex(o => o.text == "Demon");
+            Engine.Frame(); // the choice comes back from the server
             Assert.Equal((6, "Demon"), (f.Spieler_Typ_Int, f.Spieler_Typ));
             Input.Tap(KeyCode.J);
             Engine.Frame();

@@ -44,7 +44,7 @@ namespace Tests
         [Fact]
         public void J34_the_player_chosen_for_the_creature_moves_it_collects_and_uses_power_ups_and_its_interactions()
         {
-            var (geist, spieler, steuerung) = AlsKreaturImHaus(1);
+            var (geist, spieler, steuerung) = AlsKreaturImHaus(7);
             Assert.False(spieler.activeSelf, "the player's own body is gone");
             Assert.True(steuerung.HP_fill.gameObject.activeSelf, "the creature's bars show");
             Assert.Equal(GameObject.Find("Buch").GetComponent<BuchNotizen>().KreaturIntToString(geist.Geist_Typ_Int), steuerung.PlayingAs.GetComponent<PlayingAs>().KreaturText.GetComponent<Text>().text);
@@ -80,7 +80,7 @@ namespace Tests
         {
             Photon.Realtime.Player anderer = null;
             GameObject bob = null;
-            var (geist, spieler, steuerung) = AlsKreaturImHaus(5, () =>
+            var (geist, spieler, steuerung) = AlsKreaturImHaus(2, () =>
             {
                 PhotonNetwork.CurrentRoom.IsOpen = true;
                 anderer = PhotonNetwork.StandIn.AddRemotePlayer("Bob");

@@ -2,7 +2,9 @@
 // with one local client. It keeps the rooms, the client's connection, lobby and room state, the view ids and
 // the buffered RPCs. Operations take effect at once; the callbacks they cause are queued and delivered at the
 // start of the next frame (Engine.FrameStarted) to the callback targets (MonoBehaviourPunCallbacks register
-// themselves in OnEnable, others through PhotonNetwork.AddCallbackTarget). Cleared on Engine.Reset.
+// themselves in OnEnable, others through PhotonNetwork.AddCallbackTarget); so are the RPCs that come from the server
+// (other clients' RPCs, and the client's own AllViaServer/AllBufferedViaServer ones, which offline run at once).
+// Cleared on Engine.Reset.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -473,6 +475,8 @@ namespace Photon.Pun
                 sent.Add((view.ViewID, method, target, (object[])args?.Clone()));
             bool toLocal = target != RpcTarget.Others && target != RpcTarget.OthersBuffered && (target != RpcTarget.MasterClient || PhotonNetwork.IsMasterClient);
             if (!toLocal) return;
+            // as PUN: via the server, the sender gets its own RPC back with the incoming messages (the next frame), offline at once
+            if ((target == RpcTarget.AllViaServer || target == RpcTarget.AllBufferedViaServer) && !room.isOffline) { Incoming(room, b, view.ViewID, method, args); return; }
             var v = Find(view.ViewID);
             if (v == null) { Debug.LogWarning($"Received RPC \"{method}\" for viewID {view.ViewID} but this PhotonView does not exist!"); return; }
             if (b != null) v.done.Add(b.seq);
@@ -486,14 +490,16 @@ namespace Photon.Pun
             BufferedRpc b = null;
             if (Buffered(target)) r.buffer.Add(b = new BufferedRpc { seq = ++seq, viewId = viewId, sender = sender.ActorNumber, method = method, args = (object[])args?.Clone() });
             if (r != room || target == RpcTarget.MasterClient && !local.IsMasterClient) return;
-            inbox.Add(() =>
-            {
-                if (room != r) return;
-                var v = Find(viewId);
-                if (v == null) { Debug.LogWarning($"Received RPC \"{method}\" for viewID {viewId} but this PhotonView does not exist!"); return; }
-                if (b == null || v.done.Add(b.seq)) Execute(v, method, args);
-            });
+            Incoming(r, b, viewId, method, args);
         }
+
+        static void Incoming(Room r, BufferedRpc b, int viewId, string method, object[] args) => inbox.Add(() =>
+        {
+            if (room != r) return;
+            var v = Find(viewId);
+            if (v == null) { Debug.LogWarning($"Received RPC \"{method}\" for viewID {viewId} but this PhotonView does not exist!"); return; }
+            if (b == null || v.done.Add(b.seq)) Execute(v, method, args);
+        });
 
         static MethodInfo[] RpcMethods(Type t)
         {
