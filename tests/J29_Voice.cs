@@ -46,26 +46,34 @@ namespace Tests
             Assert.True(geist.AggroLevel > aggro, "an insult raises the creature's aggro");
             Assert.Equal("bitch", GameObject.Find("PauseHUD").GetComponent<Pause>().PauseChild.GetComponent<PauseHUD>().spracherkennung_result_Text.text);
 
-            // a question with the radio in hand and on: the creature, with power enough, answers on the radio's screen
+            // a question with the radio in hand and on, asked aloud and then from the Q menu: the creature, with power
+            // enough, answers on the radio's screen
             Game.Until(() =>
             {
-                if (geist.Macht_Verwendbar < geist.Macht_Preis_Ghostbox && Time.frameCount % 10 == 0) KeywordRecognizer.Hear("bitch");
-                return geist.Macht_Verwendbar >= geist.Macht_Preis_Ghostbox;
-            }, 600, "provoked on and on, the creature gathers the power to answer");
+                if (geist.Macht_Verwendbar < 2 * geist.Macht_Preis_Ghostbox && Time.frameCount % 10 == 0) KeywordRecognizer.Hear("bitch");
+                return geist.Macht_Verwendbar >= 2 * geist.Macht_Preis_Ghostbox;
+            }, 900, "provoked on and on, the creature gathers the power to answer twice");
             var inventar = spieler.GetComponent<SteuerungInventar>();
             var radio = J26_Equipment.AusDemAuto(spieler, "Radio", "Radio"); // from the car, in hand
             Input.Tap(KeyCode.Mouse1); // switched on with the use key
             Engine.Frame();
             Assert.True(radio.RadioAn && inventar.InHand_Radio);
-            Input.Press(KeyCode.Q); // the ghost-box lines' radial menu: "where are you", the first line
+            var ergebnis = inventar.RadioErgebnis.GetComponent<RadioErgebnis>();
+            bool Beantwortet() => System.Text.RegularExpressions.Regex.IsMatch(ergebnis.text.text, "^Player: how old are you\n\\?: (young|old|middle aged)$");
+            KeywordRecognizer.Hear("how old are you");
+            Game.Until(Beantwortet, 100, "the question asked aloud is answered");
+            Engine.Frames(5);
+            Assert.True(Beantwortet(), "the answer stays on the screen");
+            Game.Until(() => !ergebnis.Screen.activeSelf, 300, "the screen goes dark");
+            Input.Press(KeyCode.Q); // the ghost-box lines' radial menu: "how old are you", the second line
             Engine.Frames(2);
-            Input.mousePosition = new Vector3(Screen.width / 2f + 4, Screen.height / 2f + 9, 0);
+            Input.mousePosition = new Vector3(Screen.width / 2f + 9, Screen.height / 2f + 4, 0);
             Input.Tap(KeyCode.Mouse0);
             Engine.Frame();
             Input.Release(KeyCode.Q);
-            var schirm = inventar.RadioErgebnis.GetComponent<RadioErgebnis>().text;
-            Game.Until(() => schirm.text.StartsWith("Player") && !schirm.text.EndsWith("..."), 100, "the question is asked and answered");
-            Assert.Matches("^Player: where are you\n\\?: (I'm here!|I am right \n in front \n of you!|warm...)$", schirm.text);
+            Game.Until(() => ergebnis.Screen.activeSelf && Beantwortet(), 100, "the question from the menu is answered");
+            Engine.Frames(5);
+            Assert.True(Beantwortet(), "the answer stays on the screen");
             Input.Tap(KeyCode.Alpha2); // empty hands
             Engine.Frame();
 
@@ -82,6 +90,7 @@ namespace Tests
             Input.Tap(KeyCode.Mouse0);
             Engine.Frame();
             Input.Release(KeyCode.E);
+            Engine.Frame(); // back from the server
             Assert.True(spieler.GetComponent<Spieler>().RadialStimme.isPlaying, "the player speaks the line");
             Game.Until(() => geist.Zerstört, 120, "the spoken amen ends the exorcism");
             Assert.Equal("6", DataToSave.Load("Experte_Demon", "0"));

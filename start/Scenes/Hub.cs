@@ -81,8 +81,6 @@ namespace GameStart
             Add<AddToAdvancedRenderSystem>(Obj("AlleSpielerCams"));
             var exo = Obj("StimmerkennungExo");
             Add<Stimmerkennung>(exo);
-            var lvl = Obj("StimmerkennungLVL");
-            Add<StimmerkennungLvL>(lvl);
             if (GameObject.Find("Levelauswahl") == null)
             {
                 var levelauswahl = Obj("Levelauswahl");

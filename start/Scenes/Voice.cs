@@ -1,5 +1,6 @@
 // Voice (J29): the exorcism recognition "StimmerkennungExo" (built in Hub.cs) is kept under the pause menu across
-// scenes, so it reaches the house; each scene has its ghost-box recognition "StimmerkennungLVL", whose heard phrase
+// scenes, so it reaches the house; the ghost-box recognition "StimmerkennungLVL" (view 667) is built once in the hub
+// and kept, the house has its own (view 666, which takes over 667's recogniser while it stands); the heard phrase
 // shows in the pause menu; the house shows what roles do (RollenEinblendungen). On the player: the exorcism book and the radio in the hand (with its screen RadioErgebnis,
 // child 32), the creature's voice on the radio (RadioExtern, child 0 of the voice) and the radial menus of spoken
 // lines (ghost box, exorcism).
@@ -24,12 +25,21 @@ namespace GameStart
             // the exorcism recognition knows the local player from the player's start: it is kept under the pause menu
             if (pauseObj.transform.Find("StimmerkennungExo") != null) Object.DestroyImmediate(exo);
             else exo.transform.SetParent(pauseObj.transform, false);
-            Ghostbox(roots.First(g => g.name == "StimmerkennungLVL"), 502);
+            // the ghost-box recognition 667 is built once in the hub after going online (it finds the local player when it
+            // starts) and kept across scenes; the pause menu and the room controller (both kept) point at it
+            var lvl = Photon.Pun.PhotonNetwork.GetPhotonView(667)?.gameObject;
+            if (lvl == null)
+            {
+                if (SceneManager.GetActiveScene().name == "MainMenu") return; // no player before going online
+                Object.DontDestroyOnLoad(lvl = Ghostbox(Obj("StimmerkennungLVL"), 667));
+            }
+            pauseObj.GetComponent<Pause>().StimmerkennungLVLObj = lvl;
+            GameObject.Find("RoomController").GetComponent<PhotonRoom>().StimmerkennungObj = lvl;
         }
 
         static void HousePart_Stimme()
         {
-            Ghostbox(Obj("StimmerkennungLVL"), 503);
+            Ghostbox(Obj("StimmerkennungLVL"), 666);
             if (GameObject.Find("RollenEinblendungen") == null)
             {
                 var einblendung = Obj("RollenEinblendungen");
@@ -38,18 +48,16 @@ namespace GameStart
             }
         }
 
-        /// <summary>The ghost-box recognition of a scene: it finds the local player when it starts; the pause menu
-        /// and the room controller (both kept) point at the current one; what it heard shows in the pause menu.</summary>
-        static void Ghostbox(GameObject lvl, int viewId)
+        /// <summary>A ghost-box recognition: it finds the local player when it starts; what it heard shows in the pause menu.</summary>
+        static GameObject Ghostbox(GameObject lvl, int viewId)
         {
-            var pause = GameObject.Find("PauseHUD").GetComponent<Pause>();
             View(lvl, viewId);
-            var erkennung = lvl.GetComponent<StimmerkennungLvL>();
-            if (erkennung == null) erkennung = Add<StimmerkennungLvL>(lvl);
-            erkennung.Parent = Obj("Sprachtest", Obj("SprachtestFenster", lvl, active: false));
-            erkennung.TestGO = pause.PauseChild.GetComponent<PauseHUD>().spracherkennung_result_Text.gameObject;
-            pause.StimmerkennungLVLObj = lvl;
-            GameObject.Find("RoomController").GetComponent<PhotonRoom>().StimmerkennungObj = lvl;
+            Add<StimmerkennungLvL>(lvl, e =>
+            {
+                e.Parent = Obj("Sprachtest", Obj("SprachtestFenster", lvl, active: false));
+                e.TestGO = GameObject.Find("PauseHUD").GetComponent<Pause>().PauseChild.GetComponent<PauseHUD>().spracherkennung_result_Text.gameObject;
+            });
+            return lvl;
         }
 
         static TextMeshPro Zeile(string name, GameObject parent, string text) => Add<TextMeshPro>(Obj(name, parent), t => t.text = text);
