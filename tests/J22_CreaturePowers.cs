@@ -11,18 +11,24 @@ namespace Tests
             var geist = Haus.Betreten(9, 2).GetComponent<Geist>();
             var spieler = Haus.Spieler.GetComponent<Spieler>();
             Haus.Betritt(spieler.gameObject, "Küche"); // in the dark his fear grows, and each 10 of it gives the creature 10 power
-            Random.InitState(9);
+            Random.InitState(4);
             var tuer = GameObject.Find("Wohnzimmertür").GetComponentInChildren<door>();
-            Game.Until(() => tuer.FingerAbdruckObj.activeSelf, 1000, "roaming, the creature passes the living room door and leaves a fingerprint");
+            Game.Until(() => tuer.FingerAbdruckObj.activeSelf && tuer.anim.GetBool("open"), 3000, "roaming, the creature opens the living room door and leaves a fingerprint on it");
 
             var schalter = Object.FindObjectOfType<Lichtschalter>();
-            float macht = 0;
-            Game.Until(() => { if (!schalter.SchalterOben.activeSelf) macht = geist.Macht_Verwendbar; return schalter.SchalterOben.activeSelf; }, 5000, "it comes into the kitchen and flips the light switch");
+            var kreuz = Object.FindObjectOfType<Kruzefix>();
+            float macht = geist.Macht + geist.Macht_Verwendbar, ausgegeben = 0; // gathered and usable power
+            Game.Until(() =>
+            {
+                ausgegeben += Mathf.Max(0, macht - geist.Macht - geist.Macht_Verwendbar); macht = geist.Macht + geist.Macht_Verwendbar;
+                return kreuz.BereitsBenutzt && schalter.SchalterOben.activeSelf;
+            }, 4000, "it comes into the kitchen, turns the crucifix and flips the light switch");
             Assert.InRange(geist.transform.position.z, 26f, 38f); // in the kitchen, with him
-            Assert.InRange(spieler.Angst, 30f, 40f); // his fear has given it 30 power by now
+            Assert.InRange(spieler.Angst, 40f, 60f); // his fear has given it 40 power by now
+            Assert.Equal(180f, kreuz.transform.eulerAngles.z, 1); // upside down
             Assert.True(schalter.Lichtan && schalter.Beleuchtung.activeSelf, "the kitchen light goes on");
             Assert.True(geist.ZeigtEMF, "the EMF shows");
-            Assert.Equal(macht - 10, geist.Macht_Verwendbar, 3); // the power spent
+            Assert.Equal(20 + 10, ausgegeben, 0); // the power spent: crucifix, light switch
         }
     }
 }
