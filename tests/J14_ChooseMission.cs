@@ -46,6 +46,18 @@ namespace Tests
             Assert.Equal(artikel.Typ, creator.Typ);
             Assert.Equal(3, creator.SchwierigkeitsGrad);
             Assert.Equal(artikel.LevelName, creator.Level);
+
+            var warten = UnityEngine.Object.FindObjectOfType<WarteAufSpieler>();
+            Game.Until(() => warten.SkipText.activeSelf, 100, "the waiting screen offers to go on");
+            Input.Tap(KeyCode.Space); // past the waiting screen, the newspaper is closed and the player walks
+            Engine.Frames(3);
+            Assert.False(auswahl.LevelAuswahlBuchChild.activeSelf, "the newspaper is closed in the house");
+            var spieler = Haus.Spieler.transform;
+            var vorher = spieler.position;
+            Input.Press(KeyCode.W);
+            Engine.Frames(30);
+            Input.Release(KeyCode.W);
+            Assert.True(Vector3.Distance(vorher, spieler.position) > 1, "W walks the player");
         }
 
         [Fact]

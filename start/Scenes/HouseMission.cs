@@ -19,9 +19,13 @@ namespace GameStart
             Add<besoffen>(post, b => { b.weightMin = 0.2f; b.weightMax = 1; b.weightAdd = 0.01f; });
         }
 
-        /// <summary>The player's scripts look up these in every scene: the waiting screen (child 0 shows while others
-        /// load), the journal (with its notes) and the windows the menu keys open. Made only where the house lacks them.</summary>
-        static void HousePart_zz_Spieler()
+        static void HousePart_zz_Spieler() => SpielerObjekte();
+
+        /// <summary>The player's scripts look up these in every scene (the house and the loading screen): the drunk
+        /// post-processing, the waiting screen (child 0 shows while others load), the journal (with its notes) and the
+        /// windows the menu keys open, whose closing (Steuerrung.RPC_AlleFensterSchließen) clears the shops' user.
+        /// Made only where the scene lacks them.</summary>
+        static void SpielerObjekte()
         {
             Nachbearbeitung();
             if (GameObject.Find("WarteAufSpieler") == null) Obj("Warten", Obj("WarteAufSpieler"), active: false);
@@ -34,6 +38,8 @@ namespace GameStart
             }
             foreach (var name in new[] { "Kaufen", "KaufenBunkerRaum", "BillyLevelauswahl", "Fazit", "Kleidung", "Autofarbe" })
                 if (GameObject.Find(name) == null) Fenster(name);
+            Komp<Kaufen>(GameObject.Find("Kaufen"));
+            Komp<KaufenBunkerraum>(GameObject.Find("KaufenBunkerRaum"));
         }
 
         /// <summary>"Artefakte" (Artefakte, the name the creature's end looks up): the artifacts (tag "Artefakt", inactive until the master places three of

@@ -37,6 +37,7 @@ namespace GameStart
             OptionenBufferObjekte();
             Obj("PlayerSpawner");
             Add<AudioListener>(Obj("Main Camera", tag: "MainCamera"));
+            SpielerObjekte();
         }
 
         static void HubPart_Zeitung()
