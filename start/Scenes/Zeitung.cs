@@ -23,7 +23,8 @@ namespace GameStart
                 if (!Engine.Scenes.ContainsKey("Haus" + i)) Engine.Scenes["Haus" + i] = () => Obj("PlayerSpawner");
         }
 
-        /// <summary>The loading screen: the overlay for the way back (child 0) and the one naming the house (child 1).</summary>
+        /// <summary>The loading screen: the overlay for the way back (child 0) and the one naming the house (child 1), and
+        /// what the player's scripts look up in every scene (the start closes all windows here).</summary>
         static void Loading()
         {
             SaveSystemObjects();
