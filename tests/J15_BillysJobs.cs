@@ -39,7 +39,6 @@ namespace Tests
             var creator = GameObject.Find("GeistCreator").GetComponent<GeistCreator>();
             Assert.Equal((6, 1, "Haus1"), (creator.Typ, creator.SchwierigkeitsGrad, creator.Level));
             Assert.Equal(("Stille Nacht", 500), (creator.BillyEventName, creator.BillyEventReward));
-            Engine.Frames(3);
             Assert.False(GameObject.Find("BillyLevelauswahl").transform.GetChild(0).gameObject.activeSelf, "Billy's window is closed in the house");
         }
 

@@ -23,7 +23,7 @@ namespace GameStart
 
         /// <summary>The player's scripts look up these in every scene (the house and the loading screen): the drunk
         /// post-processing, the waiting screen (child 0 shows while others load), the journal (with its notes) and the
-        /// windows the menu keys open, whose closing (Steuerrung.RPC_AlleFensterSchließen) clears the shops' user.
+        /// windows the menu keys open (closing them, Steuerrung.RPC_AlleFensterSchließen clears the bunker shop's user).
         /// Made only where the scene lacks them.</summary>
         static void SpielerObjekte()
         {
@@ -38,7 +38,6 @@ namespace GameStart
             }
             foreach (var name in new[] { "Kaufen", "KaufenBunkerRaum", "BillyLevelauswahl", "Fazit", "Kleidung", "Autofarbe" })
                 if (GameObject.Find(name) == null) Fenster(name);
-            Komp<Kaufen>(GameObject.Find("Kaufen"));
             Komp<KaufenBunkerraum>(GameObject.Find("KaufenBunkerRaum"));
         }
 
