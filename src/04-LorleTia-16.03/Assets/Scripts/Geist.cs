@@ -124,7 +124,8 @@ public partial class Geist : MonoBehaviour
                         {
                             Anim.speed = 1f;
                             transform.GetComponent<PhotonView>().RPC("RPC_SonstigeGeistSync", RpcTarget.AllViaServer, "Gargoyle", false, 0, 0f, 0f, 0f);
-                            Agent.SetDestination(AktuellesZiel.transform.position);
+                            if (AktuellesZiel != null)
+                                Agent.SetDestination(AktuellesZiel.transform.position);
                         }
                             
 
@@ -798,7 +799,7 @@ public partial class Geist : MonoBehaviour
 									EMF_Verfügbar = false;
 									int Stärke = Random.Range(5, 100);
 									ZeigeEMFJetzt(Stärke, false, transform.position.x, transform.position.y, transform.position.z);
-									Macht -= Macht_Preis_EMF;
+									Macht_Verwendbar -= Macht_Preis_EMF;
 								}
 								else
 								{
