@@ -138,6 +138,7 @@ public class Gegenstand_Geist : MonoBehaviour
         }
 
         Wurf = true;
+        Gelandet = false;
     }
 
     public void Geistwirft(Vector3 GeistPos)
