@@ -334,36 +334,42 @@ public class BunkerGebetsEcke : MonoBehaviour
             Bild1.transform.gameObject.SetActive(true);
             FotoAnpassen(Bild1, SpielerTexturInt, Spielername);
             GestorbenerSpieler_1 = Spielername;
+            Bild1_WirdBenutzt = true;
         }
         if (SpielerID == 2)
         {
             Bild2.transform.gameObject.SetActive(true);
             FotoAnpassen(Bild2, SpielerTexturInt, Spielername);
             GestorbenerSpieler_2 = Spielername;
+            Bild2_WirdBenutzt = true;
         }
         if (SpielerID == 3)
         {
             Bild3.transform.gameObject.SetActive(true);
             FotoAnpassen(Bild3, SpielerTexturInt, Spielername);
             GestorbenerSpieler_3 = Spielername;
+            Bild3_WirdBenutzt = true;
         }
         if (SpielerID == 4)
         {
             Bild4.transform.gameObject.SetActive(true);
             FotoAnpassen(Bild4, SpielerTexturInt, Spielername);
             GestorbenerSpieler_4 = Spielername;
+            Bild4_WirdBenutzt = true;
         }
         if (SpielerID == 5)
         {
             Bild5.transform.gameObject.SetActive(true);
             FotoAnpassen(Bild5, SpielerTexturInt, Spielername);
             GestorbenerSpieler_5 = Spielername;
+            Bild5_WirdBenutzt = true;
         }
         if (SpielerID == 6)
         {
             Bild6.transform.gameObject.SetActive(true);
             FotoAnpassen(Bild6, SpielerTexturInt, Spielername);
             GestorbenerSpieler_6 = Spielername;
+            Bild6_WirdBenutzt = true;
         }
 
         AddeGeradeSpieler = false;
