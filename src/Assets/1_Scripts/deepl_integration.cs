@@ -510,17 +510,17 @@ public class deepl_integration : MonoBehaviour
             }
 
             #region SchriftArtAuswahl
-            if (Bool_SchriftArt_Variante_1 == false && Bool_SchriftArt_Variante_2 == false && Bool_SchriftArt_Variante_3 == false)
+            if (KeineSchriftArtGewählt())
             {
                 Bool_SchriftArt_Variante_1 = true;
             }
 
-            if (Bool_SchriftArt_Journal_Variante_1 == false && Bool_SchriftArt_Journal_Variante_2 == false && Bool_SchriftArt_Journal_Variante_3 == false)
+            if (KeineSchriftArtGewählt())
             {
                 Bool_SchriftArt_Journal_Variante_1 = true;
             }
 
-            if (Bool_SchriftArt_Zeitung_Variante_1 == false && Bool_SchriftArt_Zeitung_Variante_2 == false && Bool_SchriftArt_Zeitung_Variante_3 == false)
+            if (KeineSchriftArtGewählt())
             {
                 Bool_SchriftArt_Zeitung_Variante_1 = true;
             }
@@ -674,6 +674,13 @@ public class deepl_integration : MonoBehaviour
        
     }
 
+    private bool KeineSchriftArtGewählt()
+    {
+        return !Bool_SchriftArt_Variante_1 && !Bool_SchriftArt_Variante_2 && !Bool_SchriftArt_Variante_3
+            && !Bool_SchriftArt_Journal_Variante_1 && !Bool_SchriftArt_Journal_Variante_2 && !Bool_SchriftArt_Journal_Variante_3
+            && !Bool_SchriftArt_Zeitung_Variante_1 && !Bool_SchriftArt_Zeitung_Variante_2 && !Bool_SchriftArt_Zeitung_Variante_3;
+    }
+
     public IEnumerator ServerCoolDown()
     {
         int random = UnityEngine.Random.Range(1, 3);
@@ -698,11 +705,8 @@ public class deepl_integration : MonoBehaviour
 
         string Ergebnis = www.text;
 
-        ErsterTeil = Ergebnis.Substring(0, 58);
-
-        ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-        ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+        ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+        if (ZweiterTeil == "") yield break;
 
         FinalerString = ZweiterTeil;
 
@@ -744,11 +748,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = www.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
 
                     string FinalerStringTMP = ZweiterTeil;
@@ -786,11 +787,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = www.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     string FinalerStringTMP = ZweiterTeil;
 
@@ -826,11 +824,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = www.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
 
                     string FinalerStringTMP = ZweiterTeil;
@@ -869,11 +864,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = www.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     string FinalerStringTMP = ZweiterTeil;
 
@@ -908,11 +900,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = www.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
 
                     string FinalerStringTMP = ZweiterTeil;
@@ -949,11 +938,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = www.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
 
                     string FinalerStringTMP = ZweiterTeil;
@@ -988,7 +974,7 @@ public class deepl_integration : MonoBehaviour
             }
 
             char tempChar1 = OriginalX[0];
-            char tempChar2 = OriginalX[1];
+            char tempChar2 = OriginalX.Length > 1 ? OriginalX[1] : OriginalX[0];
             char tempChar3 = OriginalX[OriginalX.Length - 1];
 
 
@@ -1558,6 +1544,14 @@ public class deepl_integration : MonoBehaviour
 
     #endregion
 
+    // Der Text der ersten Übersetzung in DeepLs Antwort, so wie er dort steht; "" bei jeder anderen Antwort.
+    private string DeepLTextAuslesen(string Ergebnis)
+    {
+        int Anfang = Ergebnis.IndexOf("\"text\":\"") + 8;
+        int Ende = Ergebnis.LastIndexOf("\"}");
+        return Anfang < 8 || Ende < Anfang ? "" : Ergebnis.Substring(Anfang, Ende - Anfang);
+    }
+
     #region Wandblut
     public IEnumerator TranslateWandschrift(string ToBeTranslated, string VorneOderHinten, GameObject WandSchriftObjekt)
     {
@@ -1600,20 +1594,17 @@ public class deepl_integration : MonoBehaviour
                             {
                                 yield return webRequestDeepL.SendWebRequest();
 
-                                string Ergebnis = webRequestDeepL.downloadHandler.text;
+                                string ZweiterTeil = DeepLTextAuslesen(webRequestDeepL.downloadHandler.text);
 
-                                string ErsterTeil = Ergebnis.Substring(0, 58);
+                                if (ZweiterTeil != "")
+                                {
+                                    TextAusDeepLGeholt = true;
+                                    StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
 
-                                string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
+                                    WandSchriftObjekt.transform.GetComponent<WandSchrift>().Wand_Text_1_Übersetzt = ZweiterTeil;
 
-                                string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
-
-                                TextAusDeepLGeholt = true;
-                                StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
-
-                                WandSchriftObjekt.transform.GetComponent<WandSchrift>().Wand_Text_1_Übersetzt = ZweiterTeil;
-
-                                Debug.Log("Wandblutübersetzung durch Deepl: " + ZweiterTeil);
+                                    Debug.Log("Wandblutübersetzung durch Deepl: " + ZweiterTeil);
+                                }
                             }
                         }
                         else
@@ -1666,11 +1657,8 @@ public class deepl_integration : MonoBehaviour
 
                                 string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                                string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                                string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                                string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                                string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                                if (ZweiterTeil == "") yield break;
 
                                 TextAusDeepLGeholt = true;
                                 StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -1744,11 +1732,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4).Replace("\\n", "\n");
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis).Replace("\\n", "\n");
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -1803,11 +1788,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -1870,11 +1852,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -2023,11 +2002,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -2207,11 +2183,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -2349,11 +2322,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -2516,11 +2486,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -2646,11 +2613,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -2734,11 +2698,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -2878,11 +2839,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -3106,11 +3064,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -3269,11 +3224,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -3353,11 +3305,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -3452,11 +3401,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -3545,11 +3491,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -3635,11 +3578,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -3750,11 +3690,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -3855,11 +3792,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -3971,11 +3905,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -4102,11 +4033,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     string FinalerString = ZweiterTeil;
 
@@ -4229,11 +4157,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -4341,11 +4266,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
@@ -4428,11 +4350,8 @@ public class deepl_integration : MonoBehaviour
 
                     string Ergebnis = webRequestDeepL.downloadHandler.text;
 
-                    string ErsterTeil = Ergebnis.Substring(0, 58);
-
-                    string ZwischenTeil = Ergebnis.Replace(ErsterTeil, "");
-
-                    string ZweiterTeil = ZwischenTeil.Substring(0, ZwischenTeil.Length - 4);
+                    string ZweiterTeil = DeepLTextAuslesen(Ergebnis);
+                    if (ZweiterTeil == "") yield break;
 
                     TextAusDeepLGeholt = true;
                     StartCoroutine(EintragInDatenbank(ToBeTranslated, ZweiterTeil, Sprache, codierteForm));
