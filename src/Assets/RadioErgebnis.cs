@@ -4,6 +4,7 @@ using UnityEngine;
 using TMPro;
 using PhotonHashtable = ExitGames.Client.Photon.Hashtable;
 using UnityEngine.UI;
+using System.Linq;
 
 public class RadioErgebnis : MonoBehaviour
 {
@@ -52,6 +53,7 @@ public class RadioErgebnis : MonoBehaviour
     public void TextAnzeigen(string stringtext, string stringSpeaker)
     {
         
+        EinzublendenerText = "...";
         //Abfragen welche Sprache im Spiel gesetzt ist.
         if (SpracheOptionen.transform.GetComponent<spracheinstellungen>().Sprache == "Deutsch")
         {
@@ -106,7 +108,7 @@ public class RadioErgebnis : MonoBehaviour
             {
                 EinzublendenerText = "Ich bin ein Mädchen";
             }
-            if (GeistStimme.clip.name.Contains("jung"))
+            if (GeistStimme.clip.name.Contains("jung") && !GeistStimme.clip.name.Contains("ichbineinjunge"))
             {
                 EinzublendenerText = "jung";
             }
@@ -178,7 +180,7 @@ public class RadioErgebnis : MonoBehaviour
             {
                 EinzublendenerText = "Я \nдевушка";
             }
-            if (GeistStimme.clip.name.Contains("jung"))
+            if (GeistStimme.clip.name.Contains("jung") && !GeistStimme.clip.name.Contains("ichbineinjunge"))
             {
                 EinzublendenerText = "Молодой";
             }
@@ -249,7 +251,7 @@ public class RadioErgebnis : MonoBehaviour
             {
                 EinzublendenerText = "Soy una\nchica";
             }
-            if (GeistStimme.clip.name.Contains("jung"))
+            if (GeistStimme.clip.name.Contains("jung") && !GeistStimme.clip.name.Contains("ichbineinjunge"))
             {
                 EinzublendenerText = "joven";
             }
@@ -325,7 +327,7 @@ public class RadioErgebnis : MonoBehaviour
             {
                 EinzublendenerText = "I am a girl";
             }
-            if (GeistStimme.clip.name.Contains("jung"))
+            if (GeistStimme.clip.name.Contains("jung") && !GeistStimme.clip.name.Contains("ichbineinjunge"))
             {
                 EinzublendenerText = "young";
             }
@@ -375,14 +377,14 @@ public class RadioErgebnis : MonoBehaviour
         
         if (StimmerKennungLevelObj.transform.GetComponent<StimmerkennungLvL>().Status_keywordRecognizer)
         {
-            if(RedLightObj.transform.GetChild(0).gameObject.GetComponent<MeshRenderer>().materials != RedLight_Mat_Green)
+            if(!RedLightObj.transform.GetChild(0).gameObject.GetComponent<MeshRenderer>().sharedMaterials.SequenceEqual(RedLight_Mat_Green))
             {
                 RedLightObj.transform.GetChild(0).gameObject.GetComponent<MeshRenderer>().materials = RedLight_Mat_Green;
             }
         }
         else
         {
-            if(RedLightObj.transform.GetChild(0).gameObject.GetComponent<MeshRenderer>().materials != RedLight_Mat_Red)
+            if(!RedLightObj.transform.GetChild(0).gameObject.GetComponent<MeshRenderer>().sharedMaterials.SequenceEqual(RedLight_Mat_Red))
             {
                 RedLightObj.transform.GetChild(0).gameObject.GetComponent<MeshRenderer>().materials = RedLight_Mat_Red;
             }
