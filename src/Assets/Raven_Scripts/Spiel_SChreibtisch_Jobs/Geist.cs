@@ -466,7 +466,10 @@ public partial class Geist : MonoBehaviour
         ZufallAussehenModel_3 = Zufall_3;
         ZufallAussehenModel_2 = Zufall_2;
 
-        transform.GetComponent<PhotonView>().RPC("RPC_GeistEigenschaften", RpcTarget.AllBufferedViaServer);
+        if (PhotonNetwork.IsMasterClient)
+        {
+            transform.GetComponent<PhotonView>().RPC("RPC_GeistEigenschaften", RpcTarget.AllBufferedViaServer);
+        }
     }
 
     public void StarteHauch()
