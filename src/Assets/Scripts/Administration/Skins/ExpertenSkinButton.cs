@@ -20,7 +20,7 @@ public class ExpertenSkinButton : MonoBehaviour
         int LoadedIntVar = int.Parse(DataToSave.Load(Experte_String, "0"));
         Debug.Log("SkinButtonPressed: SkinButtonPressed bei Skin: " + Experte_String + ". Geladener Wert: " + LoadedIntVar);
 
-        if (LoadedIntVar >= IntOfButton)
+        if (LoadedIntVar == IntOfButton)
         {
             LoadedIntVar = 0;
         }
