@@ -45,6 +45,7 @@ namespace GameStart
                 var licht = Obj("LampeLichtSpotWandLampeBunker", Obj("B", Obj("A", lod))); Add<Light>(licht);
                 l.LampenLODs = new List<GameObject> { lod }; l.LampeLicht = new List<GameObject> { Obj("LampeLicht", lampe, active: false) };
                 l.LampenNormalLichtLODs = new List<GameObject> { licht };
+                l.LampeMat_Leuchtend = new[] { new Material { name = "LampeAn" } }; l.LampeMat_NichtLeuchtend = new[] { new Material { name = "LampeAus" } };
             });
             var alarm = Add<BunkerAlarm>(Obj("Alarmanlage", bunker), a =>
             {

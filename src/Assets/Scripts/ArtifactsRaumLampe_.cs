@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 
 public class ArtifactsRaumLampe : MonoBehaviour
@@ -101,11 +102,11 @@ public class ArtifactsRaumLampe : MonoBehaviour
 
         if (BlinkenZulassen == true)
         {
-            if (LampenLODs[0].transform.GetComponent<MeshRenderer>().materials != LampeMat_Leuchtend)
+            if (!LampenLODs[0].transform.GetComponent<MeshRenderer>().sharedMaterials.SequenceEqual(LampeMat_Leuchtend))
             {
                 foreach (GameObject o in LampenLODs)
                 {
-                    o.transform.GetComponent<MeshRenderer>().materials = LampeMat_Leuchtend;
+                    o.transform.GetComponent<MeshRenderer>().sharedMaterials = LampeMat_Leuchtend;
                 }
 
                 foreach (GameObject o in LampeLicht)
@@ -116,11 +117,11 @@ public class ArtifactsRaumLampe : MonoBehaviour
         }
         else
         {
-            if (LampenLODs[0].transform.GetComponent<MeshRenderer>().materials != LampeMat_NichtLeuchtend)
+            if (!LampenLODs[0].transform.GetComponent<MeshRenderer>().sharedMaterials.SequenceEqual(LampeMat_NichtLeuchtend))
             {
                 foreach (GameObject o in LampenLODs)
                 {
-                    o.transform.GetComponent<MeshRenderer>().materials = LampeMat_NichtLeuchtend;
+                    o.transform.GetComponent<MeshRenderer>().sharedMaterials = LampeMat_NichtLeuchtend;
                 }
 
                 foreach (GameObject o in LampeLicht)
