@@ -343,8 +343,8 @@ public partial class Geist : MonoBehaviour
         {
             if (JaNein == false)
             {
-                StopCoroutine(CoolDownJagd());
-                StartCoroutine(CoolDownJagd());
+                StopCoroutine("CoolDownJagd");
+                StartCoroutine("CoolDownJagd");
             }
         }
     }
@@ -801,7 +801,7 @@ public partial class Geist : MonoBehaviour
             }
         }
 
-        if (BereitsTeleportiert == true && JagdModus == false)
+        else if (BereitsTeleportiert == true && JagdModus == false)
         {
             Agent.Warp(PreTeleportPos_Geist);
             TeleportierterSpieler.transform.GetComponent<Teleport>().TeleportAusTraumland(PreTeleportPos_Spieler);
