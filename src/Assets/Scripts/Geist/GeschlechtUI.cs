@@ -162,6 +162,7 @@ public class GeschlechtUI : MonoBehaviour
         if(Outfit_Geladen != "Hemd(blau)" && Outfit_Geladen != "Hemd(gestreift)" && Outfit_Geladen != "Jacke" && Outfit_Geladen != "Anzug")
         {
             DataToSave.Save("Outfit", "Hemd(blau)");
+            Outfit_Geladen = "Hemd(blau)";
         }
 
         GameObject.Find("RoomController").transform.GetComponent<PhotonRoom>().Geschlecht = Geschlecht;
@@ -193,6 +194,7 @@ public class GeschlechtUI : MonoBehaviour
         if(Outfit_Geladen != "Top(schwarz)" && Outfit_Geladen != "Party-Outfit" && Outfit_Geladen != "Bikerjacke" && Outfit_Geladen != "Top(pink)")
         {
             DataToSave.Save("Outfit", "Top(schwarz)");
+            Outfit_Geladen = "Top(schwarz)";
         }
         
 
