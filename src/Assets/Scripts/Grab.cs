@@ -327,9 +327,9 @@ public class Grab : MonoBehaviour
         }
         if (BenzinDrauf == true)
         {
-            if (SargOffen.transform.GetComponent<MeshRenderer>().material != Grab_Nass)
+            if (SargOffen.transform.GetComponent<MeshRenderer>().sharedMaterial != Grab_Nass)
             {
-                SargOffen.transform.GetComponent<MeshRenderer>().material = Grab_Nass;
+                SargOffen.transform.GetComponent<MeshRenderer>().sharedMaterial = Grab_Nass;
                 SkelettOBJ.transform.GetComponent<SkinnedMeshRenderer>().material = Skelett_Nass;
             }
         }
