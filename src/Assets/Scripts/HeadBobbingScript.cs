@@ -51,6 +51,10 @@ public class HeadBobbingScript : MonoBehaviour
         {
             Spieler = FindeLokalenSpieler();
         }
+        if (Spieler == null)
+        {
+            return;
+        }
         if (toggle.isOn == true)
         {
             Spieler.transform.GetChild(1).transform.GetComponent<InventarAußenFollow>().AußenInventarAktiv = true;
