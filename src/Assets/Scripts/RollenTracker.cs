@@ -475,7 +475,7 @@ public class RollenTracker : MonoBehaviour
 
         UpdateDropdown();
 
-        DropDown_Rollen.value = 0;
+        AktiveRolleLaden();
     }
 
     // Update is called once per frame
