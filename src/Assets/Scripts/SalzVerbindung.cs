@@ -23,6 +23,7 @@ public class SalzVerbindung : MonoBehaviour
 
             float distance = Mathf.Infinity;
             Vector3 position = transform.position;
+            GameObject naechsterSalzhaufen = null;
 
             foreach (GameObject go in AlleSalzhaufen)
             {
@@ -31,15 +32,18 @@ public class SalzVerbindung : MonoBehaviour
                 if (curDistance < distance && curDistance != 0 && curDistance <= MaximaleSalzDistanz)
                 {
                     distance = curDistance;
-
-                    #region Salzbrücke Spawnen
-                    Mittelpunkt = (transform.position + go.transform.position) / 2;
-                    GameObject SalzBrücke = Instantiate(SalzVerbindungPrefab, Mittelpunkt, new Quaternion(0,0,0, 0));
-
-                    SalzBrücke.name = "MittelSalzhaufen";
-                    #endregion
-
+                    naechsterSalzhaufen = go;
                 }
+            }
+
+            if (naechsterSalzhaufen != null)
+            {
+                #region Salzbrücke Spawnen
+                Mittelpunkt = (transform.position + naechsterSalzhaufen.transform.position) / 2;
+                GameObject SalzBrücke = Instantiate(SalzVerbindungPrefab, Mittelpunkt, new Quaternion(0,0,0, 0));
+
+                SalzBrücke.name = "MittelSalzhaufen";
+                #endregion
             }
         }
     }
