@@ -23,10 +23,10 @@ public class ShaderWechsel : MonoBehaviour
         if (tot)
         {
             
-            if(transform.GetComponent<SkinnedMeshRenderer>().materials[0] != Brennen)
+            if(transform.GetComponent<SkinnedMeshRenderer>().sharedMaterials[0] != Brennen)
             {
                 transform.GetComponent<SkinnedMeshRenderer>().shadowCastingMode = UnityEngine.Rendering.ShadowCastingMode.Off;
-                transform.GetComponent<SkinnedMeshRenderer>().materials = new Material[1] { Brennen }; ;
+                transform.GetComponent<SkinnedMeshRenderer>().sharedMaterials = new Material[1] { Brennen }; ;
 
             }
                 
