@@ -40,7 +40,7 @@ public class SteamIDChecker : MonoBehaviour
 
     public void CheckIDs(string SteamIDLokal)
     {
-
+        SteamID = SteamIDLokal;
         GetComponent<PhotonView>().RPC("RPC_CheckIDs", RpcTarget.AllViaServer, SteamIDLokal);
     }
 
@@ -49,6 +49,11 @@ public class SteamIDChecker : MonoBehaviour
     [PunRPC]
     public void RPC_CheckIDs(string SteamIDLokal)
     {
+        if (string.IsNullOrEmpty(SteamID) || SteamIDLokal != SteamID)
+        {
+            return;
+        }
+
         if (GesteuertDuchWebseite)
         {
             if (WebseiteGecheckt == true)
