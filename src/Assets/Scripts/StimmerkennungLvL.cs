@@ -599,7 +599,12 @@ public class StimmerkennungLvL : MonoBehaviour
     {
         if (keywordRecognizerNew != null)
         {
-            keywordRecognizerNew.Dispose();
+            keywordRecognizerNew.OnPhraseRecognized -= WortErkannt;
+            if (GetComponent<PhotonView>().ViewID != 666)
+            {
+                keywordRecognizerNew.Dispose();
+            }
+            keywordRecognizerNew = null;
         }
 
         actions.Clear();
@@ -1172,10 +1177,23 @@ public class StimmerkennungLvL : MonoBehaviour
 
     private void OnDestroy()
     {
+        if (keywordRecognizerNew != null)
+        {
+            keywordRecognizerNew.OnPhraseRecognized -= WortErkannt;
+        }
         if(GetComponent<PhotonView>().ViewID == 666)
         {
+            if (keywordRecognizerNew != null && keywordRecognizerNew != PhotonNetwork.GetPhotonView(667).transform.GetComponent<StimmerkennungLvL>().keywordRecognizerNew)
+            {
+                keywordRecognizerNew.Dispose();
+            }
             PhotonNetwork.GetPhotonView(667).gameObject.SetActive(true);
             PhotonNetwork.GetPhotonView(667).transform.GetComponent<StimmerkennungLvL>().keywordRecognizerNew.Start();
+        }
+        else if (keywordRecognizerNew != null)
+        {
+            keywordRecognizerNew.Stop();
+            keywordRecognizerNew.Dispose();
         }
     }
 
