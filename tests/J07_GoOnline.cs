@@ -129,5 +129,23 @@ namespace Tests
             Input.Tap(KeyCode.Space);
             Game.Until(() => !warten.gameObject.activeSelf, 3, "Space closes the waiting screen");
         }
+
+        [Fact]
+        public void J7_a_player_who_comes_in_while_the_mission_waits_is_waited_for_too()
+        {
+            GoOnline();
+            Lobby.SichtbarObj.GetComponent<Button>().onClick.Invoke();
+            var gast = PhotonNetwork.StandIn.AddRemotePlayer("Gast");
+            PhotonNetwork.LoadLevel("Haus1");
+            Game.Until(() => Game.Scene == "Haus1", 10);
+            var warten = Object.FindObjectOfType<WarteAufSpieler>();
+            Game.Until(() => warten.SkipText.activeSelf, 100, "alone, the own player is all the mission waits for");
+            Assert.False(warten.Obj_Spieler_2.activeSelf);
+
+            PhotonNetwork.StandIn.Instantiate(gast, "EigenePreFabs/Spieler_Alle", Vector3.zero, Quaternion.identity);
+            Game.Until(() => warten.Obj_Spieler_2.activeSelf, 20, "the guest's row is shown");
+            Engine.Frames(5);
+            Assert.False(warten.SkipText.activeSelf, "the mission waits for the guest");
+        }
     }
 }

@@ -68,6 +68,7 @@ namespace Photon.Pun
         public static PhotonView GetPhotonView(int viewID) => PunServer.Find(viewID);
         /// <summary>Removes the buffered RPCs this client sent to the view.</summary>
         public static void CleanRpcBufferIfMine(PhotonView view) => PunServer.CleanRpcBuffer(view);
+        public static void RemoveRPCs(PhotonView targetPhotonView) => PunServer.CleanRpcBuffer(targetPhotonView);
 
         public static void AddCallbackTarget(object target) => PunServer.AddTarget(target);
         public static void RemoveCallbackTarget(object target) => PunServer.RemoveTarget(target);

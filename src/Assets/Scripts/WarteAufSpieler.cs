@@ -75,9 +75,29 @@ public class WarteAufSpieler : MonoBehaviour {
         }
     }
 
+    private void ZeileEinblenden(GameObject Obj_Spieler, ref bool Ready_Spieler)
+    {
+        if (!Obj_Spieler.activeSelf)
+        {
+            Obj_Spieler.SetActive(true);
+            Ready_Spieler = false;
+        }
+    }
+
     [PunRPC]
     public void RPC_InaktiveSpielerAusblenden(int PCount, string Name_Player_1, string Name_Player_2, string Name_Player_3, string Name_Player_4, string Name_Player_5, string Name_Player_6)
     {
+        if (!PhotonNetwork.IsMasterClient && Obj_AlleSpieler.Count > PCount)
+        {
+            Obj_AlleSpieler.RemoveRange(0, Obj_AlleSpieler.Count - PCount);
+        }
+
+        ZeileEinblenden(Obj_Spieler_2, ref Ready_Spieler_2);
+        ZeileEinblenden(Obj_Spieler_3, ref Ready_Spieler_3);
+        ZeileEinblenden(Obj_Spieler_4, ref Ready_Spieler_4);
+        ZeileEinblenden(Obj_Spieler_5, ref Ready_Spieler_5);
+        ZeileEinblenden(Obj_Spieler_6, ref Ready_Spieler_6);
+
         if (PCount == 1)
         {
             Obj_Spieler_1.transform.GetComponent<Text>().text = Name_Player_1;
@@ -157,6 +177,7 @@ public class WarteAufSpieler : MonoBehaviour {
     public void DateSpielerUp()
     {
         GameObject[] AllPlayers = GameObject.FindGameObjectsWithTag("Player");
+        PhotonNetwork.RemoveRPCs(transform.GetComponent<PhotonView>());
 
         foreach (var item in AllPlayers)
         {
