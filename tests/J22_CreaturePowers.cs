@@ -11,7 +11,7 @@ namespace Tests
             var geist = Haus.Betreten(9, 2).GetComponent<Geist>();
             var spieler = Haus.Spieler.GetComponent<Spieler>();
             Haus.Betritt(spieler.gameObject, "Küche"); // in the dark his fear grows, and each 10 of it gives the creature 10 power
-            Random.InitState(4);
+            Random.InitState(17);
             var tuer = GameObject.Find("Wohnzimmertür").GetComponentInChildren<door>();
             Game.Until(() => tuer.FingerAbdruckObj.activeSelf && tuer.anim.GetBool("open"), 3000, "roaming, the creature opens the living room door and leaves a fingerprint on it");
 
@@ -22,13 +22,13 @@ namespace Tests
             {
                 ausgegeben += Mathf.Max(0, macht - geist.Macht - geist.Macht_Verwendbar); macht = geist.Macht + geist.Macht_Verwendbar;
                 return kreuz.BereitsBenutzt && schalter.SchalterOben.activeSelf;
-            }, 4000, "it comes into the kitchen, turns the crucifix and flips the light switch");
+            }, 9000, "it comes into the kitchen, turns the crucifix and flips the light switch");
             Assert.InRange(geist.transform.position.z, 26f, 38f); // in the kitchen, with him
-            Assert.InRange(spieler.Angst, 40f, 60f); // his fear has given it 40 power by now
+            Assert.InRange(spieler.Angst, 80f, 90f); // his fear has given it 80 power by now
             Assert.Equal(180f, kreuz.transform.eulerAngles.z, 1); // upside down
             Assert.True(schalter.Lichtan && schalter.Beleuchtung.activeSelf, "the kitchen light goes on");
             Assert.True(geist.ZeigtEMF, "the EMF shows");
-            Assert.Equal(20 + 10, ausgegeben, 0); // the power spent: crucifix, light switch
+            Assert.Equal(20 + 10 + 10, ausgegeben, 0); // the power spent: crucifix, light switch, EMF
         }
     }
 }

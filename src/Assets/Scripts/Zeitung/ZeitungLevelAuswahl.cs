@@ -1702,7 +1702,7 @@ public class ZeitungLevelAuswahl : MonoBehaviour
                     GeistÜbersichtZurückgesetzt = false;
                 }
             }
-            if (Fortschritt == 0 && GeistÜbersichtImGange == true)
+            if (Fortschritt == 0 && GeistÜbersichtImGange == true && GeistÜbersichtErstellt)
             {
                 GeistÜbersichtImGange = false;
             }
