@@ -39,6 +39,11 @@ public class MicInput : MonoBehaviour
     {
         if (_device == null)
         {
+            if (Microphone.devices.Length == 0)
+            {
+                return;
+            }
+
             _device = Microphone.devices[0];
         }
 
@@ -47,7 +52,10 @@ public class MicInput : MonoBehaviour
 
     void StopMicrophone()
     {
-        Microphone.End(_device);
+        if (_device != null)
+        {
+            Microphone.End(_device);
+        }
     }
 
     //get data from microphone into audioclip
@@ -87,6 +95,7 @@ public class MicInput : MonoBehaviour
 
             if (SpielerTot)
             {
+                Lautheit = 0;
                 if (LautheitOBJ.transform.GetComponent<SphereCollider>().enabled)
                 {
                     LautheitOBJ.transform.GetComponent<SphereCollider>().enabled = false;
