@@ -62,6 +62,7 @@ public class WohnungRandomizer : MonoBehaviour
     public void RPC_SendeWohnungsNummer(int WNr)
     {
         Ziel_Wohnung = WNr;
+        Debug_Ziel_Wohnung_Buffer = WNr;
         AnpassenWohnung();
     }
 }
