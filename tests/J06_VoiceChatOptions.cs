@@ -49,6 +49,12 @@ namespace Tests
                     Engine.Frame();
                     Assert.False(recorder.TransmitEnabled);
                 }
+                Input.Press(KeyCode.Joystick1Button9); // the controller's push-to-talk button, held
+                Engine.Frames(2);
+                Assert.True(recorder.TransmitEnabled, "the controller's button sends while held");
+                Input.Release(KeyCode.Joystick1Button9);
+                Engine.Frame();
+                Assert.False(recorder.TransmitEnabled);
 
                 var mikro = seite.Find("Mikrofon").GetComponent<Dropdown>();
                 Assert.Equal(new[] { "Headset", "Webcam" }, mikro.options.ConvertAll(o => o.text));

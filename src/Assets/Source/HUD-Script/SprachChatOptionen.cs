@@ -202,7 +202,7 @@ public class SprachChatOptionen : MonoBehaviour
                     }
                 }
 
-                if (SpielerInput_Tasten.IsPressedUp("Push_to_talk") || ControllerMouseCursor.ControllerInput("PushToTalk"))
+                if (SpielerInput_Tasten.IsPressedUp("Push_to_talk") || Input.GetKeyUp(KeyCode.Joystick1Button9))
                 {
                     if (PhotonNetworkObj.transform.GetComponent<Recorder>().TransmitEnabled)
                     {
