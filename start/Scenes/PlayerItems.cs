@@ -148,6 +148,7 @@ namespace GameStart
             Add<BoxCollider>(g, c => c.size = new Vector3(0.3f, 0.2f, 0.3f));
             Add<Rigidbody>(g);
             Add<Drop>(g, d => { d.BezeichnungGegegstandKofferraum = kofferraum; d.Cash = name == "GeldDrop"; });
+            if (name == "BMelder") g.GetComponent<Drop>().Munition = 1; // its charge, which a drop of it keeps (it is sent without)
             if (name == "Kreide") g.GetComponent<Drop>().KreideStifte = Kinder(g, "Stift", 2); // the sticks an empty box hides
             if (name == "EMF") Add<Drop_EMF>(g, e => { e.EMF_An = Kinder(g, "AnzeigeAn", 1, false); e.EMF_Aus = Kinder(g, "AnzeigeAus", 1); }); // stays on or off
             return g;

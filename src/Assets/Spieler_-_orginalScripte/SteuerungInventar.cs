@@ -2528,7 +2528,7 @@ public class SteuerungInventar : MonoBehaviour
                     INSTANTIATE_OUT.gameObject.name = Ange;
                     PV.RPC("RPC_RenameDrop", RpcTarget.AllViaServer, INSTANTIATE_OUT.gameObject.transform.GetComponent<PhotonView>().ViewID, Ange, 666, gameObject.GetComponent<PhotonView>().ViewID, MunitionsArt, Skin, Maxmunition);
                 }
-                else
+                else if (Bezeichnung != "BMelder")
                 {
                     INSTANTIATE_OUT.gameObject.name = Bezeichnung;
                     PV.RPC("RPC_RenameDrop", RpcTarget.AllViaServer, INSTANTIATE_OUT.gameObject.transform.GetComponent<PhotonView>().ViewID, Bezeichnung, MuntionAnzahl, gameObject.GetComponent<PhotonView>().ViewID, MunitionsArt, Skin, Maxmunition);
@@ -2622,7 +2622,7 @@ public class SteuerungInventar : MonoBehaviour
                     INSTANTIATE_OUT.transform.GetComponent<Drop>().Skin = Skin;
                     PV.RPC("RPC_RenameDrop", RpcTarget.AllViaServer, INSTANTIATE_OUT.gameObject.transform.GetComponent<PhotonView>().ViewID, Ange, 666, gameObject.GetComponent<PhotonView>().ViewID, MunitionsArt, Skin, Maxmunition);
                 }
-                else
+                else if (Bezeichnung != "BMelder")
                 {
                     INSTANTIATE_OUT.gameObject.name = Bezeichnung;
                     INSTANTIATE_OUT.transform.GetComponent<Drop>().Skin = Skin;
