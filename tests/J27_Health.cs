@@ -83,5 +83,24 @@ namespace Tests
             Assert.Null(s.Tot);
             Assert.True(spieler.GetComponent<movementplayer>().enabled && spieler.GetComponent<Klick>().enabled);
         }
+
+        [Fact]
+        public void J27_a_medic_who_heals_in_the_countdown_s_last_second_saves_the_fallen_player()
+        {
+            Photon.Realtime.Player arzt = null;
+            var spieler = Mission.Betreten(imHub: () => { PhotonNetwork.CurrentRoom.IsOpen = true; arzt = PhotonNetwork.StandIn.AddRemotePlayer("Arzt"); });
+            var arztSpieler = PhotonNetwork.StandIn.Instantiate(arzt, "EigenePreFabs/Spieler_Alle", new Vector3(2, 0, -6), Quaternion.identity);
+            PhotonNetwork.StandIn.RemoteRpc(arzt, arztSpieler.GetComponent<PhotonView>().ViewID, "RPC_RolleAnpassenSpieler", RpcTarget.AllBufferedViaServer, 1);
+            Engine.Frames(5);
+            var s = spieler.GetComponent<Spieler>();
+            s.startwartedannTakeDamage(100, 9);
+            var countdown = s.HeilbarObj.GetComponent<ToterSpielerEinblendungSkript>();
+            Game.Until(() => countdown.Countdown == 20, 1100, "the countdown's last second");
+            PhotonNetwork.StandIn.RemoteRpc(arzt, spieler.GetComponent<PhotonView>().ViewID, "RPC_Rollen_Buff_Anwenden", RpcTarget.AllViaServer, 1);
+            Game.Until(() => !s.HeilbarObj.activeSelf, 60, "the last check of the countdown revives him");
+            Engine.Frames(5);
+            Assert.False(s.gestorben, "healed in time, he does not die");
+            Assert.Null(s.Tot);
+        }
     }
 }

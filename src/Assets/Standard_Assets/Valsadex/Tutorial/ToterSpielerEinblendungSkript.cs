@@ -184,6 +184,7 @@ public class ToterSpielerEinblendungSkript : MonoBehaviour
         yield return new WaitForSeconds(1);
         Countdown++;
         CheckeObCountDown();
+        if (DieserSpieler.transform.GetComponent<Spieler>().HP > 0) yield break;
         DieserSpieler.transform.GetComponent<Spieler>().heilbar = false;
         if(DieserSpieler.transform.GetComponent<PhotonView>().IsMine) DieserSpieler.transform.GetComponent<Spieler>().WirklichSterben();
         this.gameObject.SetActive(false);
