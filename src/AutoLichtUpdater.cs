@@ -20,6 +20,7 @@ public class AutoLichtUpdater : MonoBehaviour
 
     void Start()
     {
+        QualiSchatten = -1;
        
     }
 
