@@ -16,6 +16,7 @@ public class BillyComputerInput : MonoBehaviour
     public bool WechselGestartet;
     public GameObject[] AlleSpieler;
     public GameObject FazitObj;
+    private bool JobGestartet;
 
      private void Update()
     {
@@ -36,13 +37,19 @@ public class BillyComputerInput : MonoBehaviour
 
          if (SpielerInput_Tasten.IsPressedDown("AcceptBillyJob"))
          {
-            if (WechselGestartet == false)
+            if (WechselGestartet == false && !JobGestartet)
             {
+                JobGestartet = true;
                 StartCoroutine(WarteDannGo());
             }
             
          }
         
+    }
+
+    private void OnDisable()
+    {
+        JobGestartet = false;
     }
 
     public IEnumerator WarteDannGo()
@@ -89,7 +96,6 @@ public class BillyComputerInput : MonoBehaviour
                         { single.transform.GetComponent<Steuerrung>().AlleFensterSchließen(); }
                 }
             }
-            WechselGestartet = false;
     }
 
     public void LoadLadeScreen()
