@@ -313,6 +313,10 @@ public class BuchNotizen : MonoBehaviour
             {
                 AlleKreaturen_String.Add(INT, String);
             }
+            else
+            {
+                AlleKreaturen_String[INT] = String;
+            }
         }
         else
         {
@@ -324,7 +328,7 @@ public class BuchNotizen : MonoBehaviour
     public IEnumerator CreateDropDownLoop()
     {
         yield return new WaitForEndOfFrame();
-        if (TranslationCount >= 18) // Achtung: Wenn eine neue Kreatur hinzukommt muss hier die neue Gesamtanzhal eingetragen werden
+        if (TranslationCount >= 23) // Achtung: Wenn eine neue Kreatur hinzukommt muss hier die neue Gesamtanzhal eingetragen werden
         {
             TranslationCount = 0;
 
@@ -1852,7 +1856,10 @@ public class BuchNotizen : MonoBehaviour
     {
         AuswahlGeist.transform.GetComponent<Dropdown>().value = RPC_Value;
 
-        GewählterGeist = AlleKreaturen_String[RPC_GeistNummer];
+        if (AlleKreaturen_String.ContainsKey(RPC_GeistNummer))
+        {
+            GewählterGeist = AlleKreaturen_String[RPC_GeistNummer];
+        }
 
         if (GameObject.Find("Fortschritt") != null)
         {
