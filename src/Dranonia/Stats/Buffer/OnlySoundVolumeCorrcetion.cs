@@ -10,7 +10,7 @@ public class OnlySoundVolumeCorrcetion : MonoBehaviour
         {
             MusikGO = GameObject.Find("MusikPlayer");
         }
-        MusikGO.transform.GetComponent<AudioSource>().volume = float.Parse(DataToSave.Load("MusikLaut", "0.8"));
+        MusikGO.transform.GetComponent<AudioSource>().volume = float.Parse(DataToSave.Load("MusikLaut", 0.8f.ToString()));
         AudioListener.volume = float.Parse(DataToSave.Load("AllgemeinLaut", "1"));
     }
 

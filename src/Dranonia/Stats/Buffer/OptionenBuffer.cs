@@ -19,7 +19,7 @@ public class OptionenBuffer : MonoBehaviour
     void Start()
     {
         MusikGO = GameObject.Find("MusikPlayer");
-        WertWertMusik = float.Parse(DataToSave.Load("MusikLaut", "0.8"));
+        WertWertMusik = float.Parse(DataToSave.Load("MusikLaut", 0.8f.ToString()));
         WertAllgemein = float.Parse(DataToSave.Load("AllgemeinLaut", "1"));
         LichtTyp = int.Parse(DataToSave.Load("BetterLight", "0"));
         if (int.Parse(DataToSave.Load("Grafik_ASO", "1")) == 1)
@@ -103,7 +103,7 @@ public class OptionenBuffer : MonoBehaviour
             }
 
             
-            WertWertMusik = float.Parse(DataToSave.Load("MusikLaut", "0.8"));
+            WertWertMusik = float.Parse(DataToSave.Load("MusikLaut", 0.8f.ToString()));
             WertAllgemein = float.Parse(DataToSave.Load("AllgemeinLaut", "1"));
             AudioListener.volume = WertAllgemein;
             MusikGO.transform.GetComponent<AudioSource>().volume = WertWertMusik;

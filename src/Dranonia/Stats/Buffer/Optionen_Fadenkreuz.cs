@@ -54,7 +54,7 @@ public class Optionen_Fadenkreuz : MonoBehaviour
         Farben_Count = int.Parse(DataToSave.Load("Fadenkreuz_Farbe", "1"));
         AusgewähltesSymbol = Symbole[Symbole_Count];
         AusgewählteFarbe = Farben[Farben_Count];
-        WertFKSizeSoll = float.Parse(DataToSave.Load("Fadenkreuz_Size", "0.5"));
+        WertFKSizeSoll = float.Parse(DataToSave.Load("Fadenkreuz_Size", 0.5f.ToString()));
         Slider.transform.GetComponent<Slider>().value = WertFKSizeSoll;
         PfeileAnpassen();
 
@@ -193,7 +193,7 @@ public class Optionen_Fadenkreuz : MonoBehaviour
     public void DisplayAuswahlAnwenden()
     {
         transform.GetComponent<RawImage>().texture = AusgewähltesSymbol;
-        transform.GetComponent<RawImage>().material.color = AusgewählteFarbe;
+        transform.GetComponent<RawImage>().color = AusgewählteFarbe;
         if (FadenkreuzSpieler != null)
         {
             FadenKreuzSpielerAnpassen();
@@ -204,6 +204,6 @@ public class Optionen_Fadenkreuz : MonoBehaviour
     {
 
         FadenkreuzSpieler.transform.GetComponent<RawImage>().texture = AusgewähltesSymbol;
-        FadenkreuzSpieler.transform.GetComponent<RawImage>().material.color = AusgewählteFarbe;
+        FadenkreuzSpieler.transform.GetComponent<RawImage>().color = AusgewählteFarbe;
     }
 }
