@@ -564,6 +564,7 @@ public class GeistCreator : MonoBehaviour
         {
             KorrigiereNamen = false;
         }
+        SyncGeschlechtUndName();
     }
 
     void Update()
@@ -574,7 +575,7 @@ public class GeistCreator : MonoBehaviour
             {
                 foreach (GameObject target in DeaktivierteSpieler)
                 {
-                    if (target.activeSelf == false)
+                    if (target != null && target.activeSelf == false)
                     {
                         target.SetActive(true);
                     }
