@@ -12,9 +12,15 @@ public class SpinnenNetz : MonoBehaviour
 
     public GameObject Brennen;
 
+    private bool gefangen;
+
     [PunRPC]
     public void RPC_SpielerGefangenNehmen(int viewID)
     {
+        if (!verfügbar)
+        {
+            return;
+        }
         GefangenerSpieler = PhotonNetwork.GetPhotonView(viewID).gameObject;
         StartCoroutine(SpielerGefangenNehmen());
         verfügbar = false;
@@ -39,6 +45,7 @@ public class SpinnenNetz : MonoBehaviour
     {
         if (GefangenerSpieler != null)
         {
+            gefangen = true;
             Speed_Cache = GefangenerSpieler.transform.GetComponent<movementplayer>().speed;
             GefangenerSpieler.transform.GetComponent<movementplayer>().SpinnenNetz = true;
             GefangenerSpieler.transform.GetComponent<movementplayer>().speed = 0f;
@@ -59,6 +66,7 @@ public class SpinnenNetz : MonoBehaviour
             GefangenerSpieler.transform.GetComponent<movementplayer>().speed = Speed_Cache;
 
             Geist.transform.GetComponent<Geist>().SpielerImNetz = false;
+            gefangen = false;
 
             if (PhotonNetwork.IsMasterClient)
             {
@@ -80,7 +88,7 @@ public class SpinnenNetz : MonoBehaviour
     public IEnumerator Verbrannt()
     {
         yield return new WaitForSeconds(3);
-        if (PhotonNetwork.IsMasterClient)
+        if (PhotonNetwork.IsMasterClient && !gefangen)
         {
             PhotonNetwork.Destroy(this.gameObject);
         }
