@@ -125,7 +125,7 @@ public class PhotonLobby : MonoBehaviourPunCallbacks
             Destroy(UI_RoomList.transform.GetChild(i).gameObject);
         }
 
-        foreach (RoomInfo room in roomList)
+        foreach (RoomInfo room in cachedRoomList.Values)
         {
             Transform Raumgo = Instantiate(UI_RoomList_Prefab, UI_RoomList.transform).transform;
             Raumgo.GetComponent<Text>().text = "Raum: " + room.Name + " (" + room.PlayerCount + "/" + room.MaxPlayers + ")";
@@ -590,10 +590,11 @@ public class PhotonLobby : MonoBehaviourPunCallbacks
         else
         {
 
-            if (GetSteamImageAsTexture(avatarHandle) != null)
+            Texture2D avatarTexture = GetSteamImageAsTexture(avatarHandle);
+            if (avatarTexture != null)
             {
                 Bild.transform.GetComponent<RawImage>().texture =
-                    GetSteamImageAsTexture(avatarHandle);
+                    avatarTexture;
             }
             else
             {
@@ -733,7 +734,7 @@ public class PhotonLobby : MonoBehaviourPunCallbacks
         PhotonNetwork.CurrentRoom.IsVisible = true;
         CSteamID Host_ID_Cache_CrSteamID = new CSteamID(current_lobbyID);
         SteamMatchmaking.SetLobbyJoinable(Host_ID_Cache_CrSteamID, true);
-        SteamMatchmaking.SetLobbyType(Host_ID_Cache_CrSteamID, ELobbyType.k_ELobbyTypeInvisible);
+        SteamMatchmaking.SetLobbyType(Host_ID_Cache_CrSteamID, SichtbarObj.transform.GetComponent<SteamStichtbarButton>().AnAus != 0 ? ELobbyType.k_ELobbyTypePublic : ELobbyType.k_ELobbyTypeInvisible);
     }
 
     public IEnumerator RaumErstelleFunktion()
@@ -749,6 +750,7 @@ public class PhotonLobby : MonoBehaviourPunCallbacks
                 {
                     Debug.Log("Netzwerkfehler: RaumErstelleFunktion in PhotonLobby. Erstelle Raum mit Namen: " + RaumName);
                     PhotonNetwork.CreateRoom(RaumName, RaumOptionen);
+                    yield break;
                 }
             }
         }
@@ -756,6 +758,7 @@ public class PhotonLobby : MonoBehaviourPunCallbacks
         else
         {
             StartCoroutine(RaumErstelleFunktion());
+            yield break;
         }
 
         if (PhotonNetwork.IsConnectedAndReady)
@@ -834,6 +837,7 @@ public class PhotonLobby : MonoBehaviourPunCallbacks
         else
         {
             Debug.LogError("Netzwerkfehler: Du bist in keinem Raum!");
+            Beitreten();
         }
     }
     private IEnumerator VerzögerungBeitritt()
