@@ -294,8 +294,11 @@ public class PhotonRoom : MonoBehaviourPunCallbacks, IInRoomCallbacks
     {
         //Weiterzugabe: die vorhergehende Mikrofoneinrichtung und das Up-Loadingsystem des Mikroneinrichtungssystems wird hier für den gerade geladenen Raum nachträglich eingepflegt
         GameObject Mic = GameObject.Find("PhotonVoice");
-        Mic.transform.GetComponent<Recorder>().UnityMicrophoneDevice = Microphone.devices[int.Parse(DataToSave.Load("VoiceChatMic", "0"))];
-        Debug.Log("MikroEinrichtenPhotonRoom Änderung Voice Mic: Mikrofon " + DataToSave.Load("VoiceChatMic", "0") + " wurde aktiviert. Name des Mikros: " + Microphone.devices[int.Parse(DataToSave.Load("VoiceChatMic", "0"))]);
+        if (Microphone.devices.Length == 0) yield break;
+        int micIndex = int.Parse(DataToSave.Load("VoiceChatMic", "0"));
+        if (micIndex < 0 || micIndex >= Microphone.devices.Length) micIndex = 0;
+        Mic.transform.GetComponent<Recorder>().UnityMicrophoneDevice = Microphone.devices[micIndex];
+        Debug.Log("MikroEinrichtenPhotonRoom Änderung Voice Mic: Mikrofon " + micIndex + " wurde aktiviert. Name des Mikros: " + Microphone.devices[micIndex]);
         Mic.transform.GetComponent<Recorder>().RestartRecording(false);
         yield return new WaitForEndOfFrame();
     }
