@@ -36,7 +36,7 @@ public class MediaMother : MonoBehaviour
 
     public void CullCameras()
     {
-        if (BildschirmPC1.transform.GetComponent<Renderer>().isVisible || BildschirmKam1.transform.GetComponent<Renderer>().isVisible)
+        if (BildschirmPC1.transform.GetComponent<Renderer>().isVisible || (BildschirmKam1 != null && BildschirmKam1.transform.GetComponent<Renderer>().isVisible))
         {
             if (Kamera1 != null)
             {
@@ -59,7 +59,7 @@ public class MediaMother : MonoBehaviour
             }
         }
 
-        if (BildschirmPC2.transform.GetComponent<Renderer>().isVisible || BildschirmKam2.transform.GetComponent<Renderer>().isVisible)
+        if (BildschirmPC2.transform.GetComponent<Renderer>().isVisible || (BildschirmKam2 != null && BildschirmKam2.transform.GetComponent<Renderer>().isVisible))
         {
             if (Kamera2 != null)
             {
@@ -82,7 +82,7 @@ public class MediaMother : MonoBehaviour
             }
         }
 
-        if (BildschirmPC3.transform.GetComponent<Renderer>().isVisible || BildschirmKam3.transform.GetComponent<Renderer>().isVisible)
+        if (BildschirmPC3.transform.GetComponent<Renderer>().isVisible || (BildschirmKam3 != null && BildschirmKam3.transform.GetComponent<Renderer>().isVisible))
         {
             if (Kamera3 != null)
             {
@@ -119,45 +119,34 @@ public class MediaMother : MonoBehaviour
             else
             {
                 CullCameras();
-                if (BildschirmPC1.transform.GetComponent<MeshRenderer>().materials[0] != AlleMaterials[0])
+                if (BildschirmPC1.transform.GetComponent<MeshRenderer>().sharedMaterials[0] != AlleMaterials[0])
                 {
                     BildschirmPC1.transform.GetComponent<MeshRenderer>().materials = new Material[] { AlleMaterials[0] };
                 }
-                if (BildschirmPC2.transform.GetComponent<MeshRenderer>().materials[0] != AlleMaterials[1])
+                if (BildschirmPC2.transform.GetComponent<MeshRenderer>().sharedMaterials[0] != AlleMaterials[1])
                 {
                     BildschirmPC2.transform.GetComponent<MeshRenderer>().materials = new Material[] { AlleMaterials[1] };
                 }
-                if (BildschirmPC3.transform.GetComponent<MeshRenderer>().materials[0] != AlleMaterials[2])
+                if (BildschirmPC3.transform.GetComponent<MeshRenderer>().sharedMaterials[0] != AlleMaterials[2])
                 {
                     BildschirmPC3.transform.GetComponent<MeshRenderer>().materials = new Material[] { AlleMaterials[2] };
                 }
             }
             if(BildschirmKam1 == null || BildschirmKam2 == null || BildschirmKam3 == null)
             {
-                if(Kamera1 != null)
-                {
-                    BildschirmKam1 = Kamera1.transform.parent.transform.GetChild(0).transform.GetChild(0).gameObject;
-                }
-                if(Kamera2 != null)
-                {
-                    BildschirmKam2 = Kamera2.transform.parent.transform.GetChild(0).transform.GetChild(0).gameObject;
-                }
-                if (Kamera3 != null)
-                {
-                    BildschirmKam3 = Kamera3.transform.parent.transform.GetChild(0).transform.GetChild(0).gameObject;
-                }
+                BildschirmCamAnpassung();
             }
             else
             {
-                if (BildschirmKam1.transform.GetComponent<MeshRenderer>().materials[0] != AlleMaterials[0])
+                if (BildschirmKam1.transform.GetComponent<MeshRenderer>().sharedMaterials[0] != AlleMaterials[0])
                 {
                     BildschirmKam1.transform.GetComponent<MeshRenderer>().materials = new Material[] { AlleMaterials[0] };
                 }
-                if (BildschirmKam2.transform.GetComponent<MeshRenderer>().materials[0] != AlleMaterials[1])
+                if (BildschirmKam2.transform.GetComponent<MeshRenderer>().sharedMaterials[0] != AlleMaterials[1])
                 {
                     BildschirmKam2.transform.GetComponent<MeshRenderer>().materials = new Material[] { AlleMaterials[1] };
                 }
-                if (BildschirmKam3.transform.GetComponent<MeshRenderer>().materials[0] != AlleMaterials[2])
+                if (BildschirmKam3.transform.GetComponent<MeshRenderer>().sharedMaterials[0] != AlleMaterials[2])
                 {
                     BildschirmKam3.transform.GetComponent<MeshRenderer>().materials = new Material[] { AlleMaterials[2] };
                 }
@@ -175,7 +164,7 @@ public class MediaMother : MonoBehaviour
 
             else
             {
-                if(BildschirmPC1.transform.GetComponent<MeshRenderer>().materials[0] != AlleMaterials[3])
+                if(BildschirmPC1.transform.GetComponent<MeshRenderer>().sharedMaterials[0] != AlleMaterials[3])
                 {
                     BildschirmPC1.transform.GetComponent<MeshRenderer>().materials = new Material[] { AlleMaterials[3] };
                 }
@@ -201,7 +190,7 @@ public class MediaMother : MonoBehaviour
 
             else
             {
-                if (BildschirmPC2.transform.GetComponent<MeshRenderer>().materials[0] != AlleMaterials[3])
+                if (BildschirmPC2.transform.GetComponent<MeshRenderer>().sharedMaterials[0] != AlleMaterials[3])
                 {
                     BildschirmPC2.transform.GetComponent<MeshRenderer>().materials = new Material[] { AlleMaterials[3] };
                 }
@@ -227,7 +216,7 @@ public class MediaMother : MonoBehaviour
             }
             else
             {
-                if (BildschirmPC3.transform.GetComponent<MeshRenderer>().materials[0] != AlleMaterials[3])
+                if (BildschirmPC3.transform.GetComponent<MeshRenderer>().sharedMaterials[0] != AlleMaterials[3])
                 {
                     BildschirmPC3.transform.GetComponent<MeshRenderer>().materials = new Material[] { AlleMaterials[3] };
                 }
@@ -374,16 +363,19 @@ public class MediaMother : MonoBehaviour
         if(KamNummer == 0)
         {
             Kamera1 = null;
+            Photon_ID_Kam1 = 0;
         }
 
         if (KamNummer == 1)
         {
             Kamera2 = null;
+            Photon_ID_Kam2 = 0;
         }
 
         if (KamNummer == 2)
         {
             Kamera3 = null;
+            Photon_ID_Kam3 = 0;
         }
 
     }
