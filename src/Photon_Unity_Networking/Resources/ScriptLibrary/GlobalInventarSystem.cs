@@ -126,22 +126,22 @@ public class GlobalInventarSystem : MonoBehaviour
 
          if (AlleCharSpieler.Length == 0) { return; }  // WENIGSTENS EIN SPIELER MUSS INGAME SEIN ANSONSTEN ABBRUCH DES UMTAUSCHVERSUCHES
 
-         if (AlleCharSpieler.Length == 1) // BEI 1. SPIELER UMTAUSCH
+         if (AlleCharSpieler.Length >= 1) // BEI 1. SPIELER UMTAUSCH
          { AlleCharSpieler[0].transform.GetComponent<SteuerungInventar>().Inventar = Spieler1; AlleCharSpieler[0].transform.GetComponent<Spieler>().Spielername = SpielerName1[0];   AlleCharSpieler[0].name = SpielerName1[0];  }
 
-         if (AlleCharSpieler.Length == 2) // BEI 2. SPIELER UMTAUSCH
+         if (AlleCharSpieler.Length >= 2) // BEI 2. SPIELER UMTAUSCH
          { AlleCharSpieler[1].transform.GetComponent<SteuerungInventar>().Inventar = Spieler2; AlleCharSpieler[1].transform.GetComponent<Spieler>().Spielername = SpielerName2[0];   AlleCharSpieler[1].name = SpielerName2[0];  }
   
-         if (AlleCharSpieler.Length == 3) // BEI 3. SPIELER UMTAUSCH
+         if (AlleCharSpieler.Length >= 3) // BEI 3. SPIELER UMTAUSCH
          { AlleCharSpieler[2].transform.GetComponent<SteuerungInventar>().Inventar = Spieler3; AlleCharSpieler[2].transform.GetComponent<Spieler>().Spielername = SpielerName3[0];   AlleCharSpieler[2].name = SpielerName3[0];  }
          
-         if (AlleCharSpieler.Length == 4) // BEI 4. SPIELER UMTAUSCH
+         if (AlleCharSpieler.Length >= 4) // BEI 4. SPIELER UMTAUSCH
          { AlleCharSpieler[3].transform.GetComponent<SteuerungInventar>().Inventar = Spieler4; AlleCharSpieler[3].transform.GetComponent<Spieler>().Spielername = SpielerName4[0];   AlleCharSpieler[3].name = SpielerName4[0];  }
          
-         if (AlleCharSpieler.Length == 5) // BEI 5. SPIELER UMTAUSCH
+         if (AlleCharSpieler.Length >= 5) // BEI 5. SPIELER UMTAUSCH
          { AlleCharSpieler[4].transform.GetComponent<SteuerungInventar>().Inventar = Spieler5; AlleCharSpieler[4].transform.GetComponent<Spieler>().Spielername = SpielerName5[0];   AlleCharSpieler[4].name = SpielerName5[0];  }
          
-         if (AlleCharSpieler.Length == 6) // BEI 6. SPIELER UMTAUSCH
+         if (AlleCharSpieler.Length >= 6) // BEI 6. SPIELER UMTAUSCH
          { AlleCharSpieler[5].transform.GetComponent<SteuerungInventar>().Inventar = Spieler6; AlleCharSpieler[5].transform.GetComponent<Spieler>().Spielername = SpielerName6[0];   AlleCharSpieler[5].name = SpielerName6[0];  }
   
   }
