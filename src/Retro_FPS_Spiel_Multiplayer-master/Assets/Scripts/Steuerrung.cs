@@ -674,7 +674,7 @@ public class Steuerrung : MonoBehaviour
                             }
                             else
                             {
-                                if ((transform.GetComponent<RollenSpieler>().AktuelleRolle_INT == 1 || transform.GetComponent<RollenSpieler>().AktuelleRolle_INT == 6) && Physics.Raycast(Camera.main.ScreenPointToRay(SpielerInput_Tasten.MousePosition()), out RaycastHit hit, 2, ~LayerMask.GetMask("Fallschutz") + ~((int)transform.GetComponent<SteuerungInventar>().Ego_Weihwasser.transform.GetComponent<ObjektFunktion>().Triggers) + ~(int)transform.GetComponent<SteuerungInventar>().Ego_Weihwasser.transform.GetComponent<ObjektFunktion>().FallschutzLM))
+                                if ((transform.GetComponent<RollenSpieler>().AktuelleRolle_INT == 1 || transform.GetComponent<RollenSpieler>().AktuelleRolle_INT == 6) && Physics.Raycast(Camera.main.ScreenPointToRay(SpielerInput_Tasten.MousePosition()), out RaycastHit hit, 2, ~(LayerMask.GetMask("Fallschutz") | (int)transform.GetComponent<SteuerungInventar>().Ego_Weihwasser.transform.GetComponent<ObjektFunktion>().Triggers | (int)transform.GetComponent<SteuerungInventar>().Ego_Weihwasser.transform.GetComponent<ObjektFunktion>().FallschutzLM)))
                                 {
                                     Debug.Log("Arzt Debug Ray Getroffen auf: " + hit.transform.gameObject.name);
                                     if (hit.transform.gameObject.tag == "Player" && !hit.transform.GetComponent<Photon.Pun.PhotonView>().IsMine)
@@ -819,7 +819,7 @@ public class Steuerrung : MonoBehaviour
             }
             else
             {
-                if (Physics.Raycast(Camera.main.ScreenPointToRay(SpielerInput_Tasten.MousePosition()), out RaycastHit hit, 2, ~LayerMask.GetMask("Fallschutz") + ~((int)transform.GetComponent<SteuerungInventar>().Ego_Weihwasser.transform.GetComponent<ObjektFunktion>().Triggers) + ~(int)transform.GetComponent<SteuerungInventar>().Ego_Weihwasser.transform.GetComponent<ObjektFunktion>().FallschutzLM))
+                if (Physics.Raycast(Camera.main.ScreenPointToRay(SpielerInput_Tasten.MousePosition()), out RaycastHit hit, 2, ~(LayerMask.GetMask("Fallschutz") | (int)transform.GetComponent<SteuerungInventar>().Ego_Weihwasser.transform.GetComponent<ObjektFunktion>().Triggers | (int)transform.GetComponent<SteuerungInventar>().Ego_Weihwasser.transform.GetComponent<ObjektFunktion>().FallschutzLM)))
                 {
                     if (hit.transform.gameObject.tag == "Player")
                     {
@@ -2053,6 +2053,11 @@ public class Steuerrung : MonoBehaviour
                 AutoMenu.SetActive(false);
                 DemoCrazyMenu.SetActive(false);
                 JournalBG.SetActive(false);
+                KleidungKaufenMenu.SetActive(false);
+                KleidungKaufenMenu.transform.parent.transform.GetComponent<KleidungKaufen>().Benutzer = null;
+                PausenMenu.SetActive(false);
+                VoicemenuGB.SetActive(false);
+                VoicemenuExo.SetActive(false);
             }
             else
             {
