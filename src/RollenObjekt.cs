@@ -72,6 +72,7 @@ public class RollenObjekt_Objekt : MonoBehaviour
         Drop.transform.GetComponent<Rigidbody>().isKinematic = true;
         Drop.transform.GetComponent<BoxCollider>().isTrigger = true;
         Inhalt.Add(Drop);
+        InhaltString.Add(Name);
         InhaltErstellt = true;
     }
     public void LeereListe(int INT)
@@ -96,18 +97,24 @@ public class RollenObjekt_Objekt : MonoBehaviour
         {
             if (InhaltString.Contains("Salz") == true)
             {
-                int i = InhaltString.IndexOf("Salz");
+                int i = Inhalt.FindIndex(g => g != null && g.name == "Salz");
                 InhaltString.Remove("Salz");
-                Inhalt.RemoveAt(i);
+                if (i >= 0)
+                {
+                    Inhalt.RemoveAt(i);
+                }
             }
         }
         if (INT == 2)
         {
             if (InhaltString.Contains("Kreide") == true)
             {
-                int i = InhaltString.IndexOf("Kreide");
+                int i = Inhalt.FindIndex(g => g != null && g.name == "Kreide");
                 InhaltString.Remove("Kreide");
-                Inhalt.RemoveAt(i);
+                if (i >= 0)
+                {
+                    Inhalt.RemoveAt(i);
+                }
             }
         }
         wirdbenutzt = false;
