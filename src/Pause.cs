@@ -137,7 +137,9 @@ public class Pause : MonoBehaviour
     {
         SucheSpieler = true;
         yield return new WaitForSeconds(1);
-        Spieler = GameObject.FindGameObjectWithTag("Player");
+        foreach (var item in GameObject.FindGameObjectsWithTag("Player"))
+            if (item.transform.GetComponent<PhotonView>().IsMine)
+                Spieler = item;
         SucheSpieler = false;
     }
 

@@ -39,10 +39,9 @@ public class InvertedXYAxis : MonoBehaviour
         
         if(AktuellerSpieler == null)
         {
-            if(GameObject.FindGameObjectWithTag("Player") != null)
-            {
-                AktuellerSpieler = GameObject.FindGameObjectWithTag("Player");
-            }
+            foreach (var item in GameObject.FindGameObjectsWithTag("Player"))
+                if (item.transform.GetComponent<Photon.Pun.PhotonView>().IsMine)
+                    AktuellerSpieler = item;
         }
     }
 
@@ -52,10 +51,9 @@ public class InvertedXYAxis : MonoBehaviour
         {
             if (AktuellerSpieler == null)
             {
-                if (GameObject.FindGameObjectWithTag("Player") != null)
-                {
-                    AktuellerSpieler = GameObject.FindGameObjectWithTag("Player");
-                }
+                foreach (var item in GameObject.FindGameObjectsWithTag("Player"))
+                    if (item.transform.GetComponent<Photon.Pun.PhotonView>().IsMine)
+                        AktuellerSpieler = item;
             }
 
             if (AktuellerSpieler != null)
@@ -80,10 +78,9 @@ public class InvertedXYAxis : MonoBehaviour
         {
             if (AktuellerSpieler == null)
             {
-                if (GameObject.FindGameObjectWithTag("Player") != null)
-                {
-                    AktuellerSpieler = GameObject.FindGameObjectWithTag("Player");
-                }
+                foreach (var item in GameObject.FindGameObjectsWithTag("Player"))
+                    if (item.transform.GetComponent<Photon.Pun.PhotonView>().IsMine)
+                        AktuellerSpieler = item;
             }
 
             if (AktuellerSpieler != null)

@@ -739,8 +739,9 @@ public class AutoInventar : MonoBehaviour
         DontDestroyOnLoad(transform.parent.gameObject);
         PV = GetComponent<PhotonView>();
 
-        if (GameObject.FindGameObjectWithTag("Player"))
-            LokalerSpieler = GameObject.FindGameObjectWithTag("Player").gameObject;
+        foreach (var item in GameObject.FindGameObjectsWithTag("Player"))
+            if (item.transform.GetComponent<PhotonView>().IsMine)
+                LokalerSpieler = item;
 
         StartPos_TL = 0;
         StartPos_Flinte = 6;

@@ -64,18 +64,22 @@ public class GlobalInventarSystem : MonoBehaviour
     void Update()
     {
 
-           if (GameObject.FindGameObjectWithTag("Player") != null) { 
+           GameObject LokalerSpieler = null;
+           foreach (var item in GameObject.FindGameObjectsWithTag("Player"))
+               if (item.transform.GetComponent<PhotonView>().IsMine)
+                   LokalerSpieler = item;
+           if (LokalerSpieler != null) { 
      
-                if (GameObject.FindGameObjectWithTag("Player").transform.GetComponent<SteuerungInventar>().GeladenesInventarErhalten == false)
+                if (LokalerSpieler.transform.GetComponent<SteuerungInventar>().GeladenesInventarErhalten == false)
                 {
 
                   if (Spieler1.Count != 0) { 
 
-                    GameObject.FindGameObjectWithTag("Player").transform.GetComponent<SteuerungInventar>().GeladenesInventarErhalten = true;
+                    LokalerSpieler.transform.GetComponent<SteuerungInventar>().GeladenesInventarErhalten = true;
                   
-                    GameObject.FindGameObjectWithTag("Player").transform.GetComponent<SteuerungInventar>().Inventar = Spieler1;    // WIRD ALS DEFAULT GELADEN
+                    LokalerSpieler.transform.GetComponent<SteuerungInventar>().Inventar = Spieler1;    // WIRD ALS DEFAULT GELADEN
                     
-                    GameObject.FindGameObjectWithTag("Player").transform.GetComponent<SteuerungInventar>().InventarNachLadenAktualisieren();
+                    LokalerSpieler.transform.GetComponent<SteuerungInventar>().InventarNachLadenAktualisieren();
 
                   }
 

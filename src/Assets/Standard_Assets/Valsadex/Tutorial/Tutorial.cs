@@ -181,10 +181,9 @@ public class Tutorial : MonoBehaviour
     {
         if(LokalerSpieler == null)
         {
-            if(GameObject.FindGameObjectWithTag("Player"))
-            {
-                LokalerSpieler = GameObject.FindGameObjectWithTag("Player");
-            }
+            foreach (var item in GameObject.FindGameObjectsWithTag("Player"))
+                if (item.transform.GetComponent<Photon.Pun.PhotonView>().IsMine)
+                    LokalerSpieler = item;
         }
         else
         {
