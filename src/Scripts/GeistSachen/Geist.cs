@@ -741,7 +741,7 @@ public partial class Geist : MonoBehaviour
                                         EMF_Verfügbar = false;
                                         int Zufall = UnityEngine.Random.Range(5, 100);
                                         ZeigeEMFJetzt(Zufall, false, this.transform.position.x, this.transform.position.y, this.transform.position.z);
-                                        Macht -= Macht_Preis_EMF;
+                                        Macht_Verwendbar -= Macht_Preis_EMF;
                                     }
                                     else
                                     {
@@ -848,7 +848,7 @@ public partial class Geist : MonoBehaviour
                                             transform.LookAt(newPos);
                                         }
 
-                                        if (GesehenerSpieler != GesehenerSpielerSensor.gameObject)
+                                        if (Opfer != GesehenerSpielerSensor.gameObject)
                                         {
                                             GesehenerSpieler = GesehenerSpielerSensor.gameObject;
                                             SetzeOpfer(GesehenerSpielerSensor.transform.GetComponent<PhotonView>().ViewID);
