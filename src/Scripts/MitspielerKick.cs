@@ -403,6 +403,12 @@ public class MitspielerKick : MonoBehaviour
 
             if (item.transform.GetComponent<PhotonView>().IsMine)
             {
+                LautstärkeVoice1.transform.gameObject.SetActive(Spieler1 != item);
+                LautstärkeVoice2.transform.gameObject.SetActive(Spieler2 != item);
+                LautstärkeVoice3.transform.gameObject.SetActive(Spieler3 != item);
+                LautstärkeVoice4.transform.gameObject.SetActive(Spieler4 != item);
+                LautstärkeVoice5.transform.gameObject.SetActive(Spieler5 != item);
+                LautstärkeVoice6.transform.gameObject.SetActive(Spieler6 != item);
                 if (Spieler1 == item)
                 {
                     Slots[0].gameObject.transform.GetComponent<Text>().text = item.transform.GetComponent<Spieler>().Spielername + " (" + PhotonNetwork.GetPing().ToString() + " ms)";
