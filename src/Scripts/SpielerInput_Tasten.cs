@@ -315,6 +315,13 @@ public class SpielerInput_Tasten : MonoBehaviour
         .WithControlsExcluding("<Mouse>")
                  .OnMatchWaitForAnother(0.1f)
          .OnComplete(operation => RebindFertig(rebindingOperation, button))
+         .OnCancel(operation =>
+         {
+             rebindingOperation.Dispose();
+             ChangeActionMapTo("Spieler");
+             button.transform.GetComponent<Image>().color = StaticColor("TasteWirdNichtAssigned");
+             button.transform.GetChild(0).transform.GetComponent<TastenBelegungUI>().WaitForKeyNewInput = false;
+         })
          .Start();
 
     }
