@@ -177,7 +177,7 @@ public class door : MonoBehaviourPunCallbacks
                 float elapsedTime = 0;
                 float waitTime = 3f;
 
-                while (Mathf.Round(transform.parent.localEulerAngles.y) != Mathf.Round(OpenRot))
+                while (Mathf.Round(Mathf.DeltaAngle(transform.parent.localEulerAngles.y, OpenRot)) != 0f)
                 {
                     DoorInUse = true;
                     Drehen = true;
@@ -206,7 +206,7 @@ public class door : MonoBehaviourPunCallbacks
                 float elapsedTime = 0;
                 float waitTime = 3f;
 
-                while (Mathf.Round(transform.parent.localEulerAngles.y) != Mathf.Round(OpenRot))
+                while (Mathf.Round(Mathf.DeltaAngle(transform.parent.localEulerAngles.y, OpenRot)) != 0f)
                 {
                     DoorInUse = true;
                     Drehen = true;
@@ -235,7 +235,7 @@ public class door : MonoBehaviourPunCallbacks
                 float elapsedTime = 0;
                 float waitTime = 3f;
 
-                while (Mathf.Round(transform.parent.localEulerAngles.y) != Mathf.Round(CloseRot))
+                while (Mathf.Round(Mathf.DeltaAngle(transform.parent.localEulerAngles.y, CloseRot)) != 0f)
                 {
                     DoorInUse = true;
                     Drehen = true;
@@ -257,7 +257,7 @@ public class door : MonoBehaviourPunCallbacks
 
     public IEnumerator CloseDoor()
     {
-        if (Mathf.Round(transform.parent.localEulerAngles.y) != Mathf.Round(CloseRot))
+        if (Mathf.Round(Mathf.DeltaAngle(transform.parent.localEulerAngles.y, CloseRot)) != 0f)
         {
             DoorInUse = true;
             DrehenZu = true;
@@ -762,14 +762,14 @@ public class door : MonoBehaviourPunCallbacks
 
         if (invertiert)
         {
-            if (transform.parent.gameObject.transform.localRotation.eulerAngles.y < CloseRot)
+            if (Mathf.DeltaAngle(CloseRot, transform.parent.gameObject.transform.localRotation.eulerAngles.y) < 0f)
             {
                 offen = true;
             }
         }
         else
         {
-            if (transform.parent.gameObject.transform.localRotation.eulerAngles.y > CloseRot)
+            if (Mathf.DeltaAngle(CloseRot, transform.parent.gameObject.transform.localRotation.eulerAngles.y) > 0f)
             {
                 offen = true;
             }
@@ -900,7 +900,7 @@ public class door : MonoBehaviourPunCallbacks
 
         if (Drehen && !HandDrauf && Benutzer != null)
         {
-            if (Mathf.Round(transform.parent.localEulerAngles.y) != Mathf.Round(OpenRot))
+            if (Mathf.Round(Mathf.DeltaAngle(transform.parent.localEulerAngles.y, OpenRot)) != 0f)
             {
                 transform.parent.localEulerAngles = new Vector3(Mathf.LerpAngle(transform.parent.localEulerAngles.x, transform.parent.localEulerAngles.x, Time.deltaTime), Mathf.LerpAngle(transform.parent.localEulerAngles.y, OpenRot, Time.deltaTime), Mathf.LerpAngle(transform.parent.localEulerAngles.z, transform.parent.localEulerAngles.z, Time.deltaTime));
             }
@@ -956,7 +956,7 @@ public class door : MonoBehaviourPunCallbacks
                 Drehen = false;
             }
 
-            if (Mathf.Round(transform.parent.localEulerAngles.y) != Mathf.Round(CloseRot))
+            if (Mathf.Round(Mathf.DeltaAngle(transform.parent.localEulerAngles.y, CloseRot)) != 0f)
             {
                 transform.parent.localEulerAngles = new Vector3(Mathf.LerpAngle(transform.parent.localEulerAngles.x, transform.parent.localEulerAngles.x, Time.deltaTime), Mathf.LerpAngle(transform.parent.localEulerAngles.y, CloseRot, Time.deltaTime), Mathf.LerpAngle(transform.parent.localEulerAngles.z, transform.parent.localEulerAngles.z, Time.deltaTime));
             }
@@ -970,7 +970,7 @@ public class door : MonoBehaviourPunCallbacks
         {
             if (invertiert)
             {
-                if (transform.parent.gameObject.transform.localRotation.eulerAngles.y >= CloseRot)
+                if (Mathf.DeltaAngle(CloseRot, transform.parent.gameObject.transform.localRotation.eulerAngles.y) >= 0f)
                 {
                     transform.parent.gameObject.transform.localEulerAngles = new Vector3(0f, CloseRot, 0f);
                     StartCoroutine(TürSound());
@@ -978,7 +978,7 @@ public class door : MonoBehaviourPunCallbacks
                     DoorInUse = false;
                 }
 
-                if (transform.parent.gameObject.transform.localRotation.eulerAngles.y < OpenRot)
+                if (Mathf.DeltaAngle(CloseRot, transform.parent.gameObject.transform.localRotation.eulerAngles.y) < OpenRot - CloseRot)
                 {
                     transform.parent.gameObject.transform.localEulerAngles = new Vector3(0f, OpenRot, 0f);
                     DoorInUse = false;
@@ -995,7 +995,7 @@ public class door : MonoBehaviourPunCallbacks
             }
             else
             {
-                if (transform.parent.gameObject.transform.localRotation.eulerAngles.y <= CloseRot)
+                if (Mathf.DeltaAngle(CloseRot, transform.parent.gameObject.transform.localRotation.eulerAngles.y) <= 0f)
                 {
                     transform.parent.gameObject.transform.localEulerAngles = new Vector3(0f, CloseRot, 0f);
                     StartCoroutine(TürSound());
@@ -1003,7 +1003,7 @@ public class door : MonoBehaviourPunCallbacks
                     DoorInUse = false;
                 }
 
-                if (transform.parent.gameObject.transform.localRotation.eulerAngles.y > OpenRot)
+                if (Mathf.DeltaAngle(CloseRot, transform.parent.gameObject.transform.localRotation.eulerAngles.y) > OpenRot - CloseRot)
                 {
                     transform.parent.gameObject.transform.localEulerAngles = new Vector3(0f, OpenRot, 0f);
                     DoorInUse = false;
@@ -1058,7 +1058,7 @@ public class door : MonoBehaviourPunCallbacks
         {
             if (!transform.parent.GetComponent<DoorClosed>().SetzeTrigger)
             {
-                if (Mathf.Round(transform.parent.localEulerAngles.y) != Mathf.Round(OpenRot))
+                if (Mathf.Round(Mathf.DeltaAngle(transform.parent.localEulerAngles.y, OpenRot)) != 0f)
                 {
                     transform.parent.GetComponent<DoorClosed>().MoveDoor(0, 0);
                 }
