@@ -618,7 +618,7 @@ public class Spieler : MonoBehaviour
     public void RPC_SetTrigger(string Trigger)
     {
         if(Anim != null)
-        Anim.ResetTrigger("Trigger");
+        Anim.SetTrigger(Trigger);
     }
 
     public void ArztAnwesendFkt(bool BOOL)
@@ -920,6 +920,7 @@ public class Spieler : MonoBehaviour
     public void RPC_OutfitAnpassen(int OutfitNummer, int Geschlecht)
     {
         transform.GetComponent<movementplayer>().Geschlecht = Geschlecht;
+        transform.GetComponent<Steuerrung>().OutfitNummer = OutfitNummer;
         if (transform.GetComponent<Steuerrung>().OutfitNummer == 1)
         {
             transform.GetComponent<Steuerrung>().Spieler_Kleidung_Alles(true, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false, false);
