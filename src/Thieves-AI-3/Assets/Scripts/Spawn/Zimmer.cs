@@ -69,7 +69,7 @@ public class Zimmer : MonoBehaviour
       {
         if (GeistObj == null)
         {
-          GeistObj = GameObject.FindGameObjectWithTag("Geist").transform.gameObject;
+          GeistObj = GameObject.FindGameObjectWithTag("Geist");
         }
 
         if (GeistObj != null)
@@ -91,7 +91,12 @@ public class Zimmer : MonoBehaviour
     {
       if (GeistObj == null)
       {
-        GeistObj = GameObject.FindGameObjectWithTag("Geist").transform.gameObject;
+        GeistObj = GameObject.FindGameObjectWithTag("Geist");
+      }
+
+      if (GeistObj == null)
+      {
+        return;
       }
 
       if (Raum == "Draußen" || Raum == "")
