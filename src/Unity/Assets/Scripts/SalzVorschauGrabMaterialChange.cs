@@ -17,9 +17,9 @@ public class SalzVorschauGrabMaterialChange : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if(AkutelleMats != new List<Material>(GetComponent<MeshRenderer>().materials))
+        if(AkutelleMats != new List<Material>(GetComponent<MeshRenderer>().sharedMaterials))
         {
-            AkutelleMats = new List<Material>(GetComponent<MeshRenderer>().materials);
+            AkutelleMats = new List<Material>(GetComponent<MeshRenderer>().sharedMaterials);
         }
 
         if (GrabParent.transform.GetComponent<Grab>().SalzVorschau_aktiv == true)
@@ -29,7 +29,7 @@ public class SalzVorschauGrabMaterialChange : MonoBehaviour
                 List<Material> NeuMat = new List<Material>();
                 NeuMat.Add(GrabParent.transform.GetComponent<Grab>().Salz_Vorschau);
 
-                GetComponent<MeshRenderer>().materials = NeuMat.ToArray();
+                GetComponent<MeshRenderer>().sharedMaterials = NeuMat.ToArray();
             }
         }
         else
@@ -39,7 +39,7 @@ public class SalzVorschauGrabMaterialChange : MonoBehaviour
                 List<Material> NeuMat = new List<Material>();
                 NeuMat.Add(GrabParent.transform.GetComponent<Grab>().Salz_Normal);
 
-                GetComponent<MeshRenderer>().materials = NeuMat.ToArray();
+                GetComponent<MeshRenderer>().sharedMaterials = NeuMat.ToArray();
             }
         }
 
