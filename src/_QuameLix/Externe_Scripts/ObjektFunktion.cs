@@ -2593,7 +2593,7 @@ public class ObjektFunktion : MonoBehaviour
 
                     if (!KameraBereitsGezoomt)
                     {
-                        if (Mathf.Round(KameraBeweglichImInventarObj[0].transform.localPosition.x * 1000f) != Mathf.Round(KameraZoomPosObj.transform.localPosition.x * 1000f) && Mathf.Round(KameraBeweglichImInventarObj[0].transform.localPosition.y * 1000f) != Mathf.Round(KameraZoomPosObj.transform.localPosition.y * 1000f) && Mathf.Round(KameraBeweglichImInventarObj[0].transform.localPosition.z * 1000f) != Mathf.Round(KameraZoomPosObj.transform.localPosition.z * 1000f))
+                        if (Mathf.Round(KameraBeweglichImInventarObj[0].transform.localPosition.x * 1000f) != Mathf.Round(KameraZoomPosObj.transform.localPosition.x * 1000f) || Mathf.Round(KameraBeweglichImInventarObj[0].transform.localPosition.y * 1000f) != Mathf.Round(KameraZoomPosObj.transform.localPosition.y * 1000f) || Mathf.Round(KameraBeweglichImInventarObj[0].transform.localPosition.z * 1000f) != Mathf.Round(KameraZoomPosObj.transform.localPosition.z * 1000f))
                         {
                             foreach (GameObject obj in KameraBeweglichImInventarObj)
                             {
@@ -2639,7 +2639,7 @@ public class ObjektFunktion : MonoBehaviour
 
                     if (KameraBereitsGezoomt)
                     {
-                        if (Mathf.Round(KameraBeweglichImInventarObj[0].transform.localPosition.x * 1000f) != Mathf.Round(KameraNormalPosObj.transform.localPosition.x * 1000f) && Mathf.Round(KameraBeweglichImInventarObj[0].transform.localPosition.y * 1000f) != Mathf.Round(KameraNormalPosObj.transform.localPosition.y * 1000f) && Mathf.Round(KameraBeweglichImInventarObj[0].transform.localPosition.z * 1000f) != Mathf.Round(KameraNormalPosObj.transform.localPosition.z * 1000f))
+                        if (Mathf.Round(KameraBeweglichImInventarObj[0].transform.localPosition.x * 1000f) != Mathf.Round(KameraNormalPosObj.transform.localPosition.x * 1000f) || Mathf.Round(KameraBeweglichImInventarObj[0].transform.localPosition.y * 1000f) != Mathf.Round(KameraNormalPosObj.transform.localPosition.y * 1000f) || Mathf.Round(KameraBeweglichImInventarObj[0].transform.localPosition.z * 1000f) != Mathf.Round(KameraNormalPosObj.transform.localPosition.z * 1000f))
                         {
                             foreach (GameObject obj in KameraBeweglichImInventarObj)
                             {
