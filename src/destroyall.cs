@@ -17,7 +17,7 @@ public class destroyall : MonoBehaviour
 
         foreach(GameObject gOs in Object.FindObjectsOfType<GameObject>())
         {
-            if(gOs != gameObject)
+            if(gOs != gameObject && gOs.GetComponent<PhotonHandler>() == null)
             {
                 Destroy(gOs);
             }

@@ -45,7 +45,7 @@ public class dieded : MonoBehaviour
     {
         foreach(GameObject gOs in Object.FindObjectsOfType<GameObject>())
         {
-            if(gOs != gameObject)
+            if(gOs != gameObject && gOs.GetComponent<PhotonHandler>() == null)
             {
                 Destroy(gOs);
             }

@@ -1,7 +1,7 @@
 // Stand-in for Photon PUN 2's views and script bases, in-process, no cloud: PhotonView (view id, owner,
 // IsMine, ownership transfer, RPC by name to the [PunRPC] methods of its GameObject), MonoBehaviourPun,
 // MonoBehaviourPunCallbacks (the callbacks the in-process server delivers), PunRPC, RpcTarget,
-// OwnershipOption and PhotonTransformView (nothing to synchronise with one client).
+// OwnershipOption, PhotonTransformView (nothing to synchronise with one client) and PhotonHandler.
 using System;
 using System.Collections.Generic;
 using ExitGames.Client.Photon;
@@ -89,4 +89,7 @@ namespace Photon.Pun
 
     /// <summary>Synchronises a transform over the network: with one local client there is nothing to send.</summary>
     public class PhotonTransformView : MonoBehaviourPun { }
+
+    /// <summary>PUN's handler object; the in-process server needs none, so nothing creates it.</summary>
+    public class PhotonHandler : MonoBehaviour { }
 }
