@@ -9,8 +9,9 @@ public class ChangeColor : MonoBehaviour
     private void Start()
     {
         photonView = GetComponent<PhotonView>();
+        if (!photonView.IsMine) return;
         Color color = Random.ColorHSV();
-        photonView.RPC("ChangeColour", RpcTarget.All, new Vector3(color.r, color.g, color.b));
+        photonView.RPC("ChangeColour", RpcTarget.AllBuffered, new Vector3(color.r, color.g, color.b));
     }
 
     [PunRPC]
