@@ -1,4 +1,4 @@
-// Billy in the hub (J15): clicking "BillyAuftrag" makes Billy ask the jobs server (BillyJobs on BillyLevelauswahl);
+// Billy in the hub: clicking "BillyAuftrag" makes Billy ask the jobs server (BillyJobs on BillyLevelauswahl);
 // Billy's window (child 0 of BillyLevelauswahl) shows the running job and, while open, takes the accept key
 // (BillyComputerInput). Billy speaks through BillyTalkScript; his voice lines load by language.
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// The bunker in the hub (J16): one of the hub's start levels (LVLRandomizer picks the bunker once it is bought).
+// The bunker in the hub: one of the hub's start levels (LVLRandomizer picks the bunker once it is bought).
 // LvLStartBunker (BunkerParentScript) holds the players' rooms (tag Bunkerraum: furniture, pinboard, door, the
 // room magazine that opens the furniture shop KaufenBunkerRaum), the alarm with its safety catch, the artifacts
 // room lamp, the prayer corner, the interview corner and the artifact collection. Billy's bunker offer stands in

@@ -1,4 +1,4 @@
-// The equipment in use (J26): what each item in hand shows (EMF lamps and needle, thermometer display, shotgun
+// The equipment in use: what each item in hand shows (EMF lamps and needle, thermometer display, shotgun
 // muzzle and fire, chalk sticks, lighter flame), the previews it places, and what it leaves in the house: salt
 // piles (and the salt bridge between two), chalk pentagrams, motion detectors, shot marks; the graves' earth and
 // gasoline zones that the shovel, salt and gasoline aim at, and walls to fix a motion detector to.

@@ -1,4 +1,4 @@
-// What the player meets in a mission house (J26, J27, J31): the windows and the waiting screen the player's scripts
+// What the player meets in a mission house: the windows and the waiting screen the player's scripts
 // look up in every scene, the drunk post-processing, the artifacts the master places (and the car's slots they
 // go to), and the equipment's marks in the house.
 using System.Collections.Generic;
@@ -80,7 +80,7 @@ namespace GameStart
             Add<deepl_integration>(f); Add<fortschritt>(f);
         }
 
-        /// <summary>The player's health, fear and death (J27): the blood on the screen when hit (KameraEffekte on the
+        /// <summary>The player's health, fear and death: the blood on the screen when hit (KameraEffekte on the
         /// camera, damageOverlay on DamageObj), the countdown over a fallen player (ToterSpielerEinblendungSkript on
         /// HeilbarObj), the four places beside the player where its items fall (DropLocation), the noise sphere of
         /// the microphone (MicInput) and the fall guard.</summary>

@@ -1,4 +1,4 @@
-// Playing the creature (J34): the creature prefab "EigenePreFabs/Kreatur" (House.cs) gets what a player who plays
+// Playing the creature: the creature prefab "EigenePreFabs/Kreatur" (House.cs) gets what a player who plays
 // it uses: its camera "GeistKamera" with SpielerKreaturSteuerung and the HUD (bars, two power-up slots, "playing
 // as", the tip), the camera effects with and without a hunt, the list of interactions within sight
 // (SpielerKreaturInteraktionen, an entry per "KreaturSteuerung/Aktion") and the destroyed note. The house gets the

@@ -1,4 +1,4 @@
-// Going online, the Photon room and the Steam lobby (J7, J8), the pause menu (J33): the lobby's Steam buttons and
+// Going online, the Photon room and the Steam lobby, the pause menu: the lobby's Steam buttons and
 // lobby entries, the join menu's join button, the "room does not exist" message, the Steam test overlay and id
 // check, the pause menu's buttons with the players' list (kick buttons, voice volumes), the join overlay, the
 // house's waiting screen, the lobby opened again with the mission's summary, and the parts of the player prefab

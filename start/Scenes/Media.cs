@@ -1,4 +1,4 @@
-// The media table (J35), in the hub and in each house: MediaMother with its places for the media case; each place holds the table
+// The media table, in the hub and in each house: MediaMother with its places for the media case; each place holds the table
 // (MediaTischContainer, three screens, the camera lamps and the speaker with Medium_Sound) and the preview
 // one clicks to put the case down. Placed video cameras ("Drops/VideoCamera": the camera and its own
 // screen) render into the table's render textures. On the player: the held video camera's view

@@ -1,4 +1,4 @@
-// Microphone noise (J29): the player's MicInput (put on the player in HouseMission.cs) measures the microphone in the
+// Microphone noise: the player's MicInput (put on the player in HouseMission.cs) measures the microphone in the
 // house's rooms and grows its noise sphere "LautheitOBJ" (the name the creature's sensor knows) by five loudness
 // steps up to Max_Size, for Abglinkgzeit seconds; below MindestLautheit it stays at Min_Size with its collider off.
 using UnityEngine;

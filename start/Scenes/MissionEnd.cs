@@ -1,4 +1,4 @@
-// The mission's end (J32): the mission's progress object "Fortschritt" in the house (fortschritt, kept across
+// The mission's end: the mission's progress object "Fortschritt" in the house (fortschritt, kept across
 // scenes, so it reaches the hub and makes the summary there; each evidence rightly marked or left earns 10), the summary window "Fazit" with its texts in the
 // hub, and the pause menu's "end mission" button with what the pause scripts look up on the way.
 using System.Linq;

@@ -1,4 +1,4 @@
-// J18 online events in the hub: the meta event with its start-screen overlay, prizes and ranking, the global
+// Online events in the hub: the meta event with its start-screen overlay, prizes and ranking, the global
 // creature kill counter, the seasonal creature on the journal, the live-streamer banner, objects behind
 // feature switches, and the player tracker (kept across scenes: it reports every scene change).
 using UnityEngine;

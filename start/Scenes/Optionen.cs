@@ -1,4 +1,4 @@
-// The hub's options (J2 language, J4 graphics and audio, J5 controls, J6 voice chat): the objects the option
+// The hub's options (language, graphics and audio, controls, voice chat): the objects the option
 // scripts find in the hub ("Spracheinstellungen" completed, music player, ASO, global volume, lights, dynamic
 // resolution, controller cursor, texts that follow the language) and the options window of the pause menu
 // (Pause.Optionen, opened by the pause menu's entry) with its page tabs and four pages of sliders, toggles, buttons and the

@@ -1,4 +1,4 @@
-// The player prefab's controls (J24): the character skins with their animators and arm rig, the walking
+// The player prefab's controls: the character skins with their animators and arm rig, the walking
 // (movementplayer: controller, ground check, speeds, sounds), the mouse look's scale and the click's reach, and
 // what Spieler's frame loop reaches (blood overlay, breath); the hub's drunk effect and second camera.
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// The items (J25): each item the player can carry twice on the player prefab, seen from outside ("…Außen", on
+// The items: each item the player can carry twice on the player prefab, seen from outside ("…Außen", on
 // the outer inventory that follows the body) and in the own hand ("…Innen", under the camera, with its
 // ObjektFunktion); the drops ("Drops/…") that a dropped item or dropped money becomes; the car's trunk slots
 // (AutoInventar's Obj_Inventar, clicked to take an item) and the trunk that takes full items back.

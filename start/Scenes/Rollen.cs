@@ -1,4 +1,4 @@
-// J12 roles: the role tracker with its page in the journal (points, unlock buttons, role dropdown), the HUD circle of the role
+// Roles: the role tracker with its page in the journal (points, unlock buttons, role dropdown), the HUD circle of the role
 // ability and the role-event line (kept across scenes, as the player's HUD), the medic's workstation in the
 // bunker with the kit it hands out, and on the player prefab what the role scripts reach.
 using System;
@@ -20,8 +20,6 @@ namespace GameStart
                 Add<RollenObjekt_Objekt>(g, r => r.Rolle = 1);
                 return g;
             };
-            // A mission scene for the roles' abilities until the house scene is in the table.
-            if (!Engine.Scenes.ContainsKey("Haus1")) Engine.Scenes["Haus1"] = () => Obj("PlayerSpawner");
         }
 
         static void HubPart_Rollen()

@@ -1,4 +1,4 @@
-// J17 stats: the journal's statistics page, its last page (Stats: XP, level, expert levels, kills, the player's photo;
+// Stats: the journal's statistics page, its last page (Stats: XP, level, expert levels, kills, the player's photo;
 // StatsJournal: the StatNew_* counters), a text for every field the two scripts fill.
 using System.Linq;
 using UnityEngine;

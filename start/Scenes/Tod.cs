@@ -1,4 +1,4 @@
-// Leaving by death (J36): the black screen "LeerSchwarz", whose destroyall clears every object and loads the
+// Leaving by death: the black screen "LeerSchwarz", whose destroyall clears every object and loads the
 // death screen "dieded", where Enter goes back to the main menu and Esc quits.
 using UnityEngine;
 

@@ -1,7 +1,6 @@
-// J19 tutorial: the tutorial's task display (kept across scenes: its last tasks are in the house), the hub's
+// The tutorial's task display (kept across scenes: its last tasks are in the house), the hub's
 // trigger zones (trunk, driver's door, the zone that shows the shopping hint), the shopping list in the shop
-// window, and the lighter on the player that the tutorial keeps full. Where the shop itself is not in the table
-// yet, its wares with their prices.
+// window, and the lighter on the player that the tutorial keeps full.
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;

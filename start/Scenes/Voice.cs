@@ -1,4 +1,4 @@
-// Voice (J29): the exorcism recognition "StimmerkennungExo" (built in Hub.cs) is kept under the pause menu across
+// Voice: the exorcism recognition "StimmerkennungExo" (built in Hub.cs) is kept under the pause menu across
 // scenes, so it reaches the house; the ghost-box recognition "StimmerkennungLVL" (view 667) is built once in the hub
 // and kept, the house has its own (view 666, which takes over 667's recogniser while it stands); the heard phrase
 // shows in the pause menu; the house shows what roles do (RollenEinblendungen). On the player: the exorcism book and the radio in the hand (with its screen RadioErgebnis,

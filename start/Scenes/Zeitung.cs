@@ -1,7 +1,7 @@
-// The newspaper in the hub (J14): Levelauswahl (ZeitungLevelAuswahl, kept across scenes) holds the newspaper
+// The newspaper in the hub: Levelauswahl (ZeitungLevelAuswahl, kept across scenes) holds the newspaper
 // window LevelAuswahlBuchChild with its articles, their overlays to choose one, the difficulty, the admin panel
 // and the ads; the start button "Los" stands beside the window. The Loading scene shows the chosen house before
-// the house scene is loaded; house scenes the table does not build yet get an empty stand-in.
+// the house scene is loaded.
 using Photon.Pun;
 using TMPro;
 using UnityEngine;
@@ -14,13 +14,6 @@ namespace GameStart
         static void Register_Loading()
         {
             Engine.Scenes["Loading"] = Loading;
-        }
-
-        /// <summary>Named to run last: only the house scenes nobody else registers get an empty stand-in.</summary>
-        static void Register_ZZ_HausFallback()
-        {
-            for (int i = 1; i <= 11; i++)
-                if (!Engine.Scenes.ContainsKey("Haus" + i)) Engine.Scenes["Haus" + i] = () => Obj("PlayerSpawner");
         }
 
         /// <summary>The loading screen: the overlay for the way back (child 0) and the one naming the house (child 1), and
