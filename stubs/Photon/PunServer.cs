@@ -38,7 +38,7 @@ namespace Photon.Pun
         static readonly List<GameObject> instantiated = new List<GameObject>();
         internal static readonly List<(int viewId, string method, RpcTarget target, object[] args)> sent = new List<(int, string, RpcTarget, object[])>(); // RPCs that went to other clients
         static readonly Dictionary<Type, MethodInfo[]> rpcMethods = new Dictionary<Type, MethodInfo[]>();
-        static int seq, lastSubId, userIds;
+        static int seq, lastSubId, guidCounter;
 
         static PunServer()
         {
@@ -52,7 +52,7 @@ namespace Photon.Pun
             rooms.Clear(); listed.Clear(); inbox.Clear(); targets.Clear(); views.Clear(); instantiated.Clear(); sent.Clear();
             local = new Player(-1, "", true, null);
             offline = connected = inLobby = loadingLevel = false;
-            room = null; region = null; ping = 0; seq = lastSubId = userIds = 0;
+            room = null; region = null; ping = 0; seq = lastSubId = guidCounter = 0;
             gameVersion = null; syncScene = false; sendRate = 30;
             settings = new ServerSettings();
         }
@@ -102,7 +102,7 @@ namespace Photon.Pun
             if (offline) { SetOffline(false); Debug.LogWarning($"{op}() disabled the offline mode. No longer offline."); }
             connected = true;
             region = toRegion;
-            local.UserId ??= Settings.Get("PHOTON_USER_ID") ?? new Guid(++userIds, 0, 0, new byte[8]).ToString();
+            local.UserId ??= Settings.Get("PHOTON_USER_ID") ?? new Guid(++guidCounter, 0, 0, new byte[8]).ToString();
             Callback(m => m.OnConnected());
             Callback(m => m.OnConnectedToMaster());
             return true;
@@ -192,7 +192,7 @@ namespace Photon.Pun
                 Callback(m => m.OnCreateRoomFailed(ErrorGameIdAlreadyExists, "A game with the specified id already exist."));
                 return true;
             }
-            var created = new Room(name ?? new Guid(++userIds, 1, 0, new byte[8]).ToString(), options, false);
+            var created = new Room(name ?? new Guid(++guidCounter, 1, 0, new byte[8]).ToString(), options, false);
             rooms.Add(created);
             EnterRoom(created, true);
             return true;
@@ -405,7 +405,7 @@ namespace Photon.Pun
             int first = 0;
             foreach (var v in go.GetComponentsInChildren<PhotonView>(true))
             {
-                int id = owner.IsLocal ? AllocateViewId() : FreeViewId(owner.ActorNumber);
+                int id = owner.IsLocal ? AllocateViewId() : FirstFreeViewId(owner.ActorNumber);
                 if (first == 0) first = id;
                 v.ownerActorNr = owner.ActorNumber;
                 v.instantiationId = first;
@@ -416,7 +416,7 @@ namespace Photon.Pun
             return go;
         }
 
-        static int FreeViewId(int actor)
+        static int FirstFreeViewId(int actor)
         {
             for (int n = 1; n < 1000; n++) if (Find(actor * 1000 + n) == null) return actor * 1000 + n;
             throw new Exception($"AllocateViewID() failed. The player #{actor} has no view ids left.");

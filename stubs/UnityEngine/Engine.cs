@@ -275,7 +275,7 @@ namespace UnityEngine
             r.stack.Push(e);
             if (!owner.gameObject.activeInHierarchy) { Debug.LogError($"Coroutine couldn't be started because the the game object '{owner.name}' is inactive!"); return r.handle; }
             routines.Add(r);
-            Step1(r); // runs to its first yield at once, as Unity does
+            RunToNextYield(r); // runs to its first yield at once, as Unity does
             return r.handle;
         }
 
@@ -293,7 +293,7 @@ namespace UnityEngine
             }
         }
 
-        static void Step1(Routine r)
+        static void RunToNextYield(Routine r)
         {
             while (!r.done)
             {
@@ -332,7 +332,7 @@ namespace UnityEngine
             {
                 if (r.done || r.wait != phase || r.startedFrame == FrameCount && phase != Wait.EndOfFrame) continue;
                 if (r.owner.destroyed || !r.owner.gameObject.activeInHierarchy) { r.done = true; routines.Remove(r); continue; }
-                if (Ready(r)) Step1(r);
+                if (Ready(r)) RunToNextYield(r);
             }
         }
 
