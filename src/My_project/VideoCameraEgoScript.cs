@@ -49,32 +49,32 @@ public class VideoCameraEgoScript : MonoBehaviour
 
         if (LayerNummer == 20)
         {
-            Cam.cullingMask = Cam.cullingMask = (int)132465279;
+            Cam.cullingMask = 132465279;
             LayerAngepasst = true;
         }
         if (LayerNummer == 21)
         {
-            Cam.cullingMask = Cam.cullingMask = (int)198525823;
+            Cam.cullingMask = 198525823;
             LayerAngepasst = true;
         }
         if (LayerNummer == 22)
         {
-            Cam.cullingMask = Cam.cullingMask = (int)330646399;
+            Cam.cullingMask = 330646399;
             LayerAngepasst = true;
         }
         if (LayerNummer == 23)
         {
-            Cam.cullingMask = Cam.cullingMask = (int)594887551;
+            Cam.cullingMask = 594887551;
             LayerAngepasst = true;
         }
         if (LayerNummer == 24)
         {
-            Cam.cullingMask = Cam.cullingMask = (int)1123369855;
+            Cam.cullingMask = 1123369855;
             LayerAngepasst = true;
         }
         if (LayerNummer == 25)
         {
-            Cam.cullingMask = Cam.cullingMask = (int)-2114632833;
+            Cam.cullingMask = -2114632833;
             LayerAngepasst = true;
         }
     }

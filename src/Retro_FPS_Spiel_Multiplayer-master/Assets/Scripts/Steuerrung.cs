@@ -608,8 +608,7 @@ public class Steuerrung : MonoBehaviour
                 {
                     GameObject Geld = PhotonNetwork.Instantiate(System.IO.Path.Combine("Drops", "GeldDrop"), new Vector3(transform.position.x, transform.GetComponent<SteuerungInventar>().Drop.transform.position.y, transform.position.z), Quaternion.LookRotation(transform.position), 0);
                     Geld.gameObject.GetComponent<Drop>().AlterBesitzer = transform.gameObject;
-                    string Namecoder = "GeldDrop";
-                    Geld.gameObject.name = Namecoder;
+                    Geld.gameObject.name = "GeldDrop";
                     transform.GetComponent<Spieler>().Kontostand = transform.GetComponent<Spieler>().Kontostand - 100;
                     DataToSave.Save("Geld", transform.GetComponent<Spieler>().Kontostand.ToString());
                     Geld.transform.GetComponent<Drop>().Munition = 100;
@@ -622,8 +621,7 @@ public class Steuerrung : MonoBehaviour
                 {
                     GameObject Geld = PhotonNetwork.Instantiate(System.IO.Path.Combine("Drops", "GeldDrop"), new Vector3(transform.position.x, transform.GetComponent<SteuerungInventar>().Drop.transform.position.y, transform.position.z), Quaternion.LookRotation(transform.position), 0);
                     Geld.gameObject.GetComponent<Drop>().AlterBesitzer = transform.gameObject;
-                    string Namecoder = "GeldDrop";
-                    Geld.gameObject.name = Namecoder;
+                    Geld.gameObject.name = "GeldDrop";
                     Geld.transform.GetComponent<Drop>().Munition = transform.GetComponent<Spieler>().Kontostand;
                     Geld.transform.GetComponent<Drop>().Maxmunition = 100;
                     Geld.gameObject.GetComponent<Drop>().MunitionVonObjFnk();

@@ -386,7 +386,6 @@ public class Klick : MonoBehaviourPunCallbacks
                                     hit.collider.gameObject.transform.GetComponent<door>().Benutzer = this.gameObject;
                                 }
 
-                                float Rotonkey = hit.collider.gameObject.transform.GetComponent<door>().CloseRot;
 
                                 if (Vector3.Distance(hit.collider.gameObject.transform.position, Spieler.transform.position) < InteraktionsDistanzTür)
                                 {

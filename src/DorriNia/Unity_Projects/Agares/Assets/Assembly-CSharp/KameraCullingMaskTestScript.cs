@@ -19,27 +19,27 @@ public class KameraCullingMaskTestScript : MonoBehaviour
         }
         if (Input.GetKeyUp(KeyCode.Alpha1))
         {
-            Cam.cullingMask = Cam.cullingMask = 132122423;
+            Cam.cullingMask = 132122423;
         }
         if (Input.GetKeyUp(KeyCode.Alpha2))
         {
-            Cam.cullingMask = Cam.cullingMask = 198182711;
+            Cam.cullingMask = 198182711;
         }
         if (Input.GetKeyUp(KeyCode.Alpha3))
         {
-            Cam.cullingMask = Cam.cullingMask = 330303287;
+            Cam.cullingMask = 330303287;
         }
         if (Input.GetKeyUp(KeyCode.Alpha4))
         {
-            Cam.cullingMask = Cam.cullingMask = 594544439;
+            Cam.cullingMask = 594544439;
         }
         if (Input.GetKeyUp(KeyCode.Alpha5))
         {
-            Cam.cullingMask = Cam.cullingMask = 1123026743;
+            Cam.cullingMask = 1123026743;
         }
         if (Input.GetKeyUp(KeyCode.Alpha6))
         {
-            Cam.cullingMask = Cam.cullingMask = -2114975945;
+            Cam.cullingMask = -2114975945;
         }
     }
 }
