@@ -41,12 +41,12 @@ public class BarChart : MonoBehaviour
  
     public void UpdateAllGraphs(int Wert1, int Wert2, int Wert3)
     {
-        List<int> TopeknappeArray = new List<int>();
-        TopeknappeArray.Add(Wert1);
-        TopeknappeArray.Add(Wert2);
-        TopeknappeArray.Add(Wert3);
+        List<int> Werte = new List<int>();
+        Werte.Add(Wert1);
+        Werte.Add(Wert2);
+        Werte.Add(Wert3);
 
-        MaxValue = TopeknappeArray.Max();
+        MaxValue = Werte.Max();
         MaxValueObj.transform.GetComponent<Text>().text = MaxValue.ToString();
 
         if(MaxValue / 2 > 0)

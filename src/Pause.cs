@@ -605,30 +605,30 @@ public class Pause : MonoBehaviour
 
         //Jetzt den Globalen Inventar setzen
 
-        GameObject GMI = GameObject.Find("GlobalInventarSystem");
+        GameObject GlobalInventar = GameObject.Find("GlobalInventarSystem");
 
-        GMI.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_TL = Spieler_Lade_Anzahl_TL;
-        GMI.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Flinte = Spieler_Lade_Anzahl_Flinte;
-        GMI.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_EMF = Spieler_Lade_Anzahl_EMF;
-        GMI.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Salz = Spieler_Lade_Anzahl_Salz;
-        GMI.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Thermo = Spieler_Lade_Anzahl_Thermo;
-        GMI.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Kreide = Spieler_Lade_Anzahl_Kreide;
-        GMI.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_BMelder = Spieler_Lade_Anzahl_BMelder;
-        GMI.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_FZ = Spieler_Lade_Anzahl_FZ;
-        GMI.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Benzin = Spieler_Lade_Anzahl_Benzin;
-        GMI.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Schaufel = Spieler_Lade_Anzahl_Schaufel;
-        GMI.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Katana = Spieler_Lade_Anzahl_Katana;
-        GMI.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Exobuch = Spieler_Lade_Anzahl_Exobuch;
-        GMI.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Radio = Spieler_Lade_Anzahl_Radio;
-        GMI.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Weihwasser = Spieler_Lade_Anzahl_Weihwasser;
-        GMI.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Messer = Spieler_Lade_Anzahl_Messer;
-        GMI.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Alk = Spieler_Lade_Anzahl_Alk;
-        GMI.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Teppich = Spieler_Lade_Anzahl_Teppich;
-        GMI.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Dosen = Spieler_Lade_Anzahl_Dosen;
-        GMI.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Modeheft = Spieler_Lade_Anzahl_Modeheft;
-        GMI.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Koffer = Spieler_Lade_Anzahl_Koffer;
+        GlobalInventar.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_TL = Spieler_Lade_Anzahl_TL;
+        GlobalInventar.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Flinte = Spieler_Lade_Anzahl_Flinte;
+        GlobalInventar.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_EMF = Spieler_Lade_Anzahl_EMF;
+        GlobalInventar.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Salz = Spieler_Lade_Anzahl_Salz;
+        GlobalInventar.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Thermo = Spieler_Lade_Anzahl_Thermo;
+        GlobalInventar.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Kreide = Spieler_Lade_Anzahl_Kreide;
+        GlobalInventar.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_BMelder = Spieler_Lade_Anzahl_BMelder;
+        GlobalInventar.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_FZ = Spieler_Lade_Anzahl_FZ;
+        GlobalInventar.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Benzin = Spieler_Lade_Anzahl_Benzin;
+        GlobalInventar.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Schaufel = Spieler_Lade_Anzahl_Schaufel;
+        GlobalInventar.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Katana = Spieler_Lade_Anzahl_Katana;
+        GlobalInventar.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Exobuch = Spieler_Lade_Anzahl_Exobuch;
+        GlobalInventar.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Radio = Spieler_Lade_Anzahl_Radio;
+        GlobalInventar.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Weihwasser = Spieler_Lade_Anzahl_Weihwasser;
+        GlobalInventar.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Messer = Spieler_Lade_Anzahl_Messer;
+        GlobalInventar.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Alk = Spieler_Lade_Anzahl_Alk;
+        GlobalInventar.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Teppich = Spieler_Lade_Anzahl_Teppich;
+        GlobalInventar.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Dosen = Spieler_Lade_Anzahl_Dosen;
+        GlobalInventar.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Modeheft = Spieler_Lade_Anzahl_Modeheft;
+        GlobalInventar.transform.GetComponent<GlobalInventarSystem>().Spieler_Lade_Anzahl_Koffer = Spieler_Lade_Anzahl_Koffer;
 
-        GMI.transform.GetComponent<GlobalInventarSystem>().LoopZumInventarAdden();
+        GlobalInventar.transform.GetComponent<GlobalInventarSystem>().LoopZumInventarAdden();
 
         geladen = true;
     }

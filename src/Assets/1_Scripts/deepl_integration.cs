@@ -4318,9 +4318,9 @@ public class deepl_integration : MonoBehaviour
             {
                 #region RegionAnhängen
 
-                string XXX = PhotonNetwork.PhotonServerSettings.AppSettings.FixedRegion.ToString();
+                string Region = PhotonNetwork.PhotonServerSettings.AppSettings.FixedRegion.ToString();
 
-                string FinalTextCreated = TempÜbersetzung + "(" + XXX + ")";
+                string FinalTextCreated = TempÜbersetzung + "(" + Region + ")";
 
 
 
@@ -4359,9 +4359,9 @@ public class deepl_integration : MonoBehaviour
 
                     #region RegionAnhängen
 
-                    string XXX = PhotonNetwork.PhotonServerSettings.AppSettings.FixedRegion.ToString();
+                    string Region = PhotonNetwork.PhotonServerSettings.AppSettings.FixedRegion.ToString();
 
-                    string FinalTextCreated = ZweiterTeil + "(" + XXX + ")";
+                    string FinalTextCreated = ZweiterTeil + "(" + Region + ")";
 
 
                     #endregion

@@ -162,9 +162,9 @@ public class PhotonLobby : MonoBehaviourPunCallbacks
     }
     public IEnumerator DisconnectFehlerMeldung(string fehlermeldung)
     {
-        var AAA = GameObject.Find("RaumExistiertNicht").transform.GetChild(0).transform.GetChild(0).transform.GetChild(0)
+        var Meldung = GameObject.Find("RaumExistiertNicht").transform.GetChild(0).transform.GetChild(0).transform.GetChild(0)
             .transform.GetComponent<Text>();
-        AAA.text = "The connection to the online server was interrupted.\nError: " + fehlermeldung;
+        Meldung.text = "The connection to the online server was interrupted.\nError: " + fehlermeldung;
         GameObject.Find("RaumExistiertNicht").transform.GetChild(0).gameObject.SetActive(true);
         yield return new WaitForSeconds(2);
         GameObject.Find("RaumExistiertNicht").transform.GetChild(0).gameObject.SetActive(false);
