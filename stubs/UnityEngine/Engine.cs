@@ -310,7 +310,6 @@ namespace UnityEngine
                 }
                 var y = top.Current;
                 if (y is IEnumerator nested) { r.stack.Push(nested); continue; }
-                r.waitingOn = y;
                 switch (y)
                 {
                     case WaitForFixedUpdate _: r.wait = Wait.FixedUpdate; break;
@@ -422,7 +421,7 @@ namespace UnityEngine
         {
             bool was = BuildingAsset;
             var g = new GameObject(src.name) { layer = src.layer, tag = src.tag };
-            if (src.tr is RectTransform srt) ((RectTransform)g.AddComponent(typeof(RectTransform))).CopyRect(srt);
+            if (src.tr is RectTransform srt) g.AddComponent<RectTransform>().CopyRect(srt);
             g.activeFlag = src.activeFlag;
             g.isAsset = was;
             map[src] = g; map[src.transform] = g.transform;

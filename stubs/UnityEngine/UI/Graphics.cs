@@ -1,11 +1,6 @@
-// Stand-in for the uGUI graphics (com.unity.ugui): Graphic, MaskableGraphic, Text, Image and RawImage, and
-// the text enums of UnityEngine.TextRenderingModule that Text uses. Nothing is drawn: they keep the values
-// set on them, with Unity's defaults and clamping.
+// Stand-in for the uGUI graphics (com.unity.ugui): Graphic, MaskableGraphic, Text, Image and RawImage.
+// Nothing is drawn: they keep the values set on them, with Unity's defaults and clamping.
 using UnityEngine.EventSystems;
-
-namespace UnityEngine
-{
-}
 
 namespace UnityEngine.UI
 {
