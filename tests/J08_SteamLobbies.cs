@@ -74,5 +74,23 @@ namespace Tests
             Assert.Equal(2, SteamMatchmaking.GetNumLobbyMembers(eintrag.lobbyID));
             Assert.Equal(0, SteamMatchmaking.GetNumLobbyMembers(eigene));
         }
+
+        [Fact]
+        public void J8_a_lobby_in_another_region_is_joined_in_that_region()
+        {
+            J07_GoOnline.GoOnline();
+            var lobby = J07_GoOnline.Lobby;
+            Engine.Frames(2);
+            ulong freund = 76561198000000101;
+            var daten = Daten(freund, "111111", "ja", Application.version);
+            daten["region"] = "us";
+            SteamStandIn.AddLobby(freund, data: daten);
+            PhotonNetwork.StandIn.AddRoom("111111", "Host101", 6);
+            Klicken.Auf(GameObject.Find("Join"));
+            Engine.Frames(2);
+            lobby.UI_RoomList.GetComponentsInChildren<SteamJoinButton>().Single(b => b.RaumNameButton == "111111").GetComponent<Button>().onClick.Invoke();
+            Game.Until(() => PhotonNetwork.CurrentRoom?.Name == "111111" && J07_GoOnline.Own != null, 1200, "the room is joined in its region");
+            Assert.Equal(("us", false), (PhotonNetwork.CloudRegion, PhotonNetwork.OfflineMode));
+        }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the Photon cloud under PUN 2, in-process, no cloud (not part of PUN's API): a plain server
 // with one local client. It keeps the rooms, the client's connection, lobby and room state, the view ids and
-// the buffered RPCs. Operations take effect at once; the callbacks they cause are queued and delivered at the
+// the buffered RPCs. Operations take effect at once (only a Disconnect stays "Disconnecting", refusing connects, until
+// its callback); the callbacks they cause are queued and delivered at the
 // start of the next frame (Engine.FrameStarted) to the callback targets (MonoBehaviourPunCallbacks register
 // themselves in OnEnable, others through PhotonNetwork.AddCallbackTarget); so are the RPCs that come from the server
 // (other clients' RPCs, and the client's own AllViaServer/AllBufferedViaServer ones, which offline run at once).
@@ -24,7 +25,7 @@ namespace Photon.Pun
         internal static readonly List<Room> rooms = new List<Room>();
         // the local client
         internal static Player local;
-        internal static bool offline, connected, inLobby, loadingLevel;
+        internal static bool offline, connected, inLobby, loadingLevel, disconnecting; // disconnecting: until OnDisconnected is delivered
         internal static Room room;
         internal static string region;
         internal static int ping, sendRate;
@@ -51,13 +52,13 @@ namespace Photon.Pun
         {
             rooms.Clear(); listed.Clear(); inbox.Clear(); targets.Clear(); views.Clear(); instantiated.Clear(); sent.Clear();
             local = new Player(-1, "", true, null);
-            offline = connected = inLobby = loadingLevel = false;
+            offline = connected = inLobby = loadingLevel = disconnecting = false;
             room = null; region = null; ping = 0; seq = lastSubId = guidCounter = 0;
             gameVersion = null; syncScene = false; sendRate = 30;
             settings = new ServerSettings();
         }
 
-        internal static string State => !offline && !connected ? "Disconnected" : room != null ? "Joined" : inLobby ? "JoinedLobby" : "ConnectedToMasterServer";
+        internal static string State => disconnecting ? "Disconnecting" : !offline && !connected ? "Disconnected" : room != null ? "Joined" : inLobby ? "JoinedLobby" : "ConnectedToMasterServer";
 
         // ---- callbacks ----
 
@@ -98,7 +99,7 @@ namespace Photon.Pun
 
         internal static bool Connect(string op, string toRegion)
         {
-            if (connected) { Debug.LogWarning($"{op}() failed. Can only connect while in state 'Disconnected'. Current state: {State}"); return false; }
+            if (connected || disconnecting) { Debug.LogWarning($"{op}() failed. Can only connect while in state 'Disconnected'. Current state: {State}"); return false; }
             if (offline) { SetOffline(false); Debug.LogWarning($"{op}() disabled the offline mode. No longer offline."); }
             connected = true;
             region = toRegion;
@@ -124,7 +125,12 @@ namespace Photon.Pun
                 SetOffline(false);
                 Callback(m => m.OnDisconnected(DisconnectCause.DisconnectByClientLogic));
             }
-            else if (connected) Drop(DisconnectCause.DisconnectByClientLogic);
+            else if (connected)
+            {
+                disconnecting = true;
+                inbox.Add(() => disconnecting = false);
+                Drop(DisconnectCause.DisconnectByClientLogic);
+            }
         }
 
         internal static void Drop(DisconnectCause cause)

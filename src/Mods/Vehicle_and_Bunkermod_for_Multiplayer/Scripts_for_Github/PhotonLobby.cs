@@ -178,6 +178,11 @@ public class PhotonLobby : MonoBehaviourPunCallbacks
         }
 
         cachedRoomList.Clear();
+        if (RaumChangeBool)
+        {
+            ChangeRoom();
+            return;
+        }
         if (cause.ToString() == "DisconnectByClientLogic") // offline
         {
             PhotonNetwork.OfflineMode = true;
@@ -877,10 +882,9 @@ public class PhotonLobby : MonoBehaviourPunCallbacks
     {
         if (PhotonNetwork.CloudRegion != region)
         {
-            PhotonNetwork.Disconnect();
             PhotonNetwork.PhotonServerSettings.AppSettings.FixedRegion = region;
-            PhotonNetwork.ConnectToRegion(region.Replace("/*", ""));
-            ChangeRoom();
+            RaumChangeBool = true; //OnDisconnected verbindet dann mit ChangeRoom in der neuen Region, statt offline zu gehen
+            PhotonNetwork.Disconnect();
             StartCoroutine(WarteBisRegionwechselDannJoinRoom(Raum, button.transform.GetComponent<SteamJoinButton>().lobbyID));
         }
         else
