@@ -316,9 +316,11 @@ public class PhotonRoom : MonoBehaviourPunCallbacks, IInRoomCallbacks
         AutoInv.transform.GetComponent<AutoInventar>().Liste_Inventar_Auto_Salz = Liste_Inventar_Auto_Salz;
         AutoInv.transform.GetComponent<AutoInventar>().Liste_Inventar_Auto_Kreide = Liste_Inventar_Auto_Kreide;
         AutoInv.transform.GetComponent<AutoInventar>().Liste_Inventar_Auto_BMelder = Liste_Inventar_Auto_BMelder;
+        AutoInv.transform.GetComponent<AutoInventar>().Liste_Inventar_Auto_Thermo = Liste_Inventar_Auto_Thermo;
         AutoInv.transform.GetComponent<AutoInventar>().Liste_Inventar_Auto_FZ = Liste_Inventar_Auto_FZ;
         AutoInv.transform.GetComponent<AutoInventar>().Liste_Inventar_Auto_Benzin = Liste_Inventar_Auto_Benzin;
         AutoInv.transform.GetComponent<AutoInventar>().Liste_Inventar_Auto_Schaufel = Liste_Inventar_Auto_Schaufel;
+        AutoInv.transform.GetComponent<AutoInventar>().Liste_Inventar_Auto_Katana = Liste_Inventar_Auto_Katana;
         AutoInv.transform.GetComponent<AutoInventar>().Liste_Inventar_Auto_ExoBuch = Liste_Inventar_Auto_ExoBuch;
         AutoInv.transform.GetComponent<AutoInventar>().Liste_Inventar_Auto_Radio = Liste_Inventar_Auto_Radio;
         AutoInv.transform.GetComponent<AutoInventar>().Liste_Inventar_Auto_Weihwasser = Liste_Inventar_Auto_Weihwasser;
