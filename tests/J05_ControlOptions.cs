@@ -22,8 +22,8 @@ namespace Tests
             return J04_GraphicsAndAudioOptions.Optionen("ReiterSteuerung").Find("Steuerung");
         }
 
-        // each change saves the whole save file, which is read back two frames later: the player's clicks are frames apart
-        static void Schalten(Transform seite, string name, bool an) { seite.Find(name).GetComponent<Toggle>().isOn = an; Engine.Frames(2); }
+        // one click a frame: each change saves the whole save file, and none may lose the one before
+        static void Schalten(Transform seite, string name, bool an) { seite.Find(name).GetComponent<Toggle>().isOn = an; Engine.Frame(); }
 
         [Fact]
         public void J5_a_rebound_key_is_saved_and_used_and_the_control_options_are_saved_and_applied()

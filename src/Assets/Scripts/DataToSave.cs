@@ -105,11 +105,11 @@ public class DataToSave : MonoBehaviour
         yield return new WaitForEndOfFrame();
 
         
-        SaveDate data = SaveSystem.LoadData();
-        //darf nach jedem, nicht nur LAN start aufgerufen werden, da sonst das DataDictionary nicht geladen wird
 
         yield return new WaitForEndOfFrame();
 
+        SaveDate data = SaveSystem.LoadData();
+        //darf nach jedem, nicht nur LAN start aufgerufen werden, da sonst das DataDictionary nicht geladen wird
 
         if (data != null)
         {
