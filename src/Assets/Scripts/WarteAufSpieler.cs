@@ -319,7 +319,10 @@ public class WarteAufSpieler : MonoBehaviour {
                 if (item.transform.GetComponent<Spieler>().Spielername == SpielerName)
                 {
                     int C = Obj_AlleSpieler.IndexOf(item);
-                    transform.GetComponent<PhotonView>().RPC("RPC_Melde_PlayerReady", RpcTarget.AllViaServer, C);
+                    if (PhotonNetwork.IsMasterClient) //die Zeilen folgen der Liste des Masters
+                    {
+                        transform.GetComponent<PhotonView>().RPC("RPC_Melde_PlayerReady", RpcTarget.AllViaServer, C);
+                    }
 
                     if (item.transform.GetComponent<PhotonView>().IsMine)
                     {
