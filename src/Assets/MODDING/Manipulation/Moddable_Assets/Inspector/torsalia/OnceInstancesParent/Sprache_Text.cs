@@ -431,10 +431,11 @@ public class Sprache_Text : MonoBehaviour
         {
             Text_DE_Einfügen("Tastenbelegung");
         }
-        if(gameObject.name == "Servername")
+        if(gameObject.name == "Servername" && DerzeitigerText != "Nummernschild")
         {
             Text_DE_Einfügen("");
             transform.GetComponent<UnityEngine.UI.InputField>().text = "Nummernschild";
+            DerzeitigerText = "Nummernschild";
             transform.GetComponent<UnityEngine.UI.InputField>().characterLimit = 6;
             transform.GetComponent<UnityEngine.UI.InputField>().contentType = UnityEngine.UI.InputField.ContentType.IntegerNumber;
         }
@@ -718,6 +719,20 @@ public class Sprache_Text : MonoBehaviour
             Text_DE_Einfügen("Experten-Status");
         }
         Sprache_Buffer = Sprache;
+    }
+    //Die Stufen der Qualitätsanzeige in jeder Sprache (Deutsch, English, Russisch, Spanisch)
+    static readonly string[][] QualiStufen =
+    {
+        new[] { "Aus", "off", "отключен", "Discapacitado" },
+        new[] { "Niedrig", "low", "низкий", "baja" },
+        new[] { "Mittel", "medium", "средний", "media" },
+        new[] { "Hoch", "high", "высокий", "alta" },
+        new[] { "Sehr Hoch", "very high", "очень высокий", "muy alta" },
+        new[] { "Ultra", "ultra", "ультра", "ultra" },
+    };
+    bool IstQualiStufe(int Stufe)
+    {
+        return System.Array.IndexOf(QualiStufen[Stufe], text.text) >= 0;
     }
     public void TextAnpassenInhalt()
     {
@@ -1626,22 +1641,22 @@ public class Sprache_Text : MonoBehaviour
             }
             if(Sprache == "Französisch")
             {
-                text.text = "Rapportdrreur";
+                text.text = "Ton lobby est ouvert aux autres joueurs";
                 DerzeitigerText = text.text;
             }
             if(Sprache == "Italienisch")
             {
-                text.text = "Segnalazionedibug";
+                text.text = "La tua lobby è aperta agli altri giocatori";
                 DerzeitigerText = text.text;
             }
             if(Sprache == "Polnisch")
             {
-                text.text = "Raportobłędach";
+                text.text = "Twoje lobby jest otwarte dla innych graczy";
                 DerzeitigerText = text.text;
             }
             if(Sprache == "Chinesisch")
             {
-                text.text = "错误报告";
+                text.text = "你的大厅对其他玩家开放";
                 DerzeitigerText = text.text;
             }
         }
@@ -2906,32 +2921,32 @@ public class Sprache_Text : MonoBehaviour
         {
             if(Sprache == "Deutsch")
             {
-                if(text.text != "Aus")
+                if(IstQualiStufe(0))
                 {
                     text.text = "Aus";
                     DerzeitigerText = text.text;
                 }
-                if(text.text != "Niedrig")
+                if(IstQualiStufe(1))
                 {
                     text.text = "Niedrig";
                     DerzeitigerText = text.text;
                 }
-                if(text.text != "Mittel")
+                if(IstQualiStufe(2))
                 {
                     text.text = "Mittel";
                     DerzeitigerText = text.text;
                 }
-                if(text.text != "Hoch")
+                if(IstQualiStufe(3))
                 {
                     text.text = "Hoch";
                     DerzeitigerText = text.text;
                 }
-                if(text.text != "Sehr Hoch")
+                if(IstQualiStufe(4))
                 {
                     text.text = "Sehr Hoch";
                     DerzeitigerText = text.text;
                 }
-                if(text.text != "Ultra")
+                if(IstQualiStufe(5))
                 {
                     text.text = "Ultra";
                     DerzeitigerText = text.text;
@@ -2939,32 +2954,32 @@ public class Sprache_Text : MonoBehaviour
             }
             if(Sprache == "English")
             {
-                if(text.text != "off")
+                if(IstQualiStufe(0))
                 {
                     text.text = "off";
                     DerzeitigerText = text.text;
                 }
-                if(text.text != "low")
+                if(IstQualiStufe(1))
                 {
                     text.text = "low";
                     DerzeitigerText = text.text;
                 }
-                if(text.text != "medium")
+                if(IstQualiStufe(2))
                 {
                     text.text = "medium";
                     DerzeitigerText = text.text;
                 }
-                if(text.text != "high")
+                if(IstQualiStufe(3))
                 {
                     text.text = "high";
                     DerzeitigerText = text.text;
                 }
-                if(text.text != "very high")
+                if(IstQualiStufe(4))
                 {
                     text.text = "very high";
                     DerzeitigerText = text.text;
                 }
-                if(text.text != "ultra")
+                if(IstQualiStufe(5))
                 {
                     text.text = "ultra";
                     DerzeitigerText = text.text;
@@ -2972,32 +2987,32 @@ public class Sprache_Text : MonoBehaviour
             }
             if(Sprache == "Russisch")
             {
-                if(text.text != "отключен")
+                if(IstQualiStufe(0))
                 {
                     text.text = "отключен";
                     DerzeitigerText = text.text;
                 }
-                if(text.text != "низкий")
+                if(IstQualiStufe(1))
                 {
                     text.text = "низкий";
                     DerzeitigerText = text.text;
                 }
-                if(text.text != "средний")
+                if(IstQualiStufe(2))
                 {
                     text.text = "средний";
                     DerzeitigerText = text.text;
                 }
-                if(text.text != "высокий")
+                if(IstQualiStufe(3))
                 {
                     text.text = "высокий";
                     DerzeitigerText = text.text;
                 }
-                if(text.text != "очень высокий")
+                if(IstQualiStufe(4))
                 {
                     text.text = "очень высокий";
                     DerzeitigerText = text.text;
                 }
-                if(text.text != "ультра")
+                if(IstQualiStufe(5))
                 {
                     text.text = "ультра";
                     DerzeitigerText = text.text;
@@ -3005,32 +3020,32 @@ public class Sprache_Text : MonoBehaviour
             }
             if(Sprache == "Spanisch")
             {
-                if(text.text != "Discapacitado")
+                if(IstQualiStufe(0))
                 {
                     text.text = "Discapacitado";
                     DerzeitigerText = text.text;
                 }
-                if(text.text != "baja")
+                if(IstQualiStufe(1))
                 {
                     text.text = "baja";
                     DerzeitigerText = text.text;
                 }
-                if(text.text != "media")
+                if(IstQualiStufe(2))
                 {
                     text.text = "media";
                     DerzeitigerText = text.text;
                 }
-                if(text.text != "alta")
+                if(IstQualiStufe(3))
                 {
                     text.text = "alta";
                     DerzeitigerText = text.text;
                 }
-                if(text.text != "muy alta")
+                if(IstQualiStufe(4))
                 {
                     text.text = "muy alta";
                     DerzeitigerText = text.text;
                 }
-                if(text.text != "ultra")
+                if(IstQualiStufe(5))
                 {
                     text.text = "ultra";
                     DerzeitigerText = text.text;
