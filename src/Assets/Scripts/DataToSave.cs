@@ -104,8 +104,6 @@ public class DataToSave : MonoBehaviour
     {
         yield return new WaitForEndOfFrame();
 
-        
-
         yield return new WaitForEndOfFrame();
 
         SaveDate data = SaveSystem.LoadData();
